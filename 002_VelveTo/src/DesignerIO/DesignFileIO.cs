@@ -1,0 +1,265 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using System.IO;
+using System.Xml;
+using System.Drawing;
+using VelveTo;
+using VelveTo.Common;
+using VelveTo.DrawItems;
+using VelveTo.BarCode;
+using VelveTo.Common.DataSource;
+using System.Data;
+using System.Drawing.Design;
+using VelveTo.Common.EventBroker;
+using VelveTo.Controls;
+using System.Security;
+using XmlSettings;
+using App.DataConversion;
+using Dialogs;
+using DataSourceDialogs;
+
+namespace DesignerIO
+{
+    internal partial class DesignFileIO
+    {
+        #region Save
+
+        public static void SaveDesign(Designer dr, string savePath)
+        {
+            if (savePath.EndsWith(Package_File_TemplateEntity))
+            {
+                using (FileStream fs = new FileStream(savePath, FileMode.Create))
+                {
+                    System.Runtime.Serialization.Formatters.Binary.BinaryFormatter formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                    formatter.AssemblyFormat = System.Runtime.Serialization.Formatters.FormatterAssemblyStyle.Simple;
+                    dr.LabelConfigInstance.PreviewImage = dr.GetPreviewImage(1);
+                    formatter.Serialize(fs, dr.LabelConfigInstance);
+                    fs.Close();
+                    formatter = null;
+                }
+            }
+            else
+            {
+                dr.LabelConfigInstance.PreviewImage = dr.GetPreviewImage(1);
+                SaveDesignAsText(dr, savePath);
+            }
+        }
+
+        public static void SaveDesignAsText(Designer dr, string xmlFilePath)
+        {
+            using (FileStream fs = new FileStream(xmlFilePath, FileMode.Create))
+            {
+                using (StreamWriter sw = new StreamWriter(fs, Encoding.UTF8))
+                {
+                    sw.Write(BuildDesignXml(dr));
+                }
+            }
+        }
+
+        internal static string BuildDesignXml(Designer dr)
+        {
+            StringBuilder sb = new StringBuilder();
+            if (dr != null && dr.Items.Count > 0)
+            {
+                sb.AppendLine("<LabelContent>");
+                //创建LabelConfigure项
+                sb.AppendLine(dr.LabelConfigInstance.GetXml());
+                //创建DrawItems项
+                sb.AppendLine("<DrawItems Name=\"Draws\">");
+                for (int i = dr.Items.Count - 1; i >= 0; i--)
+                {
+                    sb.AppendLine(dr.Items[i].GetXml());
+                }
+
+                sb.AppendLine("</DrawItems>");
+                sb.AppendLine("</LabelContent>");
+            }
+
+            return XmlConfig.FormatXml(sb.ToString());
+        }
+
+        #endregion
+
+        #region Open
+
+        public static Image OpenAndGetPreviewImage(string openFilePath)
+        {
+            Image img = null;
+            System.Runtime.Serialization.Formatters.Binary.BinaryFormatter formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+            formatter.AssemblyFormat = System.Runtime.Serialization.Formatters.FormatterAssemblyStyle.Simple;
+            using (FileStream fs = System.IO.File.OpenRead(openFilePath))
+            {
+                try
+                {
+                    if (openFilePath.EndsWith(Xml_File_TemplateEntity))
+                    {
+                        using (StreamReader sr = new StreamReader(fs, Encoding.UTF8))
+                        {
+                            XmlDocument doc = new XmlDocument();
+                            doc.XmlResolver = null;
+                            doc.LoadXml(sr.ReadToEnd());
+                            img = XmlValueConverter.Base64ToImage(doc.SelectSingleNode("/LabelContent/LabelConfigure/PreviewImage").InnerText);
+                        }
+                    }
+                    else
+                    {
+                        var configure = formatter.Deserialize(fs) as LabelConfig;
+                        img = configure.PreviewImage;
+                    }
+                }
+                catch
+                {
+                    img = VelveTo.Properties.Resources.message_ask;
+                }
+            }
+            return img;
+        }
+
+        public static bool OpenFile(Designer dr, string openFilePath)
+        {
+            if (openFilePath.EndsWith(Package_File_TemplateEntity))
+            {
+                return LoadBinaryDesign(dr, openFilePath, false);
+            }
+            else
+            {
+                return LoadXmlDesign(dr, openFilePath, false);
+            }
+        }
+
+        public static bool LoadBinaryDesign(Designer dr, string openFilePath, bool isPackage)
+        {
+            bool success = false;
+            System.Runtime.Serialization.Formatters.Binary.BinaryFormatter formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+            formatter.AssemblyFormat = System.Runtime.Serialization.Formatters.FormatterAssemblyStyle.Simple;
+            LabelConfig configure;
+            using (FileStream fs = System.IO.File.OpenRead(openFilePath))
+            {
+                try
+                {
+                    configure = formatter.Deserialize(fs) as LabelConfig;
+                    SystemConfig.ActiveLabelConfig = dr.LabelConfigInstance = configure;
+                    using (System.Drawing.Printing.PrintDocument doc = new System.Drawing.Printing.PrintDocument())
+                    {
+                        doc.PrinterSettings.PrinterName = configure.PrinterName;
+                        try
+                        {
+                            dr.LabelConfigInstance.PrinterDPI = doc.DefaultPageSettings.PrinterResolution.X;
+                        }
+                        catch
+                        {
+                            dr.LabelConfigInstance.PrinterDPI = 300;
+                        }
+                    }
+                    success = true;
+                }
+                catch (Exception exp)
+                {
+                    MessageDialog.ShowException(exp);
+                }
+            }
+            formatter = null;
+            return success;
+        }
+
+        public static bool LoadXmlDesign(Designer dr, string openFilePath, bool isPackage)
+        {
+            bool success = false;
+            using (FileStream fs = System.IO.File.OpenRead(openFilePath))
+            {
+                try
+                {
+                    using (StreamReader sr = new StreamReader(fs, Encoding.UTF8))
+                    {
+                        string xml = sr.ReadToEnd();
+                        ApplyXmlDesign(dr, xml);
+                        success = true;
+                    }
+                }
+                catch (Exception exp)
+                {
+                    MessageDialog.ShowException(exp);
+                }
+            }
+
+            if (success)
+            {
+                EventTopic.EventTopicInstance.Fire("ChangeDocument", null, null);
+                foreach (var item in dr.Items)
+                {
+                    if (item.TypeName == DrawItemTypes.Barcode)
+                    {
+                        (item as VelveTo.BarCode.DrawBarcodes).SetBarcodeCenterPoint();
+                    }
+                }
+            }
+            return success;
+        }
+
+        internal static void ApplyXmlDesign(Designer dr, string xmlContent)
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.XmlResolver = null;
+            doc.LoadXml(xmlContent);
+            LabelConfig configure = XmlValueConverter.ParseLabelConfig(doc.SelectSingleNode("/LabelContent/LabelConfigure"));
+            SystemConfig.ActiveLabelConfig = dr.LabelConfigInstance = configure;
+            configure.DrawItems = XmlValueConverter.ParseDrawItemList(doc.SelectSingleNode("/LabelContent/DrawItems"));
+            configure.DrawItems.DataSource = DataSourceLoader.LoadDataTable(configure.DataSourceConfigure);
+            dr.DataSource = DataSourceLoader.LoadDataTable(configure.DataSourceConfigure);
+            if (dr.DataSource != null && dr.DataSource.Columns.Count > 0)
+            {
+                configure.DataSourceConfigure.Columns = new List<string>();
+                foreach (DataColumn col in dr.DataSource.Columns)
+                {
+                    configure.DataSourceConfigure.Columns.Add(col.ColumnName);
+                }
+            }
+            using (System.Drawing.Printing.PrintDocument doc1 = new System.Drawing.Printing.PrintDocument())
+            {
+                doc1.PrinterSettings.PrinterName = configure.PrinterName;
+                try
+                {
+                    dr.LabelConfigInstance.PrinterDPI = doc1.DefaultPageSettings.PrinterResolution.X;
+                }
+                catch
+                {
+                    dr.LabelConfigInstance.PrinterDPI = 300;
+                }
+            }
+
+            dr.Items.UnSelectAll();
+        }
+        #endregion
+
+        internal static void WriteReportFile(Dictionary<string, string> dic)
+        {
+            string dirTemp = @"<?xml version=""1.0"" encoding=""utf-8""?>
+                            <SystemConfig>
+                                {0}
+                            </SystemConfig>";
+            string keyValueTemp = "<{0}>{1}</{0}>";
+            if (dic != null && dic.Count > 0)
+            {
+                StringBuilder sb = new StringBuilder();
+                foreach (var item in dic)
+                {
+                    sb.AppendLine(string.Format(keyValueTemp, item.Key, item.Value));
+                }
+                string temp = string.Format(dirTemp, sb.ToString());
+                string filePath = SystemConfig.AppBaseFolder + @"\DataBaseConfig.xml";
+                using (FileStream fs = new FileStream(filePath, FileMode.Create))
+                {
+                    using (StreamWriter sw = new StreamWriter(fs, Encoding.UTF8))
+                    {
+                        sw.Write(XmlConfig.FormatXml(temp));
+                        sw.Flush();
+                        fs.Flush();
+                        sw.Close();
+                        fs.Close();
+                    }
+                }
+            }
+        }
+    }
+}

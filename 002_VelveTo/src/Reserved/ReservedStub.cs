@@ -1,0 +1,9 @@
+namespace Reserved
+{
+    /// <summary>
+    /// Declares no members, so there is nothing here to keep consistent.
+    /// </summary>
+    class ReservedStub
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace Serialization
+{
+    /// <summary>
+    /// Internal, so only code in this assembly can implement or call it.
+    /// </summary>
+    internal interface ConfigurableBase
+    {
+        string GetXml();
+    }
+}
