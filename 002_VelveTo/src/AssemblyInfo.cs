@@ -15,3 +15,4 @@ using System.Reflection;
 [assembly: AssemblyInformationalVersion("12월 2020")]
 [assembly: AssemblyProduct("라벨프린터™")]
 [assembly: AssemblyTitle("VelveTo")]
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("VelveTo.Tests")]

@@ -81,7 +81,7 @@ namespace Barcodes.Interleaved2of5
             // Pairs need an even count, so ITF types get a leading zero. For example, "123"
             // becomes "0123". This does not change the check digit, since a zero adds nothing to
             // the sum.
-            if (((type == BarcodeType.ITF) || (type == BarcodeType.ITF_CHECKSUM)) && ((code.Length % 2) != 0))
+            if (((type == BarcodeType.Code_2_5_interleaved) || (type == BarcodeType.Code_ITF14)) && ((code.Length % 2) != 0))
             {
                 code = "0" + code;
             }
