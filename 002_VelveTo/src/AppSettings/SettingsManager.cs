@@ -80,7 +80,7 @@ namespace AppSettings
 		}
 		public string GetValue(string key)
 		{
-			return config.JdYGqul3XH(key);
+			return config.GetValue(key);
 		}
 		public bool EnsureKeyExists(string key, bool inValue)
 		{
@@ -101,7 +101,7 @@ namespace AppSettings
 		{
 			get
 			{
-				return config.JdYGqul3XH("Language");
+				return config.GetValue("Language");
 			}
 			set
 			{
@@ -113,7 +113,7 @@ namespace AppSettings
 			get
 			{
 				// int.Parse throws when the stored value is missing or not an integer.
-				return (UnitType)int.Parse(config.JdYGqul3XH("SystemUnitType"));
+				return (UnitType)int.Parse(config.GetValue("SystemUnitType"));
 			}
 			set
 			{

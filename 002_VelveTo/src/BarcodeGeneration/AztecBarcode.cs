@@ -85,7 +85,7 @@ namespace BarcodeGeneration
       ItemRectangle = new Rectangle(x, y, 220, 0);
       // add a few more default properties
       preferredFormat = AztecSize.pfAuto;
-      moduleSize = Geometry.UnitConverter.vGt2MMg2j7(float.Parse(SystemConfig.ActiveLabelConfig.MinBarWidthList[SizeIndex])*0.0254f, 3);
+      moduleSize = Geometry.UnitConverter.MmToPixel(float.Parse(SystemConfig.ActiveLabelConfig.MinBarWidthList[SizeIndex])*0.0254f, 3, 100);
       CalculateSize();
       CanChangeSize = true;
     }
@@ -110,7 +110,7 @@ namespace BarcodeGeneration
       }
       if (autoModuleSize)
       {
-        moduleSize = Geometry.UnitConverter.vGt2MMg2j7(float.Parse(SystemConfig.ActiveLabelConfig.MinBarWidthList[SizeIndex])*0.0254f, 3);
+        moduleSize = Geometry.UnitConverter.MmToPixel(float.Parse(SystemConfig.ActiveLabelConfig.MinBarWidthList[SizeIndex])*0.0254f, 3, 100);
       }
       SizeF sizeF = new SizeF();
       // Height and width come from the matrix extents, but the square item uses the height for
@@ -136,7 +136,7 @@ namespace BarcodeGeneration
 				defaultSize  = SystemConfig.ActiveLabelConfig.MinBarWidthList.Count -1;
 			if (autoModuleSize)
 			{
-				moduleSize = Geometry.UnitConverter.vGt2MMg2j7(float.Parse(SystemConfig.ActiveLabelConfig.MinBarWidthList[SizeIndex])*0.0254f, 3);
+				moduleSize = Geometry.UnitConverter.MmToPixel(float.Parse(SystemConfig.ActiveLabelConfig.MinBarWidthList[SizeIndex])*0.0254f, 3, 100);
 			}
 			SizeF sizeF = new SizeF();
 			symbolHeight = matrix.GetMaxY() - matrix.GetMinY() + 1;
@@ -305,7 +305,7 @@ namespace BarcodeGeneration
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public override void SetDPI(int dpi)
     {
-      moduleSize = Geometry.UnitConverter.laj2OTFMBi(float.Parse(SystemConfig.ActiveLabelConfig.MinBarWidthList[SizeIndex]) * 0.0254f, 3, dpi);
+      moduleSize = Geometry.UnitConverter.MmToPixel(float.Parse(SystemConfig.ActiveLabelConfig.MinBarWidthList[SizeIndex]) * 0.0254f, 3, dpi);
       autoModuleSize = false;
     }
 
@@ -324,7 +324,7 @@ namespace BarcodeGeneration
       GraphicsState state = graphics.Save();
       GetValueText();
       CalculateSize();
-      if (Orientation != enumOrientation.Degree0)
+      if (Orientation != enumOrientation.OrRotation0)
       {
         GraphicsUtilities.GraphicsHelper.RotateGraphics(graphics, ItemRectangle, (RotationAngle)((int)Orientation * 90));
       }

@@ -4,8 +4,8 @@ namespace BarcodeLabelPrinting
     using VelveTo;
     using VelveTo.BarCode;
     using LabelPrinting6;
-    using Measurement;
-    using StringResources;
+    using Geometry;
+    using Resources2;
     using System;
     using System.Collections.Generic;
     using System.Drawing;
@@ -92,7 +92,7 @@ namespace BarcodeLabelPrinting
                 case BarcodeType.CodeEAN128Auto:
                 case BarcodeType.Code128Auto:
                 {
-                    List<string> list = LicenseHelper.SplitSegments(value);
+                    List<string> list = LicenseHelper.SplitByPattern(value);
                     // An all-digit segment of even length takes the same prefix as Code128C,
                     // because that set packs digits in pairs. Any other segment takes the Code128B
                     // prefix. For example, "1234" goes out as the C prefix followed by "1234",
@@ -183,7 +183,7 @@ namespace BarcodeLabelPrinting
         {
             int width = 0;
             int height = 0;
-            width = this.GetAlignedWidth(bitmap.Width);
+            width = this.GetAlignedBitLength(bitmap.Width);
             height = bitmap.Height;
             Bitmap image = new Bitmap(width, height);
             image.SetResolution(bitmap.VerticalResolution, bitmap.HorizontalResolution);
@@ -197,7 +197,7 @@ namespace BarcodeLabelPrinting
             BitmapData bitmapdata = image.LockBits(new Rectangle(0, 0, image.Width, image.Height), ImageLockMode.ReadOnly, image.PixelFormat);
             byte[] destination = new byte[bitmapdata.Stride * bitmapdata.Height];
             Marshal.Copy(bitmapdata.Scan0, destination, 0, destination.Length);
-            // One output byte holds eight pixels. Width is first padded by GetAlignedWidth, and
+            // One output byte holds eight pixels. Width is first padded by GetAlignedBitLength, and
             // each row gets at least 2 bytes. For example, a width of 64 gives 8 bytes per row.
             bytesPerRow = bitmapdata.Width / 8;
             if (bytesPerRow < 2)
@@ -296,7 +296,7 @@ namespace BarcodeLabelPrinting
                 BarcodeType barcodeType = barcode.BarcodeType;
                 // Human-readable text is drawn separately, except for the 2-of-5, ITF, ITF-14 and
                 // DUN-14 types, which skip it.
-                if (((barcodeType != BarcodeType.Code2of5industrial) && (barcodeType != BarcodeType.Code2of5matrix)) && (((barcodeType != BarcodeType.CodeITF) && (barcodeType != BarcodeType.Code_ITF14)) && (barcodeType != BarcodeType.Code_DUN14)))
+                if (((barcodeType != BarcodeType.Code2of5industrial) && (barcodeType != BarcodeType.Code2of5matrix)) && (((barcodeType != BarcodeType.Code_2_5_interleaved) && (barcodeType != BarcodeType.Code_ITF14)) && (barcodeType != BarcodeType.Code_DUN14)))
                 {
                     this.DrawBarcodeText(barcode);
                 }

@@ -258,7 +258,7 @@ namespace Barcodes
 					// Each run is sent either as pairs or as single characters. The first run
 					// needs no switch code because SelectStartCode already chose the set from the
 					// leading characters.
-					List<string> list = LicenseHelper.SplitDigitRuns(text);
+					List<string> list = LicenseHelper.SplitByPattern(text);
 					if (this.IsNumeric(list[0]) && list[0].Length % 2 == 0)
 					{
 						result += this.EncodeCodeC(list[0], ref checksum, ref weight);

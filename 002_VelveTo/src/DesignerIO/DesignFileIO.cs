@@ -8,7 +8,6 @@ using VelveTo;
 using VelveTo.Common;
 using VelveTo.DrawItems;
 using VelveTo.BarCode;
-using VelveTo.Common.DataSource;
 using System.Data;
 using System.Drawing.Design;
 using VelveTo.Common.EventBroker;
@@ -188,7 +187,7 @@ namespace DesignerIO
                 EventTopic.EventTopicInstance.Fire("ChangeDocument", null, null);
                 foreach (var item in dr.Items)
                 {
-                    if (item.TypeName == DrawItemTypes.Barcode)
+                    if (item.TypeName == ObjectType.BarCode)
                     {
                         (item as VelveTo.BarCode.DrawBarcodes).SetBarcodeCenterPoint();
                     }

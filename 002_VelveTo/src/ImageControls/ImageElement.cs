@@ -129,9 +129,9 @@ namespace ImageControls
             get { return m_ImageSizeType; }
             set
             {
-                // RealSize resizes the rectangle to the image's pixel size. Width and height are
+                // ImageSize resizes the rectangle to the image's pixel size. Width and height are
                 // swapped at 90 and 270 degrees, so the rotation must be set before the size mode.
-                if (value == ImageSizeType.RealSize)
+                if (value == ImageSizeType.ImageSize)
                 {
                     if (this.ImageRotationAngle == RotationAngle.Rotation0 ||
                         this.ImageRotationAngle == RotationAngle.Rotation180)
@@ -474,7 +474,7 @@ namespace ImageControls
         public ImageElement(SerializationInfo info, StreamingContext context)
             : this()
         {
-            // The image and the rotation angle are restored before ImageSizeMode, because RealSize
+            // The image and the rotation angle are restored before ImageSizeMode, because ImageSize
             // reads both of them.
             this.ImageObject = info.GetValue("ImageObject", typeof(Bitmap)) == null ? null : (Bitmap)info.GetValue("ImageObject", typeof(Bitmap));
             this.ImageRotationAngle = (RotationAngle)info.GetValue("ImageRotationAngle", typeof(RotationAngle));
@@ -555,7 +555,7 @@ namespace ImageControls
         public ImageElement(XmlNode info)
             : this()
         {
-            // The image and the angle are read before ImageSizeMode, because its RealSize branch
+            // The image and the angle are read before ImageSizeMode, because its ImageSize branch
             // depends on both.
             this.ImageObject = XmlValueConverter.Base64ToImage(info.SelectSingleNode("ImageObject").InnerText);
             this.ImageRotationAngle = (RotationAngle)Enum.Parse(typeof(RotationAngle), info.SelectSingleNode("ImageRotationAngle").InnerText);

@@ -343,7 +343,7 @@ namespace LabelEditor
             // unchanged.
             bool loaded = false;
 
-            loaded = DesignerIO.DesignFileIO.M4Tf06BUtf(this.designer, fileName);
+            loaded = DesignerIO.DesignFileIO.OpenFile(this.designer, fileName);
 
             if (loaded)
             {

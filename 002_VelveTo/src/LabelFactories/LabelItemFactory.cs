@@ -4,7 +4,6 @@ using System.Drawing;
 using VelveTo.DrawItems;
 using VelveTo.Common;
 using VelveTo;
-using VelveTo.Print;
 using System.Drawing.Design;
 using System.Drawing.Printing;
 using VelveTo.BarCode;

@@ -414,7 +414,7 @@ namespace LabelPrinting
                          // digits is written in the double-digit subset; every other segment uses
                          // the character subset. For example, "1234AB" would start with the
                          // numeric subset if it splits as "1234" and "AB".
-                         List<string> list = LicenseHelper.SplitSegments(sValue);
+                         List<string> list = LicenseHelper.SplitByPattern(sValue);
                         if (list[0].Length % 2 == 0 && (LicenseHelper.IsNumeric(list[0])))
                         { 
                             if (barCodeType == BarcodeType.CodeEAN128Auto)

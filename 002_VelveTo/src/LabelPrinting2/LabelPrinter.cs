@@ -645,7 +645,7 @@ namespace LabelPrinting2
             int bufsize;
             int resizeWidth;
             int resizeHeight;
-            resizeWidth = kBmd0ecRND(bmp.Width);
+            resizeWidth = GetAlignedBitLength(bmp.Width);
             resizeHeight = bmp.Height;
 
             // A new Bitmap(w, h) is Format32bppArgb, the only format the switch below handles. Any

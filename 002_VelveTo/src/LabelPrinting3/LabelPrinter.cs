@@ -284,7 +284,7 @@ namespace LabelPrinting3
         protected override void DrawBarcode(
             BarCode.DrawBarcodes drawBarcodes)
         {
-            string sString = drawBarcodes.GetValueText();
+            drawBarcodes.GetValueText();
             // EAN and UPC types skip the separate text item here; they, along with EAN128A/B/C,
             // ITF14 and DUN14, are drawn as an image instead.
             if (drawBarcodes.ShowText)
@@ -633,7 +633,7 @@ namespace LabelPrinting3
 
             // The width is adjusted before drawing, and the padding is cleared to white, so rows
             // fill whole bytes.
-            nPixelWidth = adjustWidth(bitmap.Width);
+            nPixelWidth = GetAlignedBitLength(bitmap.Width);
             nPixelHeight = bitmap.Height;
             Bitmap newBitmap = new Bitmap(nPixelWidth, nPixelHeight);
             // The arguments are passed vertical first, then horizontal, which is the reverse of

@@ -477,7 +477,7 @@ namespace LabelPrinting4
         {
             int lineLength = 0;
             int lineHeight = 0;
-            lineLength = GetAlignedWidth(image.Width);
+            lineLength = GetAlignedBitLength(image.Width);
             lineHeight = image.Height;
             // Redraws the image onto a white canvas of the aligned width, so the right-hand
             // padding prints as light rather than as undefined pixels.
@@ -493,7 +493,7 @@ namespace LabelPrinting4
             byte[] buffer = new byte[bmpData.Stride * bmpData.Height];
             System.Runtime.InteropServices.Marshal.Copy(bmpData.Scan0, buffer, 0, buffer.Length);
             // Packs 8 pixels per byte, with at least 2 bytes per row. The row width is already
-            // padded by GetAlignedWidth, so for an aligned width of 64 px each row is 8 bytes, and
+            // padded by GetAlignedBitLength, so for an aligned width of 64 px each row is 8 bytes, and
             // a 40×10 image padded to 64 gives 80 bytes.
             length = bmpData.Width / 8;
             if (length < 2) length = 2;

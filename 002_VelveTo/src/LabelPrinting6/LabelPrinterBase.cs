@@ -229,11 +229,11 @@ namespace LabelPrinting6
 
         protected void OpenPrinter()
         {
-            PrinterInterop.DocInfo docInfo = new PrinterInterop.DocInfo();
+            Interop.TextBuffers.DocInfo docInfo = new Interop.TextBuffers.DocInfo();
             // The RAW data type makes the spooler pass the command bytes to the printer without
             // rendering them.
-            docInfo.pDataType = "RAW";
-            docInfo.pDocName = "Label Printer";
+            docInfo.TertiaryPath = "RAW";
+            docInfo.PrimaryPath = "Label Printer";
             // GetLastWin32Error is read right after each call because the next API call can
             // overwrite the last-error value.
             long xPrinterHandle = RawPrinting.RawPrinterHelper.OpenPrinter(PrinterName, ref printerHandle, 0);
@@ -576,7 +576,7 @@ namespace LabelPrinting6
             {
                 value = "*" + value + "*";
             }
-            if (barcode.TextFormat.FormatType != CodeTypeFormatType.None)
+            if (barcode.TextFormat.FormatType != TextFormatType.None)
             {
                 value = Code128Support.LicenseHelper.FormatTextEntry(value, barcode.TextFormat);
             }

@@ -439,10 +439,10 @@ namespace LabelPrinting7
             int width = 0;
             int height = 0;
 
-            width = kBmd0ecRND(source.Width);
+            width = GetAlignedBitLength(source.Width);
             height = source.Height;
 
-            // The canvas is widened by kBmd0ecRND and cleared to white, so columns past the source
+            // The canvas is widened by GetAlignedBitLength and cleared to white, so columns past the source
             // width come out as white bits.
             System.Drawing.Bitmap canvas = new System.Drawing.Bitmap(width, height);
             canvas.SetResolution(source.VerticalResolution, source.HorizontalResolution);

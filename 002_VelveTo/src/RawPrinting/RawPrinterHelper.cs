@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
-using PrinterInterop;
+using Interop.TextBuffers;
 
 namespace RawPrinting;
 

@@ -1,4 +1,4 @@
-namespace Serialization
+namespace Configuration
 {
     /// <summary>
     /// Internal, so only code in this assembly can implement or call it.

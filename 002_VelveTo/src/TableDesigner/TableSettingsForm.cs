@@ -113,13 +113,13 @@ namespace TableDesigner
         private void BindProgramComb()
         {
             Dictionary<string, string> dicTemp = new Dictionary<string, string>();
-            dicTemp.Add("", SystemMessage.TextValuesDesc(4841));
+            dicTemp.Add("", Resources2.StringTable.GetString(4841));
             foreach (KeyValuePair<string, string> entity in SystemConfig.ProgramDic)
             {
                 dicTemp.Add(entity.Key, entity.Value);
             }
 
-            dicTemp.Add(SystemMessage.TextValuesDesc(4851), SystemMessage.TextValuesDesc(4867));
+            dicTemp.Add(Resources2.StringTable.GetString(4851), Resources2.StringTable.GetString(4867));
             BindingSource source = new BindingSource();
             source.DataSource = dicTemp;
             comboDataSource.DataSource = source;
@@ -155,7 +155,7 @@ namespace TableDesigner
                     }
                     else
                     {
-                        columnListBox.Items.Add(entity.Caption + ":  " + entity.DataSource + SystemMessage.TextValuesDesc(4956));
+                        columnListBox.Items.Add(entity.Caption + ":  " + entity.DataSource + Resources2.StringTable.GetString(4956));
                     }
                 }
                 columnListBox.SelectedIndex = 0;
@@ -174,7 +174,7 @@ namespace TableDesigner
             int maxIndex = columns.Count > 0 ? columns.Max(b => b.ColIndex) : 0;
             TableColEntity entity = new TableColEntity("");
             entity.CellFont = entity.CaptionFont = new PrintFont();
-            entity.Caption = SystemMessage.TextValuesDesc(4987) + (maxIndex + 1).ToString();
+            entity.Caption = Resources2.StringTable.GetString(4987) + (maxIndex + 1).ToString();
             entity.ColIndex = maxIndex + 1;
             entity.DataSource = "";
             // Width is set in internal units, not the displayed unit. UpdateWidth then adds it
@@ -378,7 +378,7 @@ namespace TableDesigner
             {
                 // Picking the trailing "add" entry opens the add dialog instead of selecting a
                 // value.
-                if (comboDataSource.SelectedValue.ToString() == SystemMessage.TextValuesDesc(4851))
+                if (comboDataSource.SelectedValue.ToString() == Resources2.StringTable.GetString(4851))
                 {
                     try
                     {
@@ -399,11 +399,11 @@ namespace TableDesigner
                         // dialog was confirmed or cancelled. Any failure is reported in a message
                         // box and not rethrown.
                         DesignFileIO.WriteReportFile(SystemConfig.ProgramDic);
-                        EventTopic.EventTopicInstance.Fire(SystemMessage.TextValuesDesc(5150));
+                        EventTopic.EventTopicInstance.Fire(Resources2.StringTable.GetString(5150));
                     }
                     catch (Exception ex)
                     {
-                        MessageDialog.ShowMessage(SystemMessage.TextValuesDesc(5167) + ex.Message + SystemMessage.TextValuesDesc(5203), MessageType.Error);
+                        MessageDialog.ShowMessage(Resources2.StringTable.GetString(5167) + ex.Message + Resources2.StringTable.GetString(5203), MessageType.Error);
                     }
                 }
                 else

@@ -405,10 +405,10 @@ namespace VelveTo
                 if (!_PrinterName.Equals(value) && !string.IsNullOrEmpty(value))
                 {
                     _PrinterName = value;
-                    this.PrintComponent.PrinterName = value;
+                    PrintComponent.PrinterName = value;
                     // The DPI is taken from the print component only when the printer is online.
                     // An offline printer keeps the previous PrinterDPI, which is 203 by default.
-                    if (!this.PrintComponent.IsOffLine) { this.PrinterDPI = this.PrintComponent.PrintDpi; }
+                    if (!PrintComponent.IsOffLine) { this.PrinterDPI = PrintComponent.PrintDpi; }
                 }
             }
         }

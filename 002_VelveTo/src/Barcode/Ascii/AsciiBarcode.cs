@@ -48,6 +48,15 @@ namespace Barcode.Ascii
             , StringTable.gAxz2GG121(24046), StringTable.gAxz2GG121(24054), StringTable.gAxz2GG121(24062), StringTable.gAxz2GG121(24648)
         };
 
+        public AsciiBarcode()
+        {
+        }
+
+        public AsciiBarcode(bool showCheckNum)
+        {
+            showCheckNum_ = showCheckNum;
+        }
+
         #region IBarcode 成员
 
         public string StartCode { get; set; } = StringTable.gAxz2GG121(5284);

@@ -114,7 +114,7 @@ namespace Barcode.Ean13
             {
                 // The add-on is appended after the closing guard and is built from the last
                 // supplementLength characters of the padded data.
-                return toEncode + StringTable.gAxz2GG121(25254) + EncodeAddicode(data.Substring(data.Length - supplementLength));
+                return toEncode + StringTable.gAxz2GG121(25254) + EncodeSupplement(data.Substring(data.Length - supplementLength));
             }
 
             return toEncode + StringTable.gAxz2GG121(25254);

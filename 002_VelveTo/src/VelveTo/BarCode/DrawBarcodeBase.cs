@@ -2,13 +2,11 @@
     using System.Collections.Generic;
     using System.Drawing;
     using System.Drawing.Drawing2D;
-    using VelveTo.BarCode.Common;
     using System.ComponentModel;
     using System.Drawing.Imaging;
     using System.Windows.Forms;
     using VelveTo.Common;
     using VelveTo.DrawItems;
-    using VelveTo.Data;
     using Code128Support;
     using Geometry;
 
@@ -286,9 +284,9 @@
                             case ObjectType.UPCE:
                             case ObjectType.CTL28:
                             case ObjectType.IATA:
-                            case ObjectType.AZTEC:
+                            case ObjectType.Aztec:
                             case ObjectType.PDF417:
-                            case ObjectType.MAXICODE:
+                            case ObjectType.Maxicode:
                                 {
                                     if (num == 1 || num == 3 || num == 6 || num == 8)
                                     {

@@ -10,7 +10,7 @@ using System.Text;
 using App.DataConversion;
 using Barcode.Codabar;
 using Barcode.Ean13;
-using BarcodeEncoding;
+using BarcodeEncoder = Barcode.Ascii.AsciiBarcode;
 using Barcodes;
 using Barcodes.Ean8;
 using Barcodes.Interleaved2of5;

@@ -1,9 +1,7 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 using VelveTo.Common;
-using VelveTo.Common.Presenter;
 using VelveTo.Common.EventBroker;
-using VelveTo.Common.Config;
 
 namespace VelveTo.Controls
 {

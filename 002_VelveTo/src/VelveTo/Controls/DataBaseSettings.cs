@@ -37,7 +37,7 @@ namespace VelveTo.Controls
             {
                 lstDataBase.Items.Clear();
             }
-            lstDataBase.HQSExSEcuf(DataSourceConfigInstance.Columns);
+            lstDataBase.LoadPaths(DataSourceConfigInstance.Columns);
             if (lstDataBase.Items.Count > 0)
             {
                 lstDataBase.SelectedIndex = 0;

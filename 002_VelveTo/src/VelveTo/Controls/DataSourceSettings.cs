@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using System.Data;
 using System.ComponentModel;
 
-using VelveTo.Win32;
-using VelveTo.Controls.DataSourceControls;
 using System.Text.RegularExpressions;
 using VelveTo.Common;
 using VelveTo.Forms;

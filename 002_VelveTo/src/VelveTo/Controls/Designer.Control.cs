@@ -380,7 +380,7 @@ namespace VelveTo.Controls
             this.Load += new EventHandler(Designer_Load);
             this.Disposed += new EventHandler(Designer_Disposed);
 
-            LanguageName = ProjectConfig.Language;
+            LanguageName = AppSettings.SettingsManager.SettingsInstance.Language;
 
             // The license state is evaluated only at run time, not in the forms designer.
             if (GraphicsHelper.RuntimeMode)
@@ -895,7 +895,7 @@ namespace VelveTo.Controls
             if (_ToolBoxItem is ToolSelector)
             {
                 if (Items.SelectionCount > 0)
-                    _ToolBoxItem.OnDoubleClick(this, new VelveTo.DrawItems.ToolBoxEventArgs(e));
+                    _ToolBoxItem.OnDoubleClick(this, new VelveTo.Controls.ToolBoxEventArgs(e));
                 else
                 {
                     base.OnMouseDoubleClick(e);
@@ -1452,7 +1452,7 @@ namespace VelveTo.Controls
             {
                 // This runs on barcode value changes so that barcodes marked XCenter stay centred
                 // on the label as their width changes.
-                if (item.TypeName == ObjectType.Barcode && ((DrawBarcodes)item).XCenter)
+                if (item.TypeName == ObjectType.BarCode && ((DrawBarcodes)item).XCenter)
                 {
                     float x = this.LabelConfigInstance.LabelSize.PiexlVlaue.Width / 2 - item.Width / 2;
                     item.X = (x > 0) ? (x) : 0;
@@ -1563,7 +1563,7 @@ namespace VelveTo.Controls
             {
                 if (item.Selected)
                 {
-                    if (item.TypeName == ObjectType.Barcode || item.TypeName == ObjectType.Text)
+                    if (item.TypeName == ObjectType.BarCode || item.TypeName == ObjectType.Text)
                     {
                         if (item != null && item.TextFont.ShowFont.Bold)
                         {
@@ -1592,7 +1592,7 @@ namespace VelveTo.Controls
             {
                 if (item.Selected)
                 {
-                    if (item.TypeName == ObjectType.Barcode || item.TypeName == ObjectType.Text)
+                    if (item.TypeName == ObjectType.BarCode || item.TypeName == ObjectType.Text)
                     {
                         // Italic is toggled explicitly: XOR removes it when set, OR adds it when
                         // absent.
@@ -1619,7 +1619,7 @@ namespace VelveTo.Controls
             {
                 if (item.Selected)
                 {
-                    if (item.TypeName == ObjectType.Barcode || item.TypeName == ObjectType.Text)
+                    if (item.TypeName == ObjectType.BarCode || item.TypeName == ObjectType.Text)
                     {
                         if (item != null && item.TextFont.ShowFont.Underline)
                         {
@@ -1646,7 +1646,7 @@ namespace VelveTo.Controls
             {
                 if (item.Selected)
                 {
-                    if (item.TypeName == ObjectType.Barcode || item.TypeName == ObjectType.Text)
+                    if (item.TypeName == ObjectType.BarCode || item.TypeName == ObjectType.Text)
                     {
                         // Reversal toggles per item, applying only to text and barcode items in
                         // the selection.
@@ -2002,7 +2002,7 @@ namespace VelveTo.Controls
             if (Items.Count > 0)
             {
                 var item = Items[0];
-                if (item.TypeName==ObjectType.Barcode)
+                if (item.TypeName==ObjectType.BarCode)
                 {
                     ((DrawBarcodes)item).SetBarcodeCenterPoint();
                 }
@@ -2033,7 +2033,7 @@ namespace VelveTo.Controls
         public void Open(string fileName)
         {
             _FilePath = fileName;
-            DesignFileIO.OpenDesign(this, fileName);
+            DesignFileIO.OpenFile(this, fileName);
             SystemConfig.ActiveLabelConfig = this.LabelConfigInstance;
             this.Items.UnSelectAll();
             this.Refresh();
@@ -2844,7 +2844,7 @@ namespace VelveTo.Controls
                 // start position, and the data row is not advanced.
                 if (_UsePrintCount > 0)
                 {
-                    if (LabelConfigInstance.LabelSequence == LabelSequence.HorizontalFirstThenVertical)
+                    if (LabelConfigInstance.LabelSequence == PrintOrder.Horzontal)
                     {
                         for (int row = 0; row < LabelConfigInstance.LabelRows; row++)
                         {

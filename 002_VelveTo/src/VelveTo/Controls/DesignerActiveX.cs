@@ -4,9 +4,6 @@ namespace VelveTo.Controls
     using System.ComponentModel;
     using System.Runtime.InteropServices;
     using System.Windows.Forms;
-    using Synelia.Report;
-    using Synelia.Report.BareCode;
-    using Synelia.Report.Control;
     using Dialogs;
     using DesignerIO;
     using Code128Support;
@@ -143,7 +140,7 @@ using System.Net;
 
         private void InitializeComponent()
         {
-            this.designer = new Synelia.Report.Designer();
+            this.designer = new Designer();
             base.SuspendLayout();
             this.designer.BackColor = System.Drawing.Color.FromArgb(191, 219, 255);
             this.designer.Dock = DockStyle.Fill;

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using VelveTo.Common.EventBroker;
 using VelveTo.DrawItems;
 
-using VelveTo.Common.Resources;
 using System.Collections.Generic;
 using ToolCursors;
 using ResourceHelpers;

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using VelveTo.Print;
 using System.ComponentModel;
 using System.Drawing;
 

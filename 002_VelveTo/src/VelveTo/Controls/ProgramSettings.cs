@@ -2,13 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using VelveTo.Ext;
-using VelveTo.Common.Presenter;
 using VelveTo.Common.EventBroker;
 using VelveTo.Common;
 using System.Text.RegularExpressions;
-using VelveTo.Common.Config;
-using Entity;
 
 namespace VelveTo.Controls
 {

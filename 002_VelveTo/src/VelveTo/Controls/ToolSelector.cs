@@ -5,14 +5,11 @@ using StringBuilder=System.Text.StringBuilder;
 using VelveTo.Controls;
 using VelveTo.DrawItems;
 using VelveTo.BarCode;
-using VelveTo.Tools;
 using System.Management;
 using System.ComponentModel;
 using System.Web;
-using Synelia;
 using BarcodeGeneration;
 using TextObjects;
-using VelveTo.Printer;
 
 namespace VelveTo.Controls
 {

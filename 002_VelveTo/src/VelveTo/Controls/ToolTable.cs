@@ -2,10 +2,7 @@ using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using PrintTables;
 using VelveTo.Common;
-using VelveTo.Common.Presenter.Mode;
 using VelveTo.DrawItems;
-using VelveTo.Ext;
-using Entity;
 
 namespace VelveTo.Controls
 {

@@ -15,7 +15,6 @@ using VelveTo.Common.EventBroker;
 using VelveTo.DataSource;
 using VelveTo.DrawItems;
 using VelveTo.Forms;
-using VelveTo.Language;
 using VelveTo.SerialNo;
 using AppSettings;
 using Code128Support;
@@ -28,7 +27,7 @@ using GraphicsUtilities;
 using LabelEditor;
 using LabelPrinting5;
 using Licensing;
-using Localization;
+using opgH07l8KNe38eU5Ptg;
 using OwnerDrawList;
 using ResourceHelpers;
 using TextObjects;
@@ -486,7 +485,7 @@ namespace VelveTo.Controls
             {
                 NewTab(false);
                 result = _itemContainer.CreateNewLabel();
-                if (result == NewStatus.Success)
+                if (result == NewStatus.NewSuccess)
                 {
                     NewTab(true);
                 }
@@ -499,7 +498,7 @@ namespace VelveTo.Controls
                 }
             }
 
-            if (result == NewStatus.Success)
+            if (result == NewStatus.NewSuccess)
             {
                 fitWindowButton.Checked = true;
                 ActiveWorkItem.SetFitWindow(true);
@@ -1288,7 +1287,7 @@ namespace VelveTo.Controls
                 {
                     // Positions and sizes are converted by UnitConverter to the configured unit,
                     // and the unit name is translated for display.
-                    string widthAndHeightText = item.TypeName == VelveTo.DrawItems.ObjectType.Line ? StringTables.UiText.LineWidth_Status_Text : StringTables.UiText.Common_Status_Text;
+                    string widthAndHeightText = item.TypeName == VelveTo.ObjectType.Line ? StringTables.UiText.LineWidth_Status_Text : StringTables.UiText.Common_Status_Text;
                     float x, y, width, height;
                     string unitText = StringTables.UiText.Translate(Enum.GetName(typeof(UnitType), SystemConfig.SystemUnitType));
 

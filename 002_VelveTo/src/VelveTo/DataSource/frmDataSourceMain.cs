@@ -68,7 +68,7 @@ namespace VelveTo.DataSource
 			lblSeparator.Text = DataSourceConfigInstance.SplitChar;
 			txtConnectionString.Text = DataSourceConfigInstance.ConnectionString;
 			txtQuerySql.Text = DataSourceConfigInstance.QuerySql;
-			lstColumns.LoadColumns(DataSourceConfigInstance.Columns);
+			lstColumns.LoadPaths(DataSourceConfigInstance.Columns);
 			// Reset is enabled only when there is a source to clear; after a reset this turns it
 			// off.
 			btnReset.Enabled = (DataSourceConfigInstance.DataSourceType != DataSourceType.None);

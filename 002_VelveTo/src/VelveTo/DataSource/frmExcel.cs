@@ -2,7 +2,6 @@ namespace VelveTo.DataSource
 {
 using Configuration;
 using VelveTo.Controls;
-using VelveTo.Tool;
 using Dialogs;
 using DataSourceDialogs;
 using LabelPrinting5;

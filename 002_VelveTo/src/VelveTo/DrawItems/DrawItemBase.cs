@@ -842,7 +842,7 @@ namespace VelveTo.DrawItems
                         // For box-shaped types, handles 1, 3, 6 and 8 (corners) are green on the
                         // current item and all others are white. On a non-current item every
                         // handle is drawn white.
-                        if (TypeName == ObjectType.Circle || TypeName == ObjectType.Ellipse || TypeName == ObjectType.Rectangle || TypeName == ObjectType.RoundRectangle || TypeName == ObjectType.Text || TypeName == ObjectType.Code128 || TypeName == ObjectType.Code128_BC || TypeName == ObjectType.Qrcode || TypeName == ObjectType.Qrcode_BC)
+                        if (TypeName == ObjectType.Circle || TypeName == ObjectType.Ellipse || TypeName == ObjectType.Rectangle || TypeName == ObjectType.RoundRectangle || TypeName == ObjectType.Text || TypeName == ObjectType.Code128 || TypeName == ObjectType.Code128_BC || TypeName == ObjectType.QRCode || TypeName == ObjectType.Qrcode_BC)
                         {
                             if (i == 1 || i == 3 || i == 6 || i == 8)
                             {

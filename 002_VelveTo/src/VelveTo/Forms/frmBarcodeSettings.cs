@@ -1,7 +1,5 @@
 using VelveTo.BarCode;
 using VelveTo.Controls;
-using VelveTo.Entity;
-using VelveTo.Enums;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
