@@ -73,7 +73,7 @@ namespace DataSourceDialogs
             // them untouched.
             if (fdialogResult == DialogResult.OK)
             {
-                VelveTo.Common.EventBroker.EventTopic.EventTopicInstance.Fire(VelveTo.Common.EventBroker.EventTopicNameList.DataSourceChangedTopic);
+                VelveTo.Common.EventBroker.EventTopic.EventTopicInstance.Fire("OnDataSourceUpdated");
             }
             return fdialogResult;
         }

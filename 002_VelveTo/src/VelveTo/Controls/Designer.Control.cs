@@ -69,11 +69,11 @@ namespace VelveTo.Controls
         {
             set
             {
-                // OnDrawItemChanged fires only when the flag goes from false to true, not on every
+                // OnItemChanged fires only when the flag goes from false to true, not on every
                 // repeated set.
                 if (value && !_ChangeFlage)
                 {
-                    EventTopic.EventTopicInstance.Fire("OnDrawItemChanged");
+                    EventTopic.EventTopicInstance.Fire("OnItemChanged");
                 }
                 this._ChangeFlage = value;
             }
@@ -881,7 +881,7 @@ namespace VelveTo.Controls
                 // A creation tool is used for one placement only; after release the toolbox is
                 // asked to return to the selector.
                 if (!_ToolBoxItem.IsToolSelector)
-                    EventTopic.EventTopicInstance.Fire("ResetDrawToolBoxItem");
+                    EventTopic.EventTopicInstance.Fire("ResetSelectedDrawToolBoxItem");
                 else
                     _ToolBoxItem.OnMouseUp(this, new ToolBoxEventArgs(e));
                 UpdateStatusMessage();
@@ -1998,7 +1998,7 @@ namespace VelveTo.Controls
         public void FireItemChange(object sender, EventArgs e)
         {
             // After every change notification, the first item is recentred when it is a barcode.
-            EventTopic.EventTopicInstance.Fire("OnDrawItemChanged", sender, e);
+            EventTopic.EventTopicInstance.Fire("OnItemChanged", sender, e);
             if (Items.Count > 0)
             {
                 var item = Items[0];
@@ -2023,7 +2023,7 @@ namespace VelveTo.Controls
         public void UpdateStatusMessage(string message)
         {
             EventArgs<string> args = new EventArgs<string>(message);
-            EventTopic.EventTopicInstance.Fire("DesignerMessageTarget", this, args);
+            EventTopic.EventTopicInstance.Fire("OnUpdateStatusMessage", this, args);
         }
 
         /// <summary>

@@ -139,7 +139,7 @@ namespace VelveTo.Controls
         void PulicEventToolSelectionChanged(DrawToolBoxItemBase drawToolBoxItem)
         {
             var args = new EventArgs<DrawToolBoxItemBase>(drawToolBoxItem);
-            EventTopic.EventTopicInstance.Fire(DesignerLocalMessages.DrawToolBoxItemSelectChanged, this, args);
+            EventTopic.EventTopicInstance.Fire("DrawToolBoxItemSelectedChanged", this, args);
         }
 
         private void OnButtonClick(object sender, EventArgs e)

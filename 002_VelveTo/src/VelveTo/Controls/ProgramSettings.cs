@@ -159,7 +159,7 @@ namespace VelveTo.Controls
                     // leaves the list unchanged and reselects the first entry.
                     DesignerIO.DesignFileIO.WriteReportFile(SystemConfig.ProgramDic);
 
-                    VelveTo.Common.EventBroker.EventTopic.EventTopicInstance.Fire("ProgramDic.Changed");
+                    VelveTo.Common.EventBroker.EventTopic.EventTopicInstance.Fire("OnProgramDicUpdated");
                 }
                 else
                 {

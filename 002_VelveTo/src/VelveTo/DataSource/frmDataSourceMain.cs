@@ -94,7 +94,7 @@ namespace VelveTo.DataSource
 			// The active label gets the new config before the event fires, so listeners read the
 			// reset source.
 			SystemConfig.ActiveLabelConfig.DataSourceConfigure = this.DataSourceConfigInstance;
-			EventTopic.EventTopicInstance.Fire(EventKey.TemplateDesigner_DataSourceChanged);
+			EventTopic.EventTopicInstance.Fire("OnDataSourceUpdated");
 		}
 		
 		///<summary>

@@ -109,7 +109,7 @@ namespace VelveTo.Forms
 				EventArgs<int> Args = new EventArgs<int>(this.ViewDataSourceGridView.SelectedRows[0].Index);
 				// The broker is always notified by topic, keyed on DesignerKey; direct subscribers
 				// then get the same index.
-				EventTopic.EventTopicInstance.Fire(DesignerKey, "RowIndexChanged", this, Args);
+				EventTopic.EventTopicInstance.Fire(DesignerKey, "OnDataSourceIndexChanged", this, Args);
 				if(rowIndexChanged != null)
 				{
 					rowIndexChanged(this.ViewDataSourceGridView.SelectedRows[0].Index);
@@ -126,7 +126,7 @@ namespace VelveTo.Forms
 			// On closing, listeners are sent row 0 so the designer goes back to the first row,
 			// even when the form was not closed with OK.
 			EventArgs<int> Args = new EventArgs<int>(0);
-			EventTopic.EventTopicInstance.Fire(DesignerKey, "RowIndexChanged", this, Args);
+			EventTopic.EventTopicInstance.Fire(DesignerKey, "OnDataSourceIndexChanged", this, Args);
 		}
 
 		#endregion

@@ -103,7 +103,7 @@ namespace VelveTo.Forms
                             // The trimmed profile is split on '|', and the parts go to the key
                             // store in the order they were read.
                             var myString = strOut.Replace(Resources2.StringTable.GetString(6200), "").Trim().Split('|');
-                            KeyStorage.LicenseKeyStore.SetKeyParts(myString);
+                            LicenseStorage.LicenseKeyStore.ApplyLicense(myString);
 
                             // The licence is saved only after the key parts are stored, and it is
                             // tied to this machine's code.

@@ -50,7 +50,7 @@ namespace VelveTo.Forms
                 SettingsManager.SettingsInstance.Language = this.cmbLanguage.SelectedValue.ToString();
                 opgH07l8KNe38eU5Ptg.LanguageManager.LanguageInstance.LoadLanguage(this.cmbLanguage.SelectedValue.ToString());
                 //通知刷新的事件
-                VelveTo.Common.EventBroker.EventTopic.EventTopicInstance.Fire("ReLocalizationControl");
+                VelveTo.Common.EventBroker.EventTopic.EventTopicInstance.Fire("OnLanguageChanged");
             }
 
             //单位

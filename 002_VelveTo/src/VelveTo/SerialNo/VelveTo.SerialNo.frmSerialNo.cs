@@ -197,7 +197,7 @@ namespace VelveTo.SerialNo
 				ShowDGV();
 
 				// Fired after the dictionary and grid are updated, so listeners see the new state.
-				VelveTo.Common.EventBroker.EventTopic.EventTopicInstance.Fire("SERIAL_LIST_UPDATE");
+				VelveTo.Common.EventBroker.EventTopic.EventTopicInstance.Fire("OnSerialNoConfigChanged");
 			}
 		}
 
@@ -290,7 +290,7 @@ namespace VelveTo.SerialNo
 			this.ShowDGV();
 			this.txt_remove.Enabled = false;
 
-			VelveTo.Common.EventBroker.EventTopic.EventTopicInstance.Fire("SERIAL_LIST_UPDATE");
+			VelveTo.Common.EventBroker.EventTopic.EventTopicInstance.Fire("OnSerialNoConfigChanged");
 		}
 
 		/// <summary>

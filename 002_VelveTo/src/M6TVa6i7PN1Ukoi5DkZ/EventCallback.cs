@@ -1,0 +1,12 @@
+namespace M6TVa6i7PN1Ukoi5DkZ
+{
+    /// <summary>
+    /// The handler the event broker calls for a subscription.
+    /// </summary>
+    public delegate void EventCallback(object sender, System.EventArgs e);
+
+    internal static class Strings
+    {
+        public const string ErrMissingThreadOption = "The subscription has no known thread option.";
+    }
+}
