@@ -642,6 +642,13 @@ namespace Code128Support
             return result;
 		}
 
+		/// <summary>
+		/// Does nothing; the refresh command calls it before it redraws the value tree.
+		/// </summary>
+		public static void DoNothing()
+		{
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static void RegisterShellVerb()
 		{

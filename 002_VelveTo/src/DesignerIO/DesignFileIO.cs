@@ -22,6 +22,12 @@ namespace DesignerIO
 {
     internal partial class DesignFileIO
     {
+        /// <summary>
+        /// The label file forms: the binary package, the programs' own files, and the XML text.
+        /// </summary>
+        internal const string Package_File_TemplateEntity = ".yncx";
+        internal const string Xml_File_TemplateEntity = ".xml";
+
         #region Save
 
         public static void SaveDesign(Designer dr, string savePath)

@@ -333,7 +333,7 @@ namespace ImageProcessing
 			return flag;
 		}
 
-		private unsafe static System.Drawing.Bitmap ToGrayscale(System.Drawing.Bitmap e)
+		internal unsafe static System.Drawing.Bitmap ToGrayscale(System.Drawing.Bitmap e)
 		{
 			System.Drawing.Imaging.BitmapData data = e.LockBits(new System.Drawing.Rectangle(0, 0, e.Width, e.Height), System.Drawing.Imaging.ImageLockMode.ReadWrite, e.PixelFormat);
 			byte b = 0;

@@ -371,7 +371,7 @@ namespace LabelEditor
             openFileDialog.Filter = LabelPrinting5.StringTables.UiText.ELabel_File_Filter;
             openFileDialog.FilterIndex = 1;
             openFileDialog.CheckFileExists = true;
-            openFileDialog.DefaultExt = "Had_46_J";
+            openFileDialog.DefaultExt = "yncx";
             openFileDialog.DereferenceLinks = true;
 
             if (openFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)

@@ -27,7 +27,7 @@ namespace LabelPrinting5
             /// File dialog filters are description|pattern pairs. The text must split on '|' into
             /// an even number of parts, so translators may change only the description halves.
             /// </summary>
-            public static string ELabel_File_Filter => Translate("SiRACLabelLayoutFiles|*.xmsirac");
+            public static string ELabel_File_Filter => Translate("Label Files|*.yncx");
             public static string NoneText => Translate("None");
             public static string ValueTextType => Translate("The value of Value Text or Value Type is wrong");
             public static string OutOfRange => Translate("Out of range");
@@ -116,6 +116,48 @@ namespace LabelPrinting5
             public static string Print_Preview => Translate("Print Preview");
             public static string Print => Translate("Print");
             public static string Ellipse_Settings_Text => Translate("Ellipse Argument");
+            /// <summary>
+            /// Item tokens, not captions: they are never translated. Transverse and Vertical are
+            /// the measuring directions the callers pass ("1" for width, "I" for height); Symbol1
+            /// is the space measured on its own; WhiteCharact stands in for an empty line.
+            /// </summary>
+            public const string Text_Transverse = "1";
+            public const string Text_Vertical = "I";
+            public const string Text_Symbol1 = " ";
+            public const string Text_WhiteCharact = "I";
+            public const string Text_TextIcon = "DrawText";
+            /// <summary>
+            /// File keys of the text item, never translated. Where the base rectangle writes the
+            /// same field, the key is the base's, so both agree.
+            /// </summary>
+            public static string XmlParameterTypeName => Resources2.StringTable.GetString(16464);
+            public static string XmlParameterTypeName_End => Resources2.StringTable.GetString(16508);
+            public static string XmlParameterLineColor => Resources2.StringTable.GetString(27256);
+            public static string XmlParameterCopyToPrinter => Resources2.StringTable.GetString(16478);
+            public static string SerializeParameterCopyToPrinter => Resources2.StringTable.GetString(16048);
+            public static string XmlParameterLocked => Resources2.StringTable.GetString(16074);
+            public static string XmlParameterRoateAngle => Resources2.StringTable.GetString(43072);
+            public static string XmlParameterRoatePoint => Resources2.StringTable.GetString(43096);
+            public static string XmlParameterAutoSize => Resources2.StringTable.GetString(43120);
+            public const string XMLTextFont = "TextFont";
+            public const string XmlParameterTextValue = "TextValue";
+            public const string XmlParameterTextRectangle = "TextRectangle";
+            public const string XmlParameterIsReversal = "IsReversal";
+            public const string XmlParameterChangeSize = "ChangeSize";
+            public const string XmlParameterMutliLine = "MutliLine";
+            public const string XmlParameterTextRotationAngle = "TextRotationAngle";
+            public const string XmlParameterLockWH = "LockWH";
+            public const string XmlParameterTextAlignStyle = "TextAlignStyle";
+            public const string SerializeParameterTextAlignStyle = "TextAlignStyle";
+            public const string XmlParameterIsYEqual = "IsYEqual";
+            public const string XmlParameterIsXEqual = "IsXEqual";
+            public const string XmlParameterObjectId = "ObjectId";
+            public const string XmlParameterIsNumber_Is = "IsNumber_Is";
+            public const string XmlParameterKey = "Key";
+            public const string XmlParameterIndex = "Index";
+            public const string XmlParameterDrawToPrinter = "DrawToPrinter";
+            public const string XmlParameterTextFormat = "TextFormat";
+            public const string XmlParameterCharacterSpace = "CharacterSpace";
 
             /// <summary>
             /// An explicit static constructor, even an empty one, stops C# from marking the type
@@ -210,6 +252,8 @@ namespace LabelPrinting5
             /// {0} is the serial code name that was looked up.
             /// </summary>
             public static string Serial_NotExist => LookupMessage("Serial code '{0}' not exist.");
+            public static string Cancel_Print => LookupMessage("Print cancelled.");
+            public static string Cancel_operation => LookupMessage("The operation was cancelled.");
 
             /// <summary>
             /// Kept for the same reason as the static constructor in UiText: initialisation happens

@@ -296,6 +296,22 @@ namespace LabelPrinting6
         #region 辅助方法
 
         /// <summary>
+        /// The Code 128 code set A, indexed by symbol value: 0-63 are the characters space to '_',
+        /// 64-95 the control characters NUL to US, then the special symbols.
+        /// </summary>
+        public static readonly string[] LookupStrings = BuildCodeSetA();
+
+        private static string[] BuildCodeSetA()
+        {
+            string[] table = new string[107];
+            for (int value = 0; value < 96; value++)
+                table[value] = ((char)(value < 64 ? value + 32 : value - 64)).ToString();
+            string[] specials = { "FNC3", "FNC2", "SHIFT", "CODEC", "CODEB", "FNC4", "FNC1", "STARTA", "STARTB", "STARTC", "STOP" };
+            specials.CopyTo(table, 96);
+            return table;
+        }
+
+        /// <summary>
         /// 获取2进制颜色深度字节位长度
         /// </summary>
         /// <param name="bits">颜色深度</param>

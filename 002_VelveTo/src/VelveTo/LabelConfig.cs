@@ -165,13 +165,13 @@ namespace VelveTo
             this.LabelSize = XmlValueConverter.ParseSizeFUnit(e.SelectSingleNode("LabelSize").InnerText);
             this.LabelRows = int.Parse(e.SelectSingleNode("LabelRows").InnerText);
             this.LabelColumns = int.Parse(e.SelectSingleNode("LabelColumns").InnerText);
-            this.LeftMargin = XmlValueConverter.StringToSingleWithoutUnit(e.SelectSingleNode("LeftMargin").InnerText);
-            this.RightMargin = XmlValueConverter.StringToSingleWithoutUnit(e.SelectSingleNode("RightMargin").InnerText);
-            this.TopMargin = XmlValueConverter.StringToSingleWithoutUnit(e.SelectSingleNode("TopMargin").InnerText);
-            this.BottomMargin = XmlValueConverter.StringToSingleWithoutUnit(e.SelectSingleNode("BottomMargin").InnerText);
+            this.LeftMargin = XmlValueConverter.ParseFloatUnit(e.SelectSingleNode("LeftMargin").InnerText);
+            this.RightMargin = XmlValueConverter.ParseFloatUnit(e.SelectSingleNode("RightMargin").InnerText);
+            this.TopMargin = XmlValueConverter.ParseFloatUnit(e.SelectSingleNode("TopMargin").InnerText);
+            this.BottomMargin = XmlValueConverter.ParseFloatUnit(e.SelectSingleNode("BottomMargin").InnerText);
             this.IsCustomerSpace = bool.Parse(e.SelectSingleNode("IsCustomerSpace").InnerText);
-            this.HorizontalSpace = XmlValueConverter.StringToSingleWithoutUnit(e.SelectSingleNode("HorizontalSpace").InnerText);
-            this.VerticalSpace = XmlValueConverter.StringToSingleWithoutUnit(e.SelectSingleNode("VerticalSpace").InnerText);
+            this.HorizontalSpace = XmlValueConverter.ParseFloatUnit(e.SelectSingleNode("HorizontalSpace").InnerText);
+            this.VerticalSpace = XmlValueConverter.ParseFloatUnit(e.SelectSingleNode("VerticalSpace").InnerText);
             this.IsRoate180 = bool.Parse(e.SelectSingleNode("IsRoate180").InnerText);
             // PrinterName is assigned before PrinterDPI so that the DPI stored in the file wins
             // over the one the setter may have read from an online printer.
@@ -183,11 +183,11 @@ namespace VelveTo
             this.PrintStartLabelPosition = (StartPosition)Enum.Parse(typeof(StartPosition), e.SelectSingleNode("PrintStartLabelPosition").InnerText);
             this.LabelSequence = (PrintOrder)Enum.Parse(typeof(PrintOrder), e.SelectSingleNode("LabelSequence").InnerText);
             this.LabelStyle = (ShapeStyle)Enum.Parse(typeof(ShapeStyle), e.SelectSingleNode("LabelStyle").InnerText);
-            this.RectangleRadius = XmlValueConverter.StringToSingleWithoutUnit(e.SelectSingleNode("RectangleRadius").InnerText);
+            this.RectangleRadius = XmlValueConverter.ParseFloatUnit(e.SelectSingleNode("RectangleRadius").InnerText);
             this.IsLandScape = bool.Parse(e.SelectSingleNode("IsLandScape").InnerText);
 
             this.HasHole = bool.Parse(e.SelectSingleNode("HasHole").InnerText);
-            this.HoleDiameter = XmlValueConverter.StringToSingleWithoutUnit(e.SelectSingleNode("HoleDiameter").InnerText);
+            this.HoleDiameter = XmlValueConverter.ParseFloatUnit(e.SelectSingleNode("HoleDiameter").InnerText);
             this.IsPrintLaberBorders = bool.Parse(e.SelectSingleNode("IsPrintLaberBorders").InnerText);
 
             this.BarcodeSeq = int.Parse(e.SelectSingleNode("BarcodeSeq").InnerText);
@@ -211,24 +211,24 @@ namespace VelveTo
             }
             if (e.SelectSingleNode("RefLineLeft") != null)
             {
-                this.RefLineLeft = XmlValueConverter.StringToSingleWithoutUnit(e.SelectSingleNode("RefLineLeft").InnerText);
+                this.RefLineLeft = XmlValueConverter.ParseFloatUnit(e.SelectSingleNode("RefLineLeft").InnerText);
             }
 
             if (e.SelectSingleNode("RefLineRight") != null)
             {
-                this.RefLineRight = XmlValueConverter.StringToSingleWithoutUnit(e.SelectSingleNode("RefLineRight").InnerText);
+                this.RefLineRight = XmlValueConverter.ParseFloatUnit(e.SelectSingleNode("RefLineRight").InnerText);
             }
             if (e.SelectSingleNode("RefLineTop") != null)
             {
-                this.RefLineTop = XmlValueConverter.StringToSingleWithoutUnit(e.SelectSingleNode("RefLineTop").InnerText);
+                this.RefLineTop = XmlValueConverter.ParseFloatUnit(e.SelectSingleNode("RefLineTop").InnerText);
             }
             if (e.SelectSingleNode("RefLineBottom") != null)
             {
-                this.RefLineBottom = XmlValueConverter.StringToSingleWithoutUnit(e.SelectSingleNode("RefLineBottom").InnerText);
+                this.RefLineBottom = XmlValueConverter.ParseFloatUnit(e.SelectSingleNode("RefLineBottom").InnerText);
             }
             if (e.SelectSingleNode("RefLineWidth") != null)
             {
-                this.RefLineWidth = XmlValueConverter.StringToSingleWithoutUnit(e.SelectSingleNode("RefLineWidth").InnerText);
+                this.RefLineWidth = XmlValueConverter.ParseFloatUnit(e.SelectSingleNode("RefLineWidth").InnerText);
             }
 
 

@@ -53,18 +53,18 @@ namespace VelveTo
                 if (this.MMVlaue is System.Drawing.SizeF)
                 {
                     System.Drawing.SizeFConverter s = new System.Drawing.SizeFConverter();
-                    return s.ConvertToString(this.MMVlaue) + "_" + s.ConvertToString(this.PiexlVlaue);
+                    return s.ConvertToString(this.MMVlaue) + "|" + s.ConvertToString(this.PiexlVlaue);
                 }
                 else if (this.MMVlaue is System.Drawing.Size)
                 {
                     System.Drawing.SizeConverter s = new System.Drawing.SizeConverter();
-                    return s.ConvertToString(this.MMVlaue) + "_" + s.ConvertToString(this.PiexlVlaue);
+                    return s.ConvertToString(this.MMVlaue) + "|" + s.ConvertToString(this.PiexlVlaue);
                 }
                 else
                 {
-                    // The text is the millimetre value, then "_", then the pixel value; a null
-                    // side adds no text, so a pair of nulls gives just "_".
-                    return (this.MMVlaue != null ? this.MMVlaue.ToString() : null) + "_" + (this.PiexlVlaue != null ? this.PiexlVlaue.ToString() : null);
+                    // The text is the millimetre value, then "|", then the pixel value; a null
+                    // side adds no text, so a pair of nulls gives just "|".
+                    return (this.MMVlaue != null ? this.MMVlaue.ToString() : null) + "|" + (this.PiexlVlaue != null ? this.PiexlVlaue.ToString() : null);
                 }
             }
         }

@@ -72,7 +72,11 @@ namespace VelveTo
         CodeUPC_E0,
         CodeUPC_E1,
         Code_ITF14,
-        Code_DUN14
+        Code_DUN14,
+        Code2of5industrial,
+        Code2of5matrix,
+        CodeQRCode,
+        CodeDataMatrix
     }
 
     public enum BearerBarType
@@ -195,7 +199,7 @@ namespace VelveTo
     }
 
     /// <summary>
-    /// None is last, so a default-initialised ObjectType is BarCode.
+    /// BarCode is first, so a default-initialised ObjectType is BarCode. Members are saved by number, so new ones go at the end.
     /// </summary>
     public enum ObjectType
     {
@@ -214,7 +218,18 @@ namespace VelveTo
         Maxicode,
         RoateRectangle,
         Table,
-        None
+        None,
+        CnText,
+        UPCA,
+        UPCE,
+        CTL28,
+        IATA,
+        Circle,
+        Rectangle,
+        RoundRectangle,
+        Code128,
+        Code128_BC,
+        Qrcode_BC
     }
 
     /// <summary>

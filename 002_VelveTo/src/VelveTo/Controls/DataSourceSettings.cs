@@ -18,6 +18,15 @@ namespace VelveTo.Controls
 {
     public partial class DataSourceSettings : BaseControl
     {
+        /// <summary>
+        /// How each kind of part is shown in the list; {0} is the part's value or name.
+        /// </summary>
+        private const string DataSourceSetting_TextValueTemplate = "[Text] {0}";
+        private const string DataSourceSetting_DateTimeValueTemplate = "[DateTime] {0}";
+        private const string DataSourceSetting_DataSourceValueTemplate = "[DataSource] {0}";
+        private const string DataSourceSetting_SerialNoValueTemplate = "[SerialNo] {0}";
+        private const string DataSourceSetting_ProgramValueTemplate = "[Program] {0}";
+
         #region 属性
         /// <summary>
         /// Working copy of the parts, in display order; list box rows and the preview are rebuilt

@@ -2046,9 +2046,9 @@ namespace VelveTo.Controls
         {
             if (!String.IsNullOrEmpty(_FilePath))
             {
-                // The extension selects the format: ".lab" is saved as binary design and ".xml" as
+                // The extension selects the format: ".yncx" is saved as binary design and ".xml" as
                 // text. Other extensions are not saved.
-                if (_FilePath.EndsWith(".lab"))
+                if (_FilePath.EndsWith(TemplateFileExt))
                     DesignFileIO.SaveDesign(this, _FilePath);
                 else if (_FilePath.EndsWith(".xml"))
                     DesignFileIO.SaveDesignAsText(this, _FilePath);
@@ -2060,13 +2060,27 @@ namespace VelveTo.Controls
         /// <param name="fileName"></param>
         public void Save(string fileName)
         {
-            if (fileName.EndsWith(".lab"))
+            if (fileName.EndsWith(TemplateFileExt))
                 DesignFileIO.SaveDesign(this, fileName);
             else if (fileName.EndsWith(".xml"))
                 DesignFileIO.SaveDesignAsText(this, fileName);
             else
-                DesignFileIO.SaveDesignAsText(this, fileName + ".lab");
+                DesignFileIO.SaveDesign(this, fileName + TemplateFileExt);
         }
+
+        /// <summary>
+        /// The binary label file, the XML text form, and the filter that offers both.
+        /// </summary>
+        public const string TemplateFileExt = DesignFileIO.Package_File_TemplateEntity;
+        public const string CompleteTemplateFileExt = DesignFileIO.Xml_File_TemplateEntity;
+        public const string TemplateFileFilter = "Label Files(*.yncx;*.xml)|*.yncx;*.xml";
+
+        /// <summary>
+        /// The command XML that SetObjectValue(string) reads: {0} one BarcodeDataTemplate line per
+        /// object, {1} copies, {2} printer. A line is {0} the object id and {1} its value.
+        /// </summary>
+        private const string DataSourceTemplate = "<Barcode><Settings><PrinterName>{2}</PrinterName><Copies>{1}</Copies></Settings><DataSource>{0}</DataSource></Barcode>";
+        private const string BarcodeDataTemplate = "<Item><name>{0}</name><value>{1}</value></Item>";
         /// <summary>
         /// 传换成Xml的指令模板
         /// </summary>
@@ -2760,7 +2774,7 @@ namespace VelveTo.Controls
             pdLabel.DefaultPageSettings.Landscape = LabelConfigInstance.IsLandScape;
             // The printer's actual horizontal resolution is written back to the label config, so
             // later renders use the real DPI.
-            LabelConfigInstance.PrinterDPI = (float)pdLabel.DefaultPageSettings.PrinterResolution.X;
+            LabelConfigInstance.PrinterDPI = pdLabel.DefaultPageSettings.PrinterResolution.X;
             // StandardPrintController prints without the default status dialog.
             StandardPrintController printController = new StandardPrintController();
             pdLabel.PrintController = printController;

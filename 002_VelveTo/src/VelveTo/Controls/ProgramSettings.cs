@@ -10,6 +10,11 @@ namespace VelveTo.Controls
 {
     public partial class ProgramSettings : BaseControl
     {
+        /// <summary>
+        /// Separates a program value's name from its argument.
+        /// </summary>
+        public const string ProgramStr = "@||";
+
         public ProgramSettings()
         {
             InitializeComponent();
@@ -101,7 +106,7 @@ namespace VelveTo.Controls
             {
                 // The stored value may carry extra parts after the separator pattern; only the
                 // first part is shown as the program name.
-                string[] nameArr = Regex.Split(this.SelectedValueTextEntity.TextValue, "@||", RegexOptions.IgnoreCase);
+                string[] nameArr = Regex.Split(this.SelectedValueTextEntity.TextValue, ProgramStr, RegexOptions.IgnoreCase);
                 if (nameArr.Length > 0)
                 {
                     this.textBox.Text = nameArr[0];

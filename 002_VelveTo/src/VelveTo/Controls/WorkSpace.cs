@@ -805,8 +805,8 @@ namespace VelveTo.Controls
                 _itemContainer.IsFirstDesigner = false;
                 _newTabPage = new RibbonTabPage();
                 _newTabPage.Name = Guid.NewGuid().ToString();
-                // For example, a sequence value of 3 gives the title "Label3.xrf".
-                _newTabPage.Text = string.Format("Label{0}{1}", SystemConfig.LabelIndexSeqence, ".xrf");
+                // For example, a sequence value of 3 gives the title "Label3.yncx".
+                _newTabPage.Text = string.Format("Label{0}{1}", SystemConfig.LabelIndexSeqence, ".yncx");
                 _newTabPage.Key = Guid.NewGuid().ToString();
                 _newTabPage.Visible = false;
                 _newTabPage.Controls.Add(_itemContainer);
@@ -2522,7 +2522,7 @@ namespace VelveTo.Controls
             this.defaultTabPage.ShowStart = false;
             this.defaultTabPage.Size = new System.Drawing.Size(629, 434);
             this.defaultTabPage.TabIndex = 0;
-            this.defaultTabPage.Text = "Label1.xrf";
+            this.defaultTabPage.Text = "Label1.yncx";
             // 
             // defaultLabelEditor
             // 
