@@ -112,7 +112,7 @@ namespace VelveTo.Forms
             else if (t == floatPageWspace)
                 labelPreview.FocusPosition = FocusPosition.V;
             else if (t == floatPageHspace)
-                labelPreview.FocusPosition = FocusPosition.PW;
+                labelPreview.FocusPosition = FocusPosition.H;
         }
 
         public bool IsNewLabel { get; set; }
