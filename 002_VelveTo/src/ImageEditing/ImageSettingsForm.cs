@@ -508,7 +508,7 @@ namespace ImageEditing
 			groupBox1.Location = new System.Drawing.Point(6, 6);
 			groupBox1.Name = "groupBox1";
 			groupBox1.Size = new System.Drawing.Size(377, 221);
-			groupBox1.StartPosition = VelveTo.Controls.GroupBoxRectangleStart.TopLeft;
+			groupBox1.StartPosition = (int)VelveTo.Controls.GroupBox.StartPositions.TopLeft;
 			groupBox1.TabIndex = 2;
 			groupBox1.Text = "";
 			
@@ -772,7 +772,7 @@ namespace ImageEditing
 			groupBox2.Location = new System.Drawing.Point(6, 233);
 			groupBox2.Name = "groupBox2";
 			groupBox2.Size = new System.Drawing.Size(377, 169);
-			groupBox2.StartPosition = VelveTo.Controls.GroupBoxRectangleStart.TopLeft;
+			groupBox2.StartPosition = (int)VelveTo.Controls.GroupBox.StartPositions.TopLeft;
 			groupBox2.TabIndex = 3;
 			groupBox2.Text = "";
 			
@@ -933,7 +933,7 @@ namespace ImageEditing
 			groupBox3.Location = new System.Drawing.Point(0, 0);
 			groupBox3.Name = "groupBox3";
 			groupBox3.Size = new System.Drawing.Size(200, 100);
-			groupBox3.StartPosition = VelveTo.Controls.GroupBoxRectangleStart.TopLeft;
+			groupBox3.StartPosition = (int)VelveTo.Controls.GroupBox.StartPositions.TopLeft;
 			groupBox3.TabIndex = 0;
 			
 			tableLayoutPanel3.ColumnCount = 3;

@@ -445,7 +445,7 @@ internal class RibbonTabButton
 					0.4f,
 					1f
 				};
-				Blend blend = new Blend();
+				Blend blend = new Blend(array2.Length);
 				blend.Positions = array2;
 				Color endColor = gradientEndColor;
 				Color color2;

@@ -73,7 +73,7 @@ namespace VelveTo.Controls
             this.grbValue.Location = new System.Drawing.Point(3, 228);
             this.grbValue.Name = "grbValue";
             this.grbValue.Size = new System.Drawing.Size(445, 74);
-            this.grbValue.StartPosition = VelveTo.Controls.GroupBoxStartPosition.BottomLeft;
+            this.grbValue.StartPosition = (int)VelveTo.Controls.GroupBox.StartPositions.BottomLeft;
             this.grbValue.TabIndex = 0;
             this.grbValue.Text = "值预览";
             // 
@@ -101,7 +101,7 @@ namespace VelveTo.Controls
             this.grbDataSourceSetting.Location = new System.Drawing.Point(183, 3);
             this.grbDataSourceSetting.Name = "grbDataSourceSetting";
             this.grbDataSourceSetting.Size = new System.Drawing.Size(265, 219);
-            this.grbDataSourceSetting.StartPosition = VelveTo.Controls.GroupBoxStartPosition.BottomLeft;
+            this.grbDataSourceSetting.StartPosition = (int)VelveTo.Controls.GroupBox.StartPositions.BottomLeft;
             this.grbDataSourceSetting.TabIndex = 1;
             this.grbDataSourceSetting.Text = "值设置";
             // 
@@ -151,7 +151,7 @@ namespace VelveTo.Controls
             this.grbDataSource.Location = new System.Drawing.Point(3, 3);
             this.grbDataSource.Name = "grbDataSource";
             this.grbDataSource.Size = new System.Drawing.Size(174, 219);
-            this.grbDataSource.StartPosition = VelveTo.Controls.GroupBoxStartPosition.BottomLeft;
+            this.grbDataSource.StartPosition = (int)VelveTo.Controls.GroupBox.StartPositions.BottomLeft;
             this.grbDataSource.TabIndex = 0;
             this.grbDataSource.Text = "值列表";
             // 

@@ -15,7 +15,7 @@ namespace VelveTo.Controls
     /// <summary>
     /// Defines a RibbonTab - based UI control
     /// </summary>
-    [Designer(typeof(ParentDesigner))]
+    [Designer(typeof(ParentControlDesigner))]
     [ToolboxItem(false)]
     [DefaultEvent("OnSelectIndexChanged")] //默认事件： 属性默认值
     public class RibbonTabControl : UserControl

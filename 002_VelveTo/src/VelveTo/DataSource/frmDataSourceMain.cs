@@ -151,7 +151,7 @@ namespace VelveTo.DataSource
 			this.grpData.Location = new System.Drawing.Point(6, 6);
 			this.grpData.Name = "PjSuZUxIwg";
 			this.grpData.Size = new System.Drawing.Size(208, 354);
-			this.grpData.StartPosition = VelveTo.Controls.GroupBox.StartPositions.BlueTop;
+			this.grpData.StartPosition = (int)VelveTo.Controls.GroupBox.StartPositions.BlueTop;
 			this.grpData.TabIndex = 0;
 			this.grpData.Text = "数据";
 			//
@@ -200,7 +200,7 @@ namespace VelveTo.DataSource
 			this.grpConfig.Location = new System.Drawing.Point(221, 6);
 			this.grpConfig.Name = "U7muVZI5jr";
 			this.grpConfig.Size = new System.Drawing.Size(460, 177);
-			this.grpConfig.StartPosition = VelveTo.Controls.GroupBox.StartPositions.BlueTop;
+			this.grpConfig.StartPosition = (int)VelveTo.Controls.GroupBox.StartPositions.BlueTop;
 			this.grpConfig.TabIndex = 1;
 			this.grpConfig.Text = "配置";
 			//
@@ -314,7 +314,7 @@ namespace VelveTo.DataSource
 			this.grpQueryPreview.Location = new System.Drawing.Point(221, 189);
 			this.grpQueryPreview.Name = "CZHu949XDB";
 			this.grpQueryPreview.Size = new System.Drawing.Size(460, 171);
-			this.grpQueryPreview.StartPosition = VelveTo.Controls.GroupBox.StartPositions.BlueTop;
+			this.grpQueryPreview.StartPosition = (int)VelveTo.Controls.GroupBox.StartPositions.BlueTop;
 			this.grpQueryPreview.TabIndex = 1;
 			this.grpQueryPreview.Text = "查询预览";
 			//

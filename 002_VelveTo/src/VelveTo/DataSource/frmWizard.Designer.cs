@@ -67,7 +67,7 @@ namespace VelveTo.DataSource
             this.gbDataSourceType.Location = new System.Drawing.Point(6, 4);
             this.gbDataSourceType.Name = "gbDataSourceType";
             this.gbDataSourceType.Size = new System.Drawing.Size(484, 282);
-            this.gbDataSourceType.StartPosition = VelveTo.Controls.GroupBoxStartPostion.Top;
+            this.gbDataSourceType.StartPosition = (int)VelveTo.Controls.GroupBox.StartPositions.Top;
             this.gbDataSourceType.TabIndex = 0;
             this.gbDataSourceType.Text = "";
             // 

@@ -204,7 +204,7 @@ namespace VelveTo.Forms
 			this.dataGroupBox.Location = new System.Drawing.Point(6, 6);
 			this.dataGroupBox.Name = "dataGroupBox";
 			this.dataGroupBox.Size = new System.Drawing.Size(561, 244);
-			this.dataGroupBox.StartPosition = VelveTo.Controls.LabelPosition.Left;
+			this.dataGroupBox.StartPosition = (int)VelveTo.Controls.GroupBox.StartPositions.Left;
 			this.dataGroupBox.TabIndex = 1;
 			this.dataGroupBox.Text = "Data";
 			// 

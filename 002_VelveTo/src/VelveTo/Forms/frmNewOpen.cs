@@ -70,7 +70,7 @@ namespace VelveTo.Forms
             this.LEDIndicatorGroup.Location = new Point(6, 6);
             this.LEDIndicatorGroup.Name = "LEDIndicatorGroup";
             this.LEDIndicatorGroup.Size = new Size(0x146, 0xb9);
-            this.LEDIndicatorGroup.StartPosition = GroupBoxStyle.BlueStart;
+            this.LEDIndicatorGroup.StartPosition = (int)GroupBox.StartPositions.BlueStart;
             this.LEDIndicatorGroup.TabIndex = 0;
             this.LEDIndicatorGroup.Text = "New or Open MESS";
             this.RibbonButton3.Font = new Font("Microsoft Sans Serif", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);

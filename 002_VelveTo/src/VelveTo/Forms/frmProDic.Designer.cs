@@ -55,7 +55,7 @@ namespace VelveTo.Forms
             this.groupBox1.Location = new System.Drawing.Point(7, 6);
             this.groupBox1.Name = "groupBox1";
             this.groupBox1.Size = new System.Drawing.Size(356, 357);
-            this.groupBox1.StartPosition = VelveTo.Controls.GroupBox.StartPositions.None;
+            this.groupBox1.StartPosition = (int)VelveTo.Controls.GroupBox.StartPositions.None;
             this.groupBox1.TabIndex = 2;
             this.groupBox1.Text = "File مبدلات برنامه";
             // 

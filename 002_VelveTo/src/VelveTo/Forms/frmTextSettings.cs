@@ -206,7 +206,7 @@ namespace VelveTo.Forms
             this.grpProperties.Location = new Point(6, 0x63);
             this.grpProperties.Name = StringTable.GetString(0x41e2);
             this.grpProperties.Size = new Size(0x1e6, 230);
-            this.grpProperties.StartPosition = GroupBoxStartPosition.Left;
+            this.grpProperties.StartPosition = (int)GroupBox.StartPositions.Left;
             this.grpProperties.TabIndex = 1;
             this.grpProperties.Text = StringTable.GetString(0x9ae4);
             this.tlpProperties.ColumnCount = 3;
@@ -418,7 +418,7 @@ namespace VelveTo.Forms
             this.grpPosition.Location = new Point(6, 6);
             this.grpPosition.Name = StringTable.GetString(0xc56);
             this.grpPosition.Size = new Size(0x1e6, 0x57);
-            this.grpPosition.StartPosition = GroupBoxStartPosition.Left;
+            this.grpPosition.StartPosition = (int)GroupBox.StartPositions.Left;
             this.grpPosition.TabIndex = 0;
             this.grpPosition.Text = StringTable.GetString(0x9c90);
             this.tlpPosition.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
