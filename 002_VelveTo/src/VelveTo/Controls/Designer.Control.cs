@@ -591,7 +591,9 @@ namespace VelveTo.Controls
         {
             base.OnPaintBackground(e);
             // The background and label outline are drawn with the same zoom as the items, so they
-            // stay aligned.
+            // stay aligned. The state is restored at the end because OnPaint may get the same
+            // Graphics (Mono does not reset it between the two), and it scales again.
+            GraphicsState state = e.Graphics.Save();
             e.Graphics.ScaleTransform(Zoom, Zoom);
             this.Items.Zoom = Zoom;
             this.Items.LabelConfigInstance = LabelConfigInstance;
@@ -601,6 +603,7 @@ namespace VelveTo.Controls
             {
                 e.Graphics.DrawString("Test Mode", this.Font, Brushes.Green, new PointF(10, 10));
             }
+            e.Graphics.Restore(state);
         }
 
         protected override void OnPaint(PaintEventArgs e)

@@ -19,7 +19,10 @@ namespace VelveTo.Controls
             SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.UserPaint | ControlStyles.SupportsTransparentBackColor, true);
         }
 
-        public LabelConfig LabelConfigInstance { get; set; }
+        /// <summary>
+        /// The label shown; a fresh one until the settings form hands in its own.
+        /// </summary>
+        public LabelConfig LabelConfigInstance { get; set; } = new LabelConfig();
 
         public FocusPosition FocusPosition
         {

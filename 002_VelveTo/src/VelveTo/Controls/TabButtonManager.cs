@@ -52,10 +52,15 @@ namespace VelveTo.Controls
             }
         }
 
+        /// <summary>
+        /// Adds the button under the key; a key already there (pages not yet named while a form
+        /// is built) gets the new button in its place.
+        /// </summary>
         public void Add(string key, RibbonTabButton button)
         {
-            buttons.Add(key, button);
-            keys.Add(key);
+            if (!buttons.ContainsKey(key))
+                keys.Add(key);
+            buttons[key] = button;
             if (textFont != null)
             {
                 button.TextFont = textFont;

@@ -74,7 +74,9 @@ namespace VelveTo.Forms
             // not shown.
             printerCount = PrinterSettings.InstalledPrinters.Count;
             PrinterCollection = new string[printerCount];
-            PrinterSettings.InstalledPrinters.CopyTo(PrinterCollection, 0);
+            // Copied one by one: Mono does not implement the collection's CopyTo.
+            for (int i = 0; i < printerCount; i++)
+                PrinterCollection[i] = PrinterSettings.InstalledPrinters[i];
 
         }
 
