@@ -57,7 +57,8 @@ namespace opgH07l8KNe38eU5Ptg
             document.XmlResolver = null;
             document.LoadXml(LanguageRegistry.GetLanguageXml(language));
             // Each section must exist; a missing section makes SelectSingleNode return null and
-            // ChildNodes throw.
+            // ChildNodes throw. The keys are the English texts, which are no XML names, so each
+            // element name holds its key XML-encoded (XmlConvert), e.g. Font_x0020_Style.
             XmlNodeList nodes = document.SelectSingleNode(StringTable.GetString(29278)).ChildNodes;
             LoadLabels(nodes);
             nodes = document.SelectSingleNode(StringTable.GetString(29306)).ChildNodes;
@@ -74,7 +75,7 @@ namespace opgH07l8KNe38eU5Ptg
             {
                 // A repeated element name, or two differing only by case, makes Add throw, leaving
                 // labels partly filled.
-                labels.Add(node.Name.ToLower(), node.InnerText);
+                labels.Add(XmlConvert.DecodeName(node.Name).ToLower(), node.InnerText);
             }
         }
 
@@ -84,7 +85,7 @@ namespace opgH07l8KNe38eU5Ptg
             messages.Clear();
             foreach (XmlNode node in nodes)
             {
-                messages.Add(node.Name.ToLower(), node.InnerText);
+                messages.Add(XmlConvert.DecodeName(node.Name).ToLower(), node.InnerText);
             }
         }
         
@@ -98,7 +99,7 @@ namespace opgH07l8KNe38eU5Ptg
                 int count = 0;
                 foreach (XmlNode node in nodes)
                 {
-                    tooltips.Add(node.Name.ToLower(), node.InnerText);
+                    tooltips.Add(XmlConvert.DecodeName(node.Name).ToLower(), node.InnerText);
                     count += 1;
                 }
                 }
