@@ -20,19 +20,22 @@ public class ResourceTests
         Assert.Equal("zh-CN", settings.Language);
         Assert.Equal(UnitType.MM, settings.SystemUnitType);
 
+        // A written setting lands in the file beside the program and is read back.
         settings.SetValue("dpi_PrintCountUserKeyIn", "3");
         var saved = new XmlDocument();
         saved.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "systemconfig.inii"));
         Assert.Equal("3", saved.SelectSingleNode(Resources2.StringTable.GetString(3474) + "dpi_PrintCountUserKeyIn").InnerText);
+        Assert.Equal("3", settings.GetValue("dpi_PrintCountUserKeyIn"));
+        settings.SetValue("dpi_PrintCountUserKeyIn", "1");
     }
 
     [Fact]
     public void ToolboxItemTakesItsIconAndLabelFromTheAssembly()
     {
-        var item = new DrawToolBoxItemAttribute("Text");
+        var item = new DrawToolBoxItemAttribute("Text.png");
         Assert.Equal(new Size(16, 16), item.IconImage.Size);
-        // The shipped language sections are empty, so every label is blank.
-        Assert.Equal("", item.Description);
+        // The label comes from the shipped language section, keyed by the encoded English text.
+        Assert.Equal("Text", item.Description);
     }
 
     [Fact]

@@ -58,7 +58,7 @@ namespace opgH07l8KNe38eU5Ptg
             document.LoadXml(LanguageRegistry.GetLanguageXml(language));
             // Each section must exist; a missing section makes SelectSingleNode return null and
             // ChildNodes throw. The keys are the English texts, which are no XML names, so each
-            // element name holds its key XML-encoded (XmlConvert), e.g. Font_x0020_Style.
+            // element name holds its key XML-encoded (XmlConvert local names), e.g. Font_x0020_Style.
             XmlNodeList nodes = document.SelectSingleNode(StringTable.GetString(29278)).ChildNodes;
             LoadLabels(nodes);
             nodes = document.SelectSingleNode(StringTable.GetString(29306)).ChildNodes;
