@@ -265,9 +265,9 @@ namespace VelveTo.DrawItems
         }
 
         /// <summary>
-        /// Draws the items from the back to the front, each with its selection tracker unless
-        /// hideTracker is set. With a label config set, an item wholly outside the label is
-        /// marked OutOfRange.
+        /// Draws the items from the back to the front. A selected item, or one wholly outside the
+        /// label (marked OutOfRange when a label config is set), gets its tracker unless
+        /// hideTracker is set.
         /// </summary>
         public void Draw(Graphics g, bool hideTracker)
         {
@@ -278,7 +278,7 @@ namespace VelveTo.DrawItems
                 if (labelConfig != null)
                     item.OutOfRange = !label.IntersectsWith(item.ItemRectangle);
                 item.Draw(g);
-                if (!hideTracker)
+                if (!hideTracker && (item.Selected || item.OutOfRange))
                     item.DrawTracker(g);
             }
         }
