@@ -11,10 +11,12 @@ namespace Barcodes.Code39
     {
         private bool showCheckNum;
         /// <summary>
-        /// The first character of each pattern is the lookup key and is stripped when output. The
-        /// Value field feeds the check sum, and more than one entry shares a value.
+        /// The first character of each pattern is the lookup key and is stripped when output; the
+        /// nine elements after it, bar first, are the drawer's modules ('5'/'6' narrow/wide bar,
+        /// '0'/'1' narrow/wide space). The Value field feeds the check sum, and more than one entry
+        /// shares a value.
         /// </summary>
-        private CharacterEntry[] characters = new CharacterEntry[] { new CharacterEntry("nNnnWwWnnNwnWNnnW", 0), new CharacterEntry("WnNnnWwnnNWnnnWNn", 1), new CharacterEntry("nnNnnWwnnNWnnnWNn", 2), new CharacterEntry("WNNnnWwnnnWnnnWNn", 3), new CharacterEntry("nnnNnWwnnNWnnnWNn", 4), new CharacterEntry("WnnNnWwnnNWnnnWNn", 5), new CharacterEntry("nNnNnWwnnNWnnnWNn", 6), new CharacterEntry("nnnNnWWnnNWnnnWNn", 7), new CharacterEntry("WnnNnnwnnWNnnnWNn", 8), new CharacterEntry("nNnNnnwnnWNnnnWNn", 9), new CharacterEntry("WnnnnNwnnWNnnnWNn", 10), new CharacterEntry("nNnnnNwnnWNnnnWNn", 11), new CharacterEntry("WNnnnNwnnnWnnnWNn", 12), new CharacterEntry("nnNnnNwnnWNnnnWNn", 13), new CharacterEntry("WnNnnNwnnWNnnnWNn", 14), new CharacterEntry("nNNnnNwnnWNnnnWNn", 15), new CharacterEntry("nnnnNNwnnWNnnnWNn", 16), new CharacterEntry("WnnnnNWnnNWnnnWNn", 17), new CharacterEntry("nNnnnNWnnNWnnnWNn", 18), new CharacterEntry("nnWnnNWnnNWnnnWNn", 19), new CharacterEntry("WnnWnnNnnNWnnnWNn", 20), new CharacterEntry("nNWnnWnnNnnNWnnnWNn", 21), new CharacterEntry("nnWnnWnnNnnNWnnnWNn", 22), new CharacterEntry("nnnnWWnnNnnNWnnnWNn", 23), new CharacterEntry("WnnnnWnnWNnnNnWNn", 24), new CharacterEntry("nNnnnWnnWNnnNnWNn", 25), new CharacterEntry("nnWnnWnnWNnnNnWNn", 26), new CharacterEntry("nnnnWWnnWNnnNnWNn", 27), new CharacterEntry("WnnnnnWWnNnnNnWNn", 28), new CharacterEntry("nNnnnnWWnNnnNnWNn", 29), new CharacterEntry("nnWnnnWWnNnnNnWNn", 30), new CharacterEntry("nnnnWnWWnNnnNnWNn", 31), new CharacterEntry("WnnnnnnWWNNnnNnWNn", 32), new CharacterEntry("nNnnnnnWWNNnnNnWNn", 33), new CharacterEntry("nnWnnnnWWNNnnNnWNn", 34), new CharacterEntry("nnnnWnnWWNNnnNnWNn", 35), new CharacterEntry("WWnnnnnnnNNNNNWNN", 36), new CharacterEntry("nWWnnnnnnNNNNNWNN", 37), new CharacterEntry("WWWnnnnnnNNNNNNNN", 38), new CharacterEntry("nnnWnnWNnNnnNnWNn", 0), new CharacterEntry("nWnWnnnNnNnnnNWNn", 39), new CharacterEntry("nWnnnWnNnNnnnNWNn", 40), new CharacterEntry("nnnWnWnNnNnnnNWNn", 41), new CharacterEntry("nWnnNnNnWNnnnNnWn", 42) };
+        private CharacterEntry[] characters = new CharacterEntry[] { new CharacterEntry("0505160605", 0), new CharacterEntry("1605150506", 1), new CharacterEntry("2506150506", 2), new CharacterEntry("3606150505", 3), new CharacterEntry("4505160506", 4), new CharacterEntry("5605160505", 5), new CharacterEntry("6506160505", 6), new CharacterEntry("7505150606", 7), new CharacterEntry("8605150605", 8), new CharacterEntry("9506150605", 9), new CharacterEntry("A605051506", 10), new CharacterEntry("B506051506", 11), new CharacterEntry("C606051505", 12), new CharacterEntry("D505061506", 13), new CharacterEntry("E605061505", 14), new CharacterEntry("F506061505", 15), new CharacterEntry("G505051606", 16), new CharacterEntry("H605051605", 17), new CharacterEntry("I506051605", 18), new CharacterEntry("J505061605", 19), new CharacterEntry("K605050516", 20), new CharacterEntry("L506050516", 21), new CharacterEntry("M606050515", 22), new CharacterEntry("N505060516", 23), new CharacterEntry("O605060515", 24), new CharacterEntry("P506060515", 25), new CharacterEntry("Q505050616", 26), new CharacterEntry("R605050615", 27), new CharacterEntry("S506050615", 28), new CharacterEntry("T505060615", 29), new CharacterEntry("U615050506", 30), new CharacterEntry("V516050506", 31), new CharacterEntry("W616050505", 32), new CharacterEntry("X515060506", 33), new CharacterEntry("Y615060505", 34), new CharacterEntry("Z516060505", 35), new CharacterEntry("-515050606", 36), new CharacterEntry(".615050605", 37), new CharacterEntry(" 516050605", 38), new CharacterEntry("*515060605", 0), new CharacterEntry("$515151505", 39), new CharacterEntry("/515150515", 40), new CharacterEntry("+515051515", 41), new CharacterEntry("%505151515", 42) };
         private string checkNumber = string.Empty;
         private string startCode = "1";
         private string endCode = "1";
@@ -103,8 +105,7 @@ namespace Barcodes.Code39
                 // 0x2b is 43. For example, a value sum of 50 gives 50 % 43 = 7, and the entry with
                 // that Value becomes the check symbol.
                 sum %= 0x2b;
-                // Matches by Value without stopping at the first hit, so every entry carrying the
-                // value is appended.
+                // Takes the first entry carrying the value: '*' shares 0 with '0' and comes later.
                 for (int j = 0; j < this.characters.Length; j++)
                 {
                     if (sum == this.characters[j].Value)
@@ -113,6 +114,7 @@ namespace Barcodes.Code39
                         // Stores the key character, not the pattern, so the check character can be
                         // shown as text.
                         this.checkNumber = this.characters[j].Pattern.Substring(0, 1);
+                        break;
                     }
                 }
             }

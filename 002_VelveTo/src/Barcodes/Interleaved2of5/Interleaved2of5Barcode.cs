@@ -13,10 +13,9 @@ namespace Barcodes.Interleaved2of5
         private BarcodeType barcodeType;
         private bool showCheckNum;
         /// <summary>
-        /// Indexed by digit value. Only the first five characters of each entry are read, and a
-        /// lowercase 'w' marks a wide element.
+        /// Indexed by digit value: five elements each, 'w' wide and 'n' narrow.
         /// </summary>
-        private string[] digitPatterns = new string[] { "nn,wwWn", "WnnwwWnnW", "wWnnwnWnW", "wWnnWnnwW", "nnwwWnWnW", "wnwwWnnnW", "nWwwWnnnW", "nnnwwWnWW", "WnnwnWnnW", "nWnwnWnnW" };
+        private string[] digitPatterns = new string[] { "nnwwn", "wnnnw", "nwnnw", "wwnnn", "nnwnw", "wnwnn", "nwwnn", "nnnww", "wnnwn", "nwnwn" };
         private string checkNumber = string.Empty;
         private string startCode = "1";
         private string endCode = "1";
@@ -78,10 +77,10 @@ namespace Barcodes.Interleaved2of5
         {
             string result = string.Empty;
             BarcodeType type = this.barcodeType;
-            // Pairs need an even count, so ITF types get a leading zero. For example, "123"
-            // becomes "0123". This does not change the check digit, since a zero adds nothing to
-            // the sum.
-            if (((type == BarcodeType.Code_2_5_interleaved) || (type == BarcodeType.Code_ITF14)) && ((code.Length % 2) != 0))
+            // Pairs need an even count, check digit included, so ITF types get a leading zero.
+            // For example, "123" becomes "0123", or "012" when a check digit follows. This does
+            // not change the check digit, since a zero adds nothing to the sum.
+            if (((type == BarcodeType.Code_2_5_interleaved) || (type == BarcodeType.Code_ITF14)) && (((code.Length + (this.ShowCheckNum ? 1 : 0)) % 2) != 0))
             {
                 code = "0" + code;
             }
@@ -93,18 +92,16 @@ namespace Barcodes.Interleaved2of5
         {
             if (this.ShowCheckNum)
             {
-                // The check digit is computed on the unprefixed code. It is then wrapped with a
-                // leading "0" and a trailing check digit, which adds two characters and keeps an
-                // even length even.
+                // The check digit is appended: 13 DUN-14 digits become 14.
                 this.checkNumber = this.ComputeCheckDigit(code);
-                code = "0" + code + this.checkNumber;
+                code = code + this.checkNumber;
             }
             // Each byte minus 0x30 gives the digit value, so the code is expected to hold ASCII
             // digits only.
             byte[] bytes = Encoding.ASCII.GetBytes(code);
-            // Start guard. The body output uses uppercase N/W for bars and lowercase n/w for
-            // spaces.
-            string pattern = "NNNN";
+            // Start guard: narrow bar, space, bar, space. The output is the drawer's modules:
+            // '5'/'6' a narrow/wide bar, '0'/'1' a narrow/wide space.
+            string pattern = "5050";
             // Integer division: with an odd length, the last character forms no pair.
             for (int pair = 0; pair < (bytes.Length / 2); pair++)
             {
@@ -112,24 +109,24 @@ namespace Barcodes.Interleaved2of5
                 {
                     if (this.digitPatterns[bytes[pair * 2] - 0x30].Substring(element, 1) == "w")
                     {
-                        pattern += "W";
+                        pattern += "6";
                     }
                     else
                     {
-                        pattern += "N";
+                        pattern += "5";
                     }
                     if (this.digitPatterns[bytes[(pair * 2) + 1] - 0x30].Substring(element, 1) == "w")
                     {
-                        pattern += "w";
+                        pattern += "1";
                     }
                     else
                     {
-                        pattern += "n";
+                        pattern += "0";
                     }
                 }
             }
-            // Stop guard appended after all pairs.
-            return (pattern + "NWN");
+            // Stop guard appended after all pairs: wide bar, narrow space, narrow bar.
+            return (pattern + "605");
         }
 
         /// <summary>
