@@ -11,6 +11,7 @@ namespace DataSourceDialogs
     using VelveTo.Common;
     using VelveTo.DataSource;
     using PlugInLoaders;
+    using MySqlConnector;
 
     internal class DataSourceLoader
     {
@@ -107,14 +108,12 @@ namespace DataSourceDialogs
                     dt = ReadOleDb(dataSourceConfig);
                     break;
                 case DataSourceType.MySql:
-                    // MySql goes to CreateEmptyTable, which returns a table with no columns or
-                    // rows.
-                    dt = CreateEmptyTable(dataSourceConfig);
+                    dt = ReadMySql(dataSourceConfig);
                     break;
                 case DataSourceType.PlugIn:
-                    // Plug-in files are resolved under AppBaseFolder, unlike File itself, which
-                    // can be re-rooted under AppDataFilePath.
-                    var iels = PlugInLoader.LoadPlugIn(dataSourceConfig.InstanceFullName, VelveTo.SystemConfig.AppBaseFolder + "\\" + dataSourceConfig.File);
+                    // Plug-in files are resolved in the plugins folder that frmAddIn lists, unlike
+                    // File itself, which can be re-rooted under AppDataFilePath.
+                    var iels = PlugInLoader.LoadPlugIn(dataSourceConfig.InstanceFullName, VelveTo.SystemConfig.AppBaseFolder + "\\plugins\\" + dataSourceConfig.File);
                     if (iels != null)
                     {
                         // A plug-in returning anything other than a DataTable makes the as-cast
@@ -235,9 +234,19 @@ namespace DataSourceDialogs
             return dt;
         }
 
-        public static DataTable CreateEmptyTable(DataSourceConfig dataSourceConfig)
+        /// <summary>
+        /// Runs QuerySql, as the user wrote it, over the MySQL connection string.
+        /// </summary>
+        public static DataTable ReadMySql(DataSourceConfig dataSourceConfig)
         {
             DataTable dt = new DataTable();
+            using (MySqlConnection conn = new MySqlConnection(dataSourceConfig.ConnectionString))
+            {
+                conn.Open();
+                MySqlDataAdapter da = new MySqlDataAdapter(new MySqlCommand(dataSourceConfig.QuerySql, conn));
+                da.Fill(dt);
+            }
+
             return dt;
         }
     }

@@ -12,6 +12,7 @@ using DataSourceDialogs;
 using LabelPrinting5;
 using ResourceHelpers;
 using TextBoxControls;
+using MySqlConnector;
 
 namespace VelveTo.DataSource
 {
@@ -49,10 +50,9 @@ namespace VelveTo.DataSource
         private string OracleConnectionString = "Data Source={0};User Id={1};Password={2}";
 
         /// <summary>
-        /// Placeholders are filled in Format-argument order, so {4} is the encoding and {5} the
-        /// port even though they appear in reverse order here.
+        /// {0} server, {1} user, {2} password, {3} database, {4} port, {5} encoding.
         /// </summary>
-        private string MysqlConnectionString = "server={0};user id={1}; password={2}; Character Set={4}; database={3}; Port={5}";
+        private string MysqlConnectionString = "server={0};user id={1}; password={2}; Character Set={5}; database={3}; Port={4}";
 
         public DataSourceConfig dataSourceConfig = new DataSourceConfig();
 
@@ -165,19 +165,15 @@ namespace VelveTo.DataSource
                         break;
                 }
 
-                // MySQL strings are never opened here, so a MySQL "test" only builds the string
-                // and enables Query without contacting the server.
-                if (this.SelectedDataBaseType != DataSourceType.MySql)
+                // MySQL opens through the MySQL client, the other types through OleDb.
+                using (DbConnection conn = this.SelectedDataBaseType == DataSourceType.MySql ? (DbConnection)new MySqlConnection(connString) : new OleDbConnection(connString))
                 {
-                    using (OleDbConnection conn = new OleDbConnection(connString))
-                    {
-                        // 连接
-                        conn.Open();
-                        conn.Close();
-                    }
+                    // 连接
+                    conn.Open();
+                    conn.Close();
                 }
-                // Stored only after a successful open (or for MySQL, after building); Query and
-                // the saved config read the connection string from here.
+                // Stored only after a successful open; Query and the saved config read the
+                // connection string from here.
                 this.dataSourceConfig.ConnectionString = connString;
                 btnConfirm.Enabled = true;
             }
@@ -207,11 +203,9 @@ namespace VelveTo.DataSource
         {
             DataTable dt;
             
-            // MySQL never queries the database in this dialog; it gets a table from
-            // CreateEmptyTable instead of ReadOleDb.
             if (this.SelectedDataBaseType == DataSourceType.MySql)
             {
-                dt = DataSourceLoader.CreateEmptyTable(this.dataSourceConfig);
+                dt = DataSourceLoader.ReadMySql(this.dataSourceConfig);
             }
             else
             {
