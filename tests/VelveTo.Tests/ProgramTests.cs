@@ -1,0 +1,83 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using VelveTo.Controls;
+using Xunit;
+
+/// <summary>
+/// The two programs' windows, run from the test folder, which holds what the programs hold beside
+/// them (Label\Dome.yncx, the plug-ins).
+/// </summary>
+public class ProgramTests
+{
+    static T Field<T>(object form, string name)
+    {
+        return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+    }
+
+    static void Pump(int milliseconds)
+    {
+        for (var watch = Stopwatch.StartNew(); watch.ElapsedMilliseconds < milliseconds; Thread.Sleep(20))
+            Application.DoEvents();
+    }
+
+    [Fact]
+    public void DesignerWindowOpensTheLabelItIsStartedWith()
+    {
+        string dome = Path.Combine(Application.StartupPath, "Label", "Dome.yncx");
+        Type type = Assembly.LoadFrom(Path.Combine(Application.StartupPath, "E_Label.exe")).GetType("E_Label.E_Label");
+        using (Form form = (Form)Activator.CreateInstance(type, dome))
+        {
+            form.Show();
+            Pump(1500);
+            Designer designer = Field<WorkSpace>(form, "workSpace1").ActiveDesigner;
+            Assert.Equal(new[] { "DATA1", "DATA2", "DATA3" }, designer.Items.Select(item => item.ObjectId).OrderBy(id => id));
+            Assert.EndsWith(dome, form.Text);
+            form.Close();
+        }
+    }
+
+    [Fact]
+    public void LabelPrintListsTemplatesAndPrintersAndPrintsTheTestValues()
+    {
+        string pdfFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+        DateTime start = DateTime.Now;
+        using (var form = new E_label.LabelPrint())
+        {
+            form.Show();
+            Pump(1500);
+            Assert.Contains("Dome.yncx", Field<ComboBox>(form, "comboBox_files").Items.Cast<string>());
+            ComboBox printers = Field<ComboBox>(form, "comboBox_printer");
+            printers.SelectedItem = "PDF";
+            Field<Button>(form, "button_Print").PerformClick();
+            string text = null;
+            for (var watch = Stopwatch.StartNew(); text == null && watch.Elapsed.TotalSeconds < 60; Pump(500))
+            {
+                FileInfo pdf = new DirectoryInfo(pdfFolder).GetFiles("*.pdf").Where(f => f.LastWriteTime >= start.AddSeconds(-1)).OrderBy(f => f.LastWriteTime).LastOrDefault();
+                if (pdf != null)
+                    text = PdfText(pdf.FullName);
+            }
+            Assert.NotNull(text);
+            Assert.Contains("11111", text);
+            Assert.Contains("22222", text);
+            Assert.Contains("33333", text);
+            Assert.Contains("Test Mode", text);
+            form.Close();
+        }
+    }
+
+    static string PdfText(string file)
+    {
+        var info = new ProcessStartInfo("pdftotext", "\"" + file + "\" -") { RedirectStandardOutput = true, UseShellExecute = false };
+        using (Process process = Process.Start(info))
+        {
+            string text = process.StandardOutput.ReadToEnd();
+            process.WaitForExit();
+            return process.ExitCode == 0 ? text : null;
+        }
+    }
+}
