@@ -813,7 +813,7 @@ namespace VelveTo
         {
             string _strTempXml = "<{0}>{1}</{0}>";
             StringBuilder _strBuilderXml = new StringBuilder();
-            _strBuilderXml.AppendLine("<Root>");
+            _strBuilderXml.AppendLine("<LabelConfigure>");
 
             // No line break follows here, so VersionNo and PreviewImage share one line. This is
             // harmless for the XML parser.
@@ -898,7 +898,7 @@ namespace VelveTo
             _strBuilderXml.AppendLine(string.Format(_strTempXml, "RefLineBottom", this.RefLineBottom.ValueToString));
             _strBuilderXml.AppendLine(string.Format(_strTempXml, "RefLineWidth", this.RefLineWidth.ValueToString));
 
-            _strBuilderXml.AppendLine("</Root>");
+            _strBuilderXml.AppendLine("</LabelConfigure>");
             return _strBuilderXml.ToString();
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Drawing.Printing;
 using System.Runtime.InteropServices;
 
@@ -25,7 +26,7 @@ namespace VelveTo
         {
             get
             {
-                if (!new PrinterSettings { PrinterName = PrinterName }.IsValid)
+                if (!PrinterSettings.InstalledPrinters.Cast<string>().Contains(PrinterName) || !new PrinterSettings { PrinterName = PrinterName }.IsValid)
                     return true;
                 return GetOption(PrinterName, "printer-state") == "5" || GetOption(PrinterName, "printer-is-accepting-jobs") == "false";
             }

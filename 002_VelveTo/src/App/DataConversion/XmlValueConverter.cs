@@ -271,7 +271,7 @@ namespace App.DataConversion
         }
         public static string PointFToString(PointF p)
         {
-            return string.Format("X={0},Y={1}", p.X, p.Y);
+            return string.Format("{0},{1}", p.X, p.Y);
         }
     }
 }

@@ -1,0 +1,59 @@
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using Geometry;
+using VelveTo;
+using VelveTo.DrawItems;
+using Xunit;
+
+// A label saved by the designer and opened again keeps its sizes and its items in their order,
+// in the binary label file and in the XML text form.
+public class LabelFileTests
+{
+    static DrawItemListTests.Canvas Label()
+    {
+        var canvas = new DrawItemListTests.Canvas();
+        canvas.LabelConfigInstance.LabelSize = new UnitTypeEntity<SizeF>(new SizeF(UnitConverter.ConvertToUnits(50), UnitConverter.ConvertToUnits(30)), new SizeF(50, 30));
+        canvas.LabelConfigInstance.SetPageSize(100, 150);
+        canvas.Items.Add(DrawItemListTests.Line(10, 20, 90, 20, Color.Black));
+        canvas.Items.Add(DrawItemListTests.Line(10, 50, 90, 50, Color.Red));
+        canvas.Items.Add(DrawItemListTests.Line(10, 80, 90, 80, Color.Blue));
+        return canvas;
+    }
+
+    static void SavedAndOpenedAgain(string extension)
+    {
+        var saved = Label();
+        string file = Path.Combine(Path.GetTempPath(), "label-test" + extension);
+        saved.Save(file);
+        var opened = new DrawItemListTests.Canvas();
+        // A file that can't be read throws here instead of showing its message.
+        SystemConfig.ThrowMessage = true;
+        try
+        {
+            opened.Open(file);
+        }
+        finally
+        {
+            SystemConfig.ThrowMessage = false;
+            File.Delete(file);
+        }
+        Assert.Equal(saved.LabelConfigInstance.LabelSize.MMVlaue, opened.LabelConfigInstance.LabelSize.MMVlaue);
+        Assert.Equal(saved.LabelConfigInstance.LabelSize.PiexlVlaue.Width, opened.LabelConfigInstance.LabelSize.PiexlVlaue.Width, 3);
+        Assert.Equal(saved.LabelConfigInstance.PageSize.MMVlaue, opened.LabelConfigInstance.PageSize.MMVlaue);
+        Assert.Equal(saved.LabelConfigInstance.PageSize.PiexlVlaue.Height, opened.LabelConfigInstance.PageSize.PiexlVlaue.Height, 3);
+        Assert.Equal(saved.Items.Cast<DrawLine>().Select(l => l.StartPoint), opened.Items.Cast<DrawLine>().Select(l => l.StartPoint));
+    }
+
+    [Fact]
+    public void ALabelSavedAsYncxOpensAsItWas()
+    {
+        SavedAndOpenedAgain(".yncx");
+    }
+
+    [Fact]
+    public void ALabelSavedAsXmlOpensAsItWas()
+    {
+        SavedAndOpenedAgain(".xml");
+    }
+}
