@@ -45,6 +45,7 @@ public class ProgramTests
     public void LabelPrintListsTemplatesAndPrintersAndPrintsTheTestValues()
     {
         string pdfFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+        Directory.CreateDirectory(pdfFolder);
         DateTime start = DateTime.Now;
         using (var form = new E_label.LabelPrint())
         {
