@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
@@ -153,5 +154,18 @@ public class SystemConfigTests
         var config = new DataSourceConfig { File = @"C:\old\labels.txt", AbsolutePath = true };
         Assert.Equal(folder + @"\labels.txt", config.File);
         Assert.True(Directory.Exists(folder));
+    }
+
+    [Fact]
+    public void SavedProgramDictionaryIsReadBackAndAMissingFileGivesAnEmptyOne()
+    {
+        string file = SystemConfig.AppBaseFolder + @"\DataBaseConfig.xml";
+        DesignerIO.DesignFileIO.WriteReportFile(new Dictionary<string, string> { { "OPERATOR", "Alice" }, { "LINE", "Line3" } });
+        SystemConfig.ProgramDic = null;
+        Assert.Equal("Alice", SystemConfig.ProgramDic["OPERATOR"]);
+        Assert.Equal("Line3", SystemConfig.ProgramDic["LINE"]);
+        File.Delete(file);
+        SystemConfig.ProgramDic = null;
+        Assert.Empty(SystemConfig.ProgramDic);
     }
 }

@@ -266,5 +266,22 @@ namespace DesignerIO
                 }
             }
         }
+
+        /// <summary>
+        /// The entries that WriteReportFile saved; empty when the file is absent.
+        /// </summary>
+        internal static Dictionary<string, string> ReadReportFile()
+        {
+            Dictionary<string, string> dic = new Dictionary<string, string>();
+            string filePath = SystemConfig.AppBaseFolder + @"\DataBaseConfig.xml";
+            if (File.Exists(filePath))
+            {
+                XmlDocument doc = new XmlDocument();
+                doc.Load(filePath);
+                foreach (XmlNode node in doc.DocumentElement.ChildNodes)
+                    dic.Add(node.Name, node.InnerText);
+            }
+            return dic;
+        }
     }
 }

@@ -15,6 +15,8 @@ namespace VelveTo
     {
         private static DataTable encodesTable;
 
+        private static Dictionary<string, string> programDic;
+
         /// <summary>
         /// The label shown last.
         /// </summary>
@@ -108,9 +110,14 @@ namespace VelveTo
         public static int LabelIndexSeqence { get; set; } = 2;
 
         /// <summary>
-        /// The program values (name and description) that text can show.
+        /// The program values (name and description) that text can show; when none are set, those
+        /// saved in DataBaseConfig.xml.
         /// </summary>
-        public static Dictionary<string, string> ProgramDic { get; set; } = new Dictionary<string, string>();
+        public static Dictionary<string, string> ProgramDic
+        {
+            get { return programDic ?? (programDic = DesignerIO.DesignFileIO.ReadReportFile()); }
+            set { programDic = value; }
+        }
 
         public static Font SystemFont { get; set; } = new Font("宋体", 9f);
 
