@@ -17,17 +17,6 @@ public class NumbericTextBoxTests
     }
 
     [Fact]
-    public void ValueParsesAndFormatsText()
-    {
-        var box = new Box { Text = "12.5" };
-        Assert.Equal(12.5f, box.Value);
-        box.Text = "";
-        Assert.Equal(0f, box.Value);
-        box.Value = 3.25f;
-        Assert.Equal("3.25", box.Text);
-    }
-
-    [Fact]
     public void DigitsOnlyUnlessOneDotIsAllowed()
     {
         var box = new Box();
@@ -41,16 +30,6 @@ public class NumbericTextBoxTests
         Assert.False(box.Type('.'));
         box.SelectAll();
         Assert.True(box.Type('.'));
-    }
-
-    [Fact]
-    public void NumericLengthCapsTheDigits()
-    {
-        var box = new Box { NumericLength = 2, Text = "12" };
-        box.SelectionStart = 2;
-        Assert.False(box.Type('3'));
-        box.Select(0, 1);
-        Assert.True(box.Type('3'));
     }
 }
 

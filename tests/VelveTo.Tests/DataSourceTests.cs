@@ -14,18 +14,18 @@ public class DataSourceTests
     static string Env(string name, string fallback) => Environment.GetEnvironmentVariable(name) ?? fallback;
 
     [Fact]
-    public void ReadTextFileTakesNamesFromTheFirstLineWhenTheFlagIsFalseAndFitsLinesToTheHeader()
+    public void ReadTextFileTakesNamesFromTheFirstLineWhenTheFlagIsSetAndFitsLinesToTheHeader()
     {
         string file = Path.GetTempFileName();
         File.WriteAllText(file, "a;b;c\n1;2\n3;4;5;6\n");
-        var config = new DataSourceConfig { File = file, SplitChar = ";", IsFirstRowIsColumn = false };
+        var config = new DataSourceConfig { File = file, SplitChar = ";", IsFirstRowIsColumn = true };
         DataTable dt = DataSourceLoader.ReadTextFile(config);
         Assert.Equal("a b c", dt.Columns[0] + " " + dt.Columns[1] + " " + dt.Columns[2]);
         Assert.Equal(2, dt.Rows.Count);
         Assert.Equal(DBNull.Value, dt.Rows[0]["c"]); // short line
         Assert.Equal("5", dt.Rows[1]["c"]);          // long line cut at the header's width
 
-        config.IsFirstRowIsColumn = true;
+        config.IsFirstRowIsColumn = false;
         dt = DataSourceLoader.ReadTextFile(config);
         Assert.Equal("Column2", dt.Columns[2].ColumnName);
         Assert.Equal(3, dt.Rows.Count);
@@ -38,7 +38,7 @@ public class DataSourceTests
     {
         string text = Path.GetTempFileName();
         File.WriteAllText(text, "Code,Qty\nA1,12\n");
-        DataTable dt = DataSourceLoader.LoadDataTable(new DataSourceConfig { DataSourceType = DataSourceType.Text, File = text, SplitChar = "," });
+        DataTable dt = DataSourceLoader.LoadDataTable(new DataSourceConfig { DataSourceType = DataSourceType.Text, File = text, SplitChar = ",", IsFirstRowIsColumn = true });
         Assert.Equal("12", dt.Rows[0]["Qty"]);
 
         string xlsx = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xlsx");

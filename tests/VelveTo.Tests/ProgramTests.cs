@@ -14,11 +14,6 @@ using Xunit;
 /// </summary>
 public class ProgramTests
 {
-    static T Field<T>(object form, string name)
-    {
-        return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-    }
-
     static void Pump(int milliseconds)
     {
         for (var watch = Stopwatch.StartNew(); watch.ElapsedMilliseconds < milliseconds; Thread.Sleep(20))
@@ -34,7 +29,7 @@ public class ProgramTests
         {
             form.Show();
             Pump(1500);
-            Designer designer = Field<WorkSpace>(form, "workSpace1").ActiveDesigner;
+            Designer designer = Modal.Get<WorkSpace>(form, "workSpace1").ActiveDesigner;
             Assert.Equal(new[] { "DATA1", "DATA2", "DATA3" }, designer.Items.Select(item => item.ObjectId).OrderBy(id => id));
             Assert.EndsWith(dome, form.Text);
             form.Close();
@@ -51,10 +46,10 @@ public class ProgramTests
         {
             form.Show();
             Pump(1500);
-            Assert.Contains("Dome.yncx", Field<ComboBox>(form, "comboBox_files").Items.Cast<string>());
-            ComboBox printers = Field<ComboBox>(form, "comboBox_printer");
+            Assert.Contains("Dome.yncx", Modal.Get<ComboBox>(form, "comboBox_files").Items.Cast<string>());
+            ComboBox printers = Modal.Get<ComboBox>(form, "comboBox_printer");
             printers.SelectedItem = "PDF";
-            Field<Button>(form, "button_Print").PerformClick();
+            Modal.Get<Button>(form, "button_Print").PerformClick();
             string text = null;
             for (var watch = Stopwatch.StartNew(); text == null && watch.Elapsed.TotalSeconds < 60; Pump(500))
             {

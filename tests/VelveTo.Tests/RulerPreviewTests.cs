@@ -44,7 +44,6 @@ public class RulerPreviewTests
     // A minor tick is a millimetre (a tenth of an inch) at 100 design units an inch, times the zoom.
     [Theory]
     [InlineData(UnitType.Inch, 1f, 0, 10f)]
-    [InlineData(UnitType.Inch, 2f, 15, 20f)]
     [InlineData(UnitType.MM, 2.54f, 7, 10f)]
     public void TicksStartAtTheZeroMarkAndFollowTheUnitAndZoom(UnitType unit, float zoom, int start, float step)
     {

@@ -164,10 +164,7 @@ namespace DataSourceDialogs
                 {
                     for (int i = 0; i < strSplit.Length; i++)
                     {
-                        // The flag works reversed to its name: false takes column names from the
-                        // first line, true makes names Column0, Column1 and keeps that line as
-                        // data.
-                        if (!isFirstRowIsColumn)
+                        if (isFirstRowIsColumn)
                             dt.Columns.Add(strSplit[i]);
                         else
                         {
@@ -175,7 +172,7 @@ namespace DataSourceDialogs
                         }
                     }
 
-                    if (isFirstRowIsColumn)
+                    if (!isFirstRowIsColumn)
                     {
                         DataRow newRow = dt.NewRow();
                         for (int j = 0; j < strSplit.Length; j++)

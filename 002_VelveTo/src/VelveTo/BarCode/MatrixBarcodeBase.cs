@@ -107,9 +107,7 @@ namespace VelveTo.BarCode
 
         private float ModuleSize(int sizeIndex, int scale)
         {
-            Dictionary<int, string> widths = SystemConfig.ActiveLabelConfig.MinBarWidthList;
-            sizeIndex = Math.Max(0, Math.Min(sizeIndex, widths.Count - 1));
-            return UnitConverter.MmToPixel(float.Parse(widths[sizeIndex]) * 0.0254f, 3, scale);
+            return UnitConverter.MmToPixel(float.Parse(SystemConfig.ActiveLabelConfig.MinBarWidthList[sizeIndex]) * 0.0254f, 3, scale);
         }
 
         private SizeF SymbolSize(BitMatrix matrix, float module)

@@ -58,11 +58,7 @@ namespace VelveTo.Controls
                 return;
             }
             LabelConfig config = LabelConfigInstance;
-            if (config == null)
-                return;
             SizeF page = config.PageSize.PiexlVlaue;
-            if (page.Width <= 0 || page.Height <= 0)
-                return;
             float scale = Math.Min((Width - 20) / page.Width, (Height - 20) / page.Height);
             g.TranslateTransform((Width - page.Width * scale) / 2, (Height - page.Height * scale) / 2);
             g.ScaleTransform(scale, scale);

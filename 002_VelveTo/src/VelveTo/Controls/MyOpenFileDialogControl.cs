@@ -24,7 +24,7 @@ namespace VelveTo.Controls {
 		}
 
 		void OpenFileDialogControl_EventFileNameChanged(IWin32Window sender, string path) {
-			Image img = DesignerIO.DesignFileIO.OpenAndGetPreviewImage(path);
+			Image img = DesignerIO.DesignFileIO.JplfmiLubg(path);
 			if(img != null) {
 				// An image smaller than the box in both width and height is shown at natural size,
 				// centred. Any other image is scaled to fit while keeping its aspect ratio.

@@ -63,8 +63,6 @@ namespace VelveTo.Controls
             int length = horizontal ? Width : Height;
             int depth = horizontal ? Height : Width;
             float step = ScalePercent * zoom;
-            if (step <= 0)
-                return;
             using (Pen pen = new Pen(ForeColor))
             using (Brush brush = new SolidBrush(ForeColor))
             {

@@ -79,8 +79,7 @@ public class frmTextSource : DataSourceBaseForm
             {
                 this.textConfig.File = this.txtAddress.Text;
                 this.textConfig.SplitChar = this.txtSplitChar.Text;
-                // ReadTextFile takes the column names from the first line when the flag is false.
-                this.textConfig.IsFirstRowIsColumn = !this.chkIsFirstRowIsColumn.Checked;
+                this.textConfig.IsFirstRowIsColumn = this.chkIsFirstRowIsColumn.Checked;
                 DataTable dt = DataSourceLoader.ReadTextFile(this.textConfig);
                 this.gridList.DataSource = dt;
                 this.textConfig.Columns = new List<string>();
@@ -103,7 +102,7 @@ public class frmTextSource : DataSourceBaseForm
             {
                 this.txtAddress.Text = this.DataSourceConfigInstance.File;
                 this.txtSplitChar.Text = this.DataSourceConfigInstance.SplitChar;
-                this.chkIsFirstRowIsColumn.Checked = !this.DataSourceConfigInstance.IsFirstRowIsColumn;
+                this.chkIsFirstRowIsColumn.Checked = this.DataSourceConfigInstance.IsFirstRowIsColumn;
                 this.OpenText();
             }
         }
