@@ -59,6 +59,30 @@ public class DataSourceTests
     }
 
     [Fact]
+    public void ExcelPlugInDialogTurnsOkOffWhenAFileThatIsNoWorkbookClearsTheSheets()
+    {
+        string xlsx = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xlsx"), csv = Path.ChangeExtension(xlsx, ".csv");
+        var book = new XSSFWorkbook();
+        book.CreateSheet("Items").CreateRow(0).CreateCell(0).SetCellValue("Code");
+        using (var stream = File.Create(xlsx)) book.Write(stream);
+        File.WriteAllText(csv, "Code\nA1\n");
+        MethodInfo loadSheets = typeof(frmNpoiExcel).GetMethod("LoadSheets", BindingFlags.NonPublic | BindingFlags.Instance);
+        using (var form = new frmNpoiExcel())
+        {
+            var ok = Modal.Get<System.Windows.Forms.Button>(form, "btnPreview");
+            Modal.Get<System.Windows.Forms.TextBox>(form, "txtAddress").Text = xlsx;
+            loadSheets.Invoke(form, null);
+            Assert.True(ok.Enabled);
+            Modal.Get<System.Windows.Forms.TextBox>(form, "txtAddress").Text = csv;
+            Assert.ThrowsAny<Exception>(() => loadSheets.Invoke(form, null));
+            Assert.Empty(Modal.Get<System.Windows.Forms.ListBox>(form, "cboNames").Items);
+            Assert.False(ok.Enabled);
+        }
+        File.Delete(xlsx);
+        File.Delete(csv);
+    }
+
+    [Fact]
     public void MySqlSourceRunsTheQueryOverTheConnectionStringTheDialogBuilds()
     {
         string db = Env("ELABEL_MYSQL_DB", "elabel_test"), user = Env("ELABEL_MYSQL_USER", "elabel"), pw = Env("ELABEL_MYSQL_PASSWORD", "elabel");

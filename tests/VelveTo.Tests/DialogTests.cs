@@ -1,8 +1,10 @@
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using AppSettings;
 using Dialogs;
 using ItemShapes;
+using LanguageCatalog;
 using RectangleDialogs;
 using VelveTo;
 using VelveTo.Controls;
@@ -50,6 +52,60 @@ public class DialogTests
         Assert.Equal(ok ? 200f : 100f, item.ItemRectangle.Width, 2);
         Assert.Equal(50f, item.ItemRectangle.Height, 2);
         Assert.Equal((ok ? Color.Red : Color.Black).ToArgb(), item.LineColor.ToArgb());
+    }
+
+    [Fact]
+    public void RectangleDialogTakesNoZeroWidthOrHeightSoTheItemStillPaints()
+    {
+        SystemConfig.SystemUnitType = UnitType.MM;
+        var item = new RotatedRoundRectangle(0, 0, 100, 50);
+        Modal.Answer<RectangleSettingsForm>(() => item.OnMouseDoubleClick(null, null), form =>
+        {
+            Modal.Get<NumericUpDown>(form, "nmWidth").Text = "0";
+            Modal.Get<NumericUpDown>(form, "nmHeight").Text = "0";
+            Modal.Get<Button>(form, "btnOK").PerformClick();
+        });
+        Assert.True(item.ItemRectangle.Width > 0 && item.ItemRectangle.Height > 0);
+        using (var bmp = new Bitmap(100, 100))
+        using (var g = Graphics.FromImage(bmp))
+            item.Draw(g);
+    }
+
+    [Fact]
+    public void SystemSettingsListTheLanguagesAndSaveTheChosenOne()
+    {
+        SettingsManager settings = SettingsManager.SettingsInstance;
+        using (var workSpace = new WorkSpace())
+            Modal.Answer<frmSystemSetting>(workSpace.SystemSettings, form =>
+            {
+                var languages = Modal.Get<ComboBox>(form, "cmbLanguage");
+                Assert.Equal(3, languages.Items.Count);
+                languages.SelectedIndex = 1;
+                Modal.Get<Button>(form, "btnOK").PerformClick();
+            });
+        Assert.Equal(LanguageRegistry.Languages[1].Type, settings.Language);
+        settings.Language = "zh-CN";
+    }
+
+    [Fact]
+    public void NewLabelSettingsOpenAtThePaperChosenForTheLastLabel()
+    {
+        SettingsManager settings = SettingsManager.SettingsInstance;
+        Modal.Answer<frmLabelSettings>(() => new frmLabelSettings { LabelConfigInstance = new LabelConfig(), IsNewLabel = true }.ShowDialog(), form =>
+        {
+            Modal.Get<ComboBox>(form, "cbbPrinterName").SelectedItem = "PDF";
+            Modal.Get<CheckBox>(form, "cbxCustomerSize").Checked = false;
+            Modal.Get<ComboBox>(form, "cbbPaperSize").SelectedItem = "A4";
+            Modal.Get<Button>(form, "btnOk").PerformClick();
+        });
+        Modal.Answer<frmLabelSettings>(() => new frmLabelSettings { LabelConfigInstance = new LabelConfig(), IsNewLabel = true }.ShowDialog(), form =>
+        {
+            Assert.Equal("A4", Modal.Get<ComboBox>(form, "cbbPaperSize").SelectedItem);
+            Modal.Get<Button>(form, "btnOk").PerformClick();
+            Assert.Equal(DialogResult.OK, form.DialogResult);
+        });
+        settings.SetValue("IsCustomerPaperSize", "true");
+        settings.SetValue("DefaultPaperSize", "");
     }
 
     [Fact]

@@ -42,6 +42,23 @@ public class ProgramTests
     }
 
     [Fact]
+    public void StatusBarShowsThePrinterAndTheSelectedItemsPlaceAndSize()
+    {
+        Type type = Assembly.LoadFrom(Path.Combine(Application.StartupPath, "E_Label.exe")).GetType("E_Label.E_Label");
+        using (Form form = (Form)Activator.CreateInstance(type, Path.Combine(Application.StartupPath, "Label", "Dome.yncx")))
+        {
+            form.Show();
+            Pump(1500);
+            WorkSpace workSpace = Field<WorkSpace>(form, "workSpace1");
+            Field<ListBox>(workSpace, "drawItemListBox").SelectedIndex = 0;
+            string printer = workSpace.ActiveDesigner.LabelConfigInstance.PrinterName;
+            Assert.Equal("Printer: " + printer + "(" + workSpace.ActiveDesigner.LabelConfigInstance.PrinterDPI + ")", Field<ToolStripStatusLabel>(workSpace, "printerStatusLabel").Text);
+            Assert.Matches("^Position X:[0-9.]+MM Y:[0-9.]+MM, size W:[0-9.]+MM H:[0-9.]+MM  Font: ", Field<ToolStripStatusLabel>(workSpace, "commonStatusLabel").Text);
+            form.Close();
+        }
+    }
+
+    [Fact]
     public void LabelPrintListsTemplatesAndPrintersAndPrintsTheTestValues()
     {
         string pdfFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");

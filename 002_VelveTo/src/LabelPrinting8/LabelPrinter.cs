@@ -25,14 +25,14 @@ namespace LabelPrinting8
             commandStream = new MemoryStream();
             try
             {
-                int rowIndex = StartNum < 0 ? 0 : StartNum;
+                rowIndex = StartNum < 0 ? 0 : StartNum;
                 for (int i = 0; i < LabelCount; )
                 {
                     for (int row = 0; row < LabelConfig.LabelRows && i < LabelCount; row++)
                     {
-                        for (int col = 0; col < LabelConfig.LabelColumns && i < LabelCount; col++, i++)
+                        for (int col = 0; col < LabelConfig.LabelColumns && i < LabelCount; col++, i++, rowIndex++)
                         {
-                            LabelItems.RowIndex = rowIndex++;
+                            LabelItems.RowIndex = rowIndex;
                             LayoutLabel(col, row);
                         }
                     }

@@ -101,8 +101,8 @@ namespace RectangleDialogs
 			TableLayoutPanel panel = new TableLayoutPanel { Location = new Point(8, 8), Size = new Size(390, 190), ColumnCount = 4, RowCount = 6 };
 			nmX = AddNumber(panel, StringTable.gAxz2GG121(38996), 0, 0, -10000, 10000);
 			nmY = AddNumber(panel, StringTable.gAxz2GG121(39004), 2, 0, -10000, 10000);
-			nmWidth = AddNumber(panel, "Width", 0, 1, 0, 10000);
-			nmHeight = AddNumber(panel, "Height", 2, 1, 0, 10000);
+			nmWidth = AddNumber(panel, "Width", 0, 1, 0.01m, 10000);
+			nmHeight = AddNumber(panel, "Height", 2, 1, 0.01m, 10000);
 			nmLineWidth = AddNumber(panel, StringTable.gAxz2GG121(32936), 0, 2, 0, 1000);
 			nmRadius = AddNumber(panel, "Radius", 2, 2, 0, 10000);
 			nmAngle = AddNumber(panel, "Angle", 0, 3, -360, 360);

@@ -1582,7 +1582,7 @@ namespace VelveTo.Controls
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void PrintWithTemplateDataSource(int printCopys, bool showPrintDialog)
         {
-            ActiveDesigner.PrintPage(printCopys);
+            ActiveDesigner.PrintPage(printCopys, showPrintDialog);
         }
 
         /// <summary>

@@ -79,6 +79,7 @@ public class frmNpoiExcel : DataSourceBaseForm
         private void LoadSheets()
         {
             this.cboNames.Items.Clear();
+            btnPreview.Enabled = false;
             this.excel = PlugInLoader.LoadNpoiExcel();
             if (this.excel == null)
             {

@@ -216,6 +216,7 @@ namespace VelveTo.Forms
                 {
                     rbnPortrait.Checked = false;
                 }
+                cbbPrinterName.SelectedItem = SettingsManager.SettingsInstance.PrinterName;
                 if (SettingsManager.SettingsInstance.GetValue("IsCustomerPaperSize").Equals("true"))
                 {
                     cbxCustomerSize.Checked = true;
@@ -250,7 +251,6 @@ namespace VelveTo.Forms
                     floatPageHspace.Text = SettingsManager.SettingsInstance.GetValue("HSpace");
                     floatPageWspace.Text = SettingsManager.SettingsInstance.GetValue("WSpace");
                 }
-                cbbPrinterName.SelectedItem = SettingsManager.SettingsInstance.PrinterName;
                 cbbPrintOrder.SelectedIndex = int.Parse(SettingsManager.SettingsInstance.GetValue("LabelPrintStart"));
                 cbbLablePrintSquence.SelectedIndex = int.Parse(SettingsManager.SettingsInstance.GetValue("LabelSequence"));
                 if (SettingsManager.SettingsInstance.GetValue("Is180Degrees").Equals("true"))

@@ -21,10 +21,10 @@ namespace VelveTo.Forms
         private void frmSystemSetting_Load(object sender, EventArgs e)
         {
             // DataSource, DisplayMember and ValueMember must be set before SelectedValue, so that
-            // the saved language is matched against LanguageKey.
+            // the saved language is matched against Type.
             this.cmbLanguage.DataSource = LanguageRegistry.Languages;
-            this.cmbLanguage.DisplayMember = "Language";
-            this.cmbLanguage.ValueMember = "LanguageKey";
+            this.cmbLanguage.DisplayMember = "Name";
+            this.cmbLanguage.ValueMember = "Type";
             this.cmbLanguage.SelectedValue = SettingsManager.SettingsInstance.Language;
             if (SystemConfig.SystemUnitType == UnitType.Inch)
             {
