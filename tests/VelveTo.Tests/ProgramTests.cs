@@ -37,6 +37,23 @@ public class ProgramTests
     }
 
     [Fact]
+    public void StatusBarShowsThePrinterAndTheSelectedItemsPlaceAndSize()
+    {
+        Type type = Assembly.LoadFrom(Path.Combine(Application.StartupPath, "E_Label.exe")).GetType("E_Label.E_Label");
+        using (Form form = (Form)Activator.CreateInstance(type, Path.Combine(Application.StartupPath, "Label", "Dome.yncx")))
+        {
+            form.Show();
+            Pump(1500);
+            WorkSpace workSpace = Modal.Get<WorkSpace>(form, "workSpace1");
+            Modal.Get<ListBox>(workSpace, "drawItemListBox").SelectedIndex = 0;
+            string printer = workSpace.ActiveDesigner.LabelConfigInstance.PrinterName;
+            Assert.Equal("Printer: " + printer + "(" + workSpace.ActiveDesigner.LabelConfigInstance.PrinterDPI + ")", Modal.Get<ToolStripStatusLabel>(workSpace, "printerStatusLabel").Text);
+            Assert.Matches("^Position X:[0-9.]+MM Y:[0-9.]+MM, size W:[0-9.]+MM H:[0-9.]+MM  Font: ", Modal.Get<ToolStripStatusLabel>(workSpace, "commonStatusLabel").Text);
+            form.Close();
+        }
+    }
+
+    [Fact]
     public void LabelPrintListsTemplatesAndPrintersAndPrintsTheTestValues()
     {
         string pdfFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
