@@ -1,9 +1,13 @@
 using System;
+using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using Geometry;
+using LabelFactories;
+using TextObjects;
 using VelveTo;
+using VelveTo.Common.EventBroker;
 using VelveTo.Controls;
 using VelveTo.DataSource;
 using VelveTo.DrawItems;
@@ -11,7 +15,8 @@ using ItemShapes;
 using Xunit;
 
 // The canvas's item list: the top item is drawn over the others and takes the click, the rubber
-// band selects what it touches, copies are independent of their originals.
+// band selects what it touches, copies are independent of their originals; align, paste at a
+// point, undo/redo, and items added after a data source or on one serial.
 public class DrawItemListTests
 {
     internal class Canvas : Designer
@@ -21,9 +26,17 @@ public class DrawItemListTests
             SystemConfig.ActiveLabelConfig = LabelConfigInstance;
         }
 
-        public void Press(int x, int y)
+        public int Refreshes;
+
+        public override void Refresh()
         {
-            var e = new MouseEventArgs(MouseButtons.Left, 1, x, y, 0);
+            Refreshes++;
+            base.Refresh();
+        }
+
+        public void Press(int x, int y, MouseButtons button = MouseButtons.Left)
+        {
+            var e = new MouseEventArgs(button, 1, x, y, 0);
             OnMouseDown(e);
             OnMouseUp(e);
         }
@@ -104,6 +117,95 @@ public class DrawItemListTests
         canvas.Paste();
         // The second paste is cascaded by 10 from the copy, not from the moved items.
         Assert.Equal(new PointF(20, 30), ((DrawLine)canvas.Items[0]).StartPoint);
+    }
+
+    [Fact]
+    public void AlignPlacesTheOthersAgainstThePrimaryAfterSelectAllOrTheRubberBand()
+    {
+        var canvas = new Canvas();
+        RotatedRoundRectangle wide = new RotatedRoundRectangle(10, 10, 80, 20), box = Box(150, 60, Color.Red);
+        canvas.Items.Add(wide);
+        canvas.Items.Add(box);
+        canvas.Press(250, 150);
+        canvas.SelectedAll();
+        canvas.AlignHCenter();
+        // Items take their new place in ItemRectangle; X and the others follow when they are drawn.
+        Assert.Equal(130, wide.ItemRectangle.X);
+
+        canvas.Items.SelectInRectangle(new Rectangle(0, 0, 300, 200));
+        int refreshes = canvas.Refreshes;
+        canvas.AlignBottom();
+        Assert.Equal(100, wide.ItemRectangle.Bottom);
+        Assert.True(canvas.Refreshes > refreshes);
+    }
+
+    [Fact]
+    public void PasteAtTheMenuPointKeepsTheCopiedItemsApart()
+    {
+        // The right press also loads the canvas, which subscribes it to the program's topics;
+        // disposing it ends that subscription.
+        using (var canvas = new Canvas())
+        {
+            canvas.Items.Add(Box(10, 10, Color.Red));
+            canvas.Items.Add(Box(60, 30, Color.Blue));
+            canvas.SelectedAll();
+            canvas.Copy();
+            canvas.Press(100, 50, MouseButtons.Right);
+            canvas.Paste(canvas);
+            Assert.Equal(new PointF(100, 50), canvas.Items[1].ItemRectangle.Location);
+            Assert.Equal(new PointF(50, 30), canvas.Items[0].ItemRectangle.Location);
+        }
+    }
+
+    [Fact]
+    public void UndoStepsBackOneEditAndRedoReturnsToTheLatest()
+    {
+        var canvas = new Canvas();
+        canvas.Items.Add(Box(10, 10, Color.Red));
+        canvas.Items.Add(Box(60, 30, Color.Blue));
+        canvas.SelectedAll();
+        canvas.AlignLeft();
+        canvas.Copy();
+        canvas.Paste();
+        canvas.Delete();
+        canvas.Undo();
+        Assert.Equal(4, canvas.Items.Count);
+        canvas.Undo();
+        Assert.Equal(2, canvas.Items.Count);
+        canvas.Redo();
+        canvas.Redo();
+        Assert.Equal(3, canvas.Items.Count);
+    }
+
+    [Fact]
+    public void AnItemAddedAfterTheDataSourceShowsThePickedRow()
+    {
+        var canvas = new Canvas();
+        var table = new DataTable();
+        table.Columns.Add("name");
+        table.Rows.Add("first");
+        table.Rows.Add("second");
+        canvas.Items.DataSource = table;
+        TextElement text = LabelItemFactory.Instance.CreateTextLabelWith(Point.Empty, new ValueTextEntity { TextType = ValueTextType.DataSource, DataSourceName = "name" });
+        canvas.Items.Add(text);
+        canvas.ChangeRowIndex(null, new EventArgs<int>(1));
+        Assert.Equal("second", text.Text);
+    }
+
+    [Fact]
+    public void TwoItemsOnOneSerialPrintOneNumberOnEachLabel()
+    {
+        var canvas = new Canvas();
+        canvas.LabelConfigInstance.SerialNos.Add("lot", new SerialNoEntity { Name = "lot", StartText = "LT", NumericLength = 5, NowValue = 12, EndValue = 13 });
+        for (int i = 0; i < 2; i++)
+            canvas.Items.Add(LabelItemFactory.Instance.CreateTextLabelWith(Point.Empty, new ValueTextEntity { TextType = ValueTextType.SerialNo, SerialNoName = "lot" }));
+        canvas.Items.IsDrawByPrinter = true;
+        for (int row = 0; row < 2; row++)
+        {
+            canvas.Items.RowIndex = row;
+            string number = "LT0001" + (2 + row);
+            Assert.Equal(new[] { number, number }, canvas.Items.ConvertAll(item => ((TextElement)item).Text));
+        }
     }
 }
 

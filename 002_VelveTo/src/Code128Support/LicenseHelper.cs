@@ -452,7 +452,7 @@ namespace Code128Support
             NumericType serialNoType = snoEntity.SerialNoType;
             string customString = snoEntity.CustomString;
 			int val;
-			if (count > 0)
+			if (count > 0 && !(isAccumulate && SerialNoCounters.ContainsKey(snoEntity.Name) && SerialNoCounters[snoEntity.Name] == count))
 			{
 				switch (valueChangeType)
 				{

@@ -1184,7 +1184,7 @@ namespace VelveTo.Controls
 
         private void pmiSelectAll_Click(object sender, EventArgs e)
         {
-            base.OnMouseDoubleClick(null);
+            SelectedAll();
         }
 
         /// <summary>
@@ -1291,7 +1291,7 @@ namespace VelveTo.Controls
             if (_dropValueText != null)
             {
                 Items.Add((DrawItemBase)LabelItemFactory.Instance.CreateTextLabelWith(_sizeOffset, _dropValueText));
-
+                SaveHistorySnapshot();
                 FireItemChange();
                 this.Refresh();
             }
@@ -1302,6 +1302,7 @@ namespace VelveTo.Controls
             if (_dropValueText != null)
             {
                 Items.Add((DrawItemBase)LabelItemFactory.Instance.CreateBarcodeLabelWith(_sizeOffset, _dropValueText));
+                SaveHistorySnapshot();
                 FireItemChange();
                 this.Refresh();
             }
@@ -1312,6 +1313,7 @@ namespace VelveTo.Controls
             if (_dropValueText != null)
             {
                 Items.Add((DrawItemBase)LabelItemFactory.Instance.CreateTertiaryBarcodeWith(_sizeOffset, _dropValueText));
+                SaveHistorySnapshot();
                 FireItemChange();
                 this.Refresh();
             }
@@ -1322,6 +1324,7 @@ namespace VelveTo.Controls
             if (_dropValueText != null)
             {
                 Items.Add((DrawItemBase)LabelItemFactory.Instance.CreateQuaternaryBarcodeWith(_sizeOffset, _dropValueText));
+                SaveHistorySnapshot();
                 FireItemChange();
                 this.Refresh();
             }
@@ -1332,6 +1335,7 @@ namespace VelveTo.Controls
             if (_dropValueText != null)
             {
                 Items.Add((DrawItemBase)LabelItemFactory.Instance.CreateSecondaryBarcodeWith(_sizeOffset, _dropValueText));
+                SaveHistorySnapshot();
                 FireItemChange();
                 this.Refresh();
             }
@@ -1394,7 +1398,6 @@ namespace VelveTo.Controls
         /// </summary>
         public void AlignLabelHCenter()
         {
-            SaveHistorySnapshot();
             foreach (var item in Items.SelectedItems)
             {
                 if (item.Selected)
@@ -1405,6 +1408,7 @@ namespace VelveTo.Controls
                     item.X = (x > 0) ? (x) : 0;
                 }
             }
+            SaveHistorySnapshot();
             this.Refresh();
         }
 
@@ -1413,7 +1417,6 @@ namespace VelveTo.Controls
         /// </summary>
         public void AlignLabelVCenter()
         {
-            SaveHistorySnapshot();
             foreach (var item in Items.SelectedItems)
             {
                 if (item.Selected)
@@ -1422,6 +1425,7 @@ namespace VelveTo.Controls
                     item.Y = (y > 0) ? y : 0;
                 }
             }
+            SaveHistorySnapshot();
             this.Refresh();
         }
 
@@ -1430,7 +1434,6 @@ namespace VelveTo.Controls
         /// </summary>
         public void AlignHCenter()
         {
-            SaveHistorySnapshot();
             DrawItemBase active = Items.NowSelectedItem;
             // Other selected items are positioned against the active item (NowSelectedItem), which
             // must exist. The active item itself is not moved.
@@ -1439,9 +1442,10 @@ namespace VelveTo.Controls
             {
                 if (item.Selected && !item.NowSelected)
                 {
-                    item.X = ((x - item.Width) / 2) > 0 ? x - item.Width : 0;
+                    item.X = (x - item.Width / 2) > 0 ? x - item.Width / 2 : 0;
                 }
             }
+            SaveHistorySnapshot();
             this.Refresh();
         }
 
@@ -1469,7 +1473,6 @@ namespace VelveTo.Controls
         /// </summary>
         public void AlignVCenter()
         {
-            SaveHistorySnapshot();
             DrawItemBase active = Items.NowSelectedItem;
             float y = active.Y + active.Height / 2;
             foreach (DrawItemBase item in Items.SelectedItems)
@@ -1481,6 +1484,7 @@ namespace VelveTo.Controls
                     item.Y = ((y - item.Height / 2) > 0) ? y - item.Height / 2 : 0;
                 }
             }
+            SaveHistorySnapshot();
             this.Refresh();
         }
 
@@ -1489,7 +1493,6 @@ namespace VelveTo.Controls
         /// </summary>
         public void AlignLeft()
         {
-            SaveHistorySnapshot();
             DrawItemBase active = Items.NowSelectedItem;
             float x = active.ItemRectangle.Left;
             foreach (DrawItemBase item in Items.SelectedItems)
@@ -1497,6 +1500,7 @@ namespace VelveTo.Controls
                 if (item.Selected && !item.NowSelected)
                     item.X = x;
             }
+            SaveHistorySnapshot();
             this.Refresh();
         }
 
@@ -1505,7 +1509,6 @@ namespace VelveTo.Controls
         /// </summary>
         public void AlignRight()
         {
-            SaveHistorySnapshot();
             DrawItemBase active = Items.NowSelectedItem;
             float x = active.ItemRectangle.Right;
             foreach (DrawItemBase item in Items.SelectedItems)
@@ -1518,6 +1521,7 @@ namespace VelveTo.Controls
                         item.X = 0;
                 }
             }
+            SaveHistorySnapshot();
             this.Refresh();
         }
 
@@ -1526,7 +1530,6 @@ namespace VelveTo.Controls
         /// </summary>
         public void AlignTop()
         {
-            SaveHistorySnapshot();
             DrawItemBase active = Items.NowSelectedItem;
             float y = active.ItemRectangle.Top;
             foreach (DrawItemBase item in Items.SelectedItems)
@@ -1536,6 +1539,7 @@ namespace VelveTo.Controls
                     item.Y = y;
                 }
             }
+            SaveHistorySnapshot();
             this.Refresh();
         }
 
@@ -1544,7 +1548,6 @@ namespace VelveTo.Controls
         /// </summary>
         public void AlignBottom()
         {
-            SaveHistorySnapshot();
             DrawItemBase active = Items.NowSelectedItem;
             float y = active.ItemRectangle.Bottom;
             foreach (DrawItemBase item in Items.SelectedItems)
@@ -1554,6 +1557,8 @@ namespace VelveTo.Controls
                     item.Y = (y - item.Height) > 0 ? y - item.Height : 0;
                 }
             }
+            SaveHistorySnapshot();
+            this.Refresh();
         }
 
         /// <summary>
@@ -1561,7 +1566,6 @@ namespace VelveTo.Controls
         /// </summary>
         public void Bold()
         {
-            SaveHistorySnapshot();
             foreach (DrawItemBase item in Items)
             {
                 if (item.Selected)
@@ -1583,6 +1587,7 @@ namespace VelveTo.Controls
                     }
                 }
             }
+            SaveHistorySnapshot();
             Refresh();
         }
         /// <summary>
@@ -1590,7 +1595,6 @@ namespace VelveTo.Controls
         /// </summary>
         public void Italic()
         {
-            SaveHistorySnapshot();
             foreach (DrawItemBase item in Items)
             {
                 if (item.Selected)
@@ -1610,6 +1614,7 @@ namespace VelveTo.Controls
                     }
                 }
             }
+            SaveHistorySnapshot();
             this.Refresh();
         }
         /// <summary>
@@ -1617,7 +1622,6 @@ namespace VelveTo.Controls
         /// </summary>
         public void UnderLine()
         {
-            SaveHistorySnapshot();
             foreach (DrawItemBase item in Items)
             {
                 if (item.Selected)
@@ -1637,6 +1641,7 @@ namespace VelveTo.Controls
                     }
                 }
             }
+            SaveHistorySnapshot();
             this.Refresh();
         }
         /// <summary>
@@ -1644,7 +1649,6 @@ namespace VelveTo.Controls
         /// </summary>
         public void TextAreaReversal()
         {
-            SaveHistorySnapshot();
             foreach (DrawItemBase item in Items)
             {
                 if (item.Selected)
@@ -1657,6 +1661,7 @@ namespace VelveTo.Controls
                     }
                 }
             }
+            SaveHistorySnapshot();
             this.Refresh();
         }
 
@@ -1679,10 +1684,9 @@ namespace VelveTo.Controls
             if (Items.SelectedItems.Count > 0)
             {
                 _PasteCount = 0;
-                SaveHistorySnapshot();
-                // Cut takes a snapshot first, so undo can restore the removed items.
                 SystemConfig.CopyOrCutItemList = Items.SelectedItems.Clone();
                 Items.RemoveSelectItem();
+                SaveHistorySnapshot();
                 Refresh();
                 FireItemChange();
             }
@@ -1773,8 +1777,8 @@ namespace VelveTo.Controls
                                 RectangleF newrectf = new RectangleF(newItem.ItemRectangle.X - clipItemList[0].ItemRectangle.X + _pointDrawMenu.X, newItem.ItemRectangle.Y - clipItemList[0].ItemRectangle.Y + _pointDrawMenu.Y, clipItemList[i].ItemRectangle.Width, clipItemList[i].ItemRectangle.Height);
                                 if (newrectf.X > 0) x = newrectf.X;
                                 if (newrectf.Y > 0) y = newrectf.Y;
-                                x = LabelConfigInstance.LabelSize.PiexlVlaue.Width;
-                                y = LabelConfigInstance.LabelSize.PiexlVlaue.Height;
+                                if (newrectf.X > LabelConfigInstance.LabelSize.PiexlVlaue.Width) x = (float)LabelConfigInstance.LabelSize.PiexlVlaue.Width;
+                                if (newrectf.Y > LabelConfigInstance.LabelSize.PiexlVlaue.Height) y = (float)LabelConfigInstance.LabelSize.PiexlVlaue.Height;
                                 newItem.ItemRectangle = new RectangleF(new PointF(x, y), clipItemList[i].ItemRectangle.Size);
                             }
                             else
@@ -1818,6 +1822,7 @@ namespace VelveTo.Controls
                     }
                     Items.Add(newItem);
                 }
+                SaveHistorySnapshot();
                 // The cascade step grows per paste and goes back to 0 on Copy or Cut.
                 _PasteCount += 1;
                 this.Refresh();
@@ -1831,8 +1836,8 @@ namespace VelveTo.Controls
         {
             if (Items.SelectedItems.Count > 0)
             {
-                SaveHistorySnapshot();
                 Items.RemoveSelectItem();
+                SaveHistorySnapshot();
                 Refresh();
                 FireItemChange();
             }
@@ -1844,9 +1849,10 @@ namespace VelveTo.Controls
         {
             if (Items.SelectedItems.Count > 0)
             {
-                SaveHistorySnapshot();
                 Items.SendBlow();
+                SaveHistorySnapshot();
                 this.Refresh();
+                FireItemChange();
             }
         }
 
@@ -1857,9 +1863,10 @@ namespace VelveTo.Controls
         {
             if (Items.SelectedItems.Count > 0)
             {
-                SaveHistorySnapshot();
                 Items.SendFront();
+                SaveHistorySnapshot();
                 this.Refresh();
+                FireItemChange();
             }
         }
 

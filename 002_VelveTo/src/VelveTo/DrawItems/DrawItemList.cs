@@ -86,6 +86,9 @@ namespace VelveTo.DrawItems
                 item.NowSelected = true;
             }
             item.Zoom = zoom;
+            item.DataSource = dataSource;
+            item.RowIndex = rowIndex;
+            item.DrawToPrinter = isDrawByPrinter;
             Insert(0, item);
         }
 
@@ -200,6 +203,8 @@ namespace VelveTo.DrawItems
         {
             foreach (DrawItemBase item in this)
                 item.Selected = true;
+            if (NowSelectedItem == null && Count > 0)
+                this[0].NowSelected = true;
         }
 
         public void UnSelectAll()
@@ -225,6 +230,8 @@ namespace VelveTo.DrawItems
                 if (item.IntersectsWith(rectangle))
                     item.Selected = true;
             }
+            if (SelectionCount > 0)
+                GetSelectItem(0).NowSelected = true;
         }
 
         public void RemoveSelectItem()
