@@ -31,6 +31,16 @@ public class NumbericTextBoxTests
         box.SelectAll();
         Assert.True(box.Type('.'));
     }
+
+    [Fact]
+    public void NumericLengthCapsTheDigits()
+    {
+        var box = new Box { NumericLength = 2, Text = "12" };
+        box.SelectionStart = 2;
+        Assert.False(box.Type('3'));
+        box.Select(0, 1);
+        Assert.True(box.Type('3'));
+    }
 }
 
 public class RibbonTabTests
