@@ -452,7 +452,7 @@ namespace Code128Support
             NumericType serialNoType = snoEntity.SerialNoType;
             string customString = snoEntity.CustomString;
 			int val;
-			if (count > 0 && !(isAccumulate && SerialNoCounters.ContainsKey(snoEntity.Name) && SerialNoCounters[snoEntity.Name] == count))
+			if (count > 0 && !(isAccumulate && SerialNoCounters.TryGetValue(snoEntity.Name, out int counter) && counter == count))
 			{
 				switch (valueChangeType)
 				{
