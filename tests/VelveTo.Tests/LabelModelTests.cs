@@ -42,6 +42,13 @@ public class DrawItemListTests
             OnMouseUp(e);
         }
 
+        public void Drag(int x1, int y1, int x2, int y2)
+        {
+            OnMouseDown(new MouseEventArgs(MouseButtons.Left, 1, x1, y1, 0));
+            OnMouseMove(new MouseEventArgs(MouseButtons.Left, 0, x2, y2, 0));
+            OnMouseUp(new MouseEventArgs(MouseButtons.Left, 1, x2, y2, 0));
+        }
+
         public Color Pixel(int x, int y)
         {
             using (var bmp = (Bitmap)GetPreviewImage())
@@ -155,6 +162,25 @@ public class DrawItemListTests
             canvas.Paste(canvas);
             Assert.Equal(new PointF(100, 50), canvas.Items[1].ItemRectangle.Location);
             Assert.Equal(new PointF(50, 30), canvas.Items[0].ItemRectangle.Location);
+
+            // A line keeps its offset too, also when it is the first item copied.
+            canvas.Items.Clear();
+            canvas.Items.Add(Line(20, 50, 80, 50, Color.Black));
+            canvas.Items.Add(Box(30, 10, Color.Red));
+            canvas.SelectedAll();
+            canvas.Copy();
+            canvas.Paste(canvas);
+            DrawLine line = canvas.Items.Find(item => item is DrawLine) as DrawLine;
+            Assert.Equal(new PointF(90, 90), line.StartPoint);
+            Assert.Equal(new PointF(100, 50), canvas.Items.Find(item => !(item is DrawLine)).ItemRectangle.Location);
+            canvas.Items.Clear();
+            canvas.Items.Add(Box(30, 10, Color.Red));
+            canvas.Items.Add(Line(20, 50, 80, 50, Color.Black));
+            canvas.SelectedAll();
+            canvas.Copy();
+            canvas.Paste(canvas);
+            Assert.Equal(new PointF(100, 50), (canvas.Items.Find(item => item is DrawLine) as DrawLine).StartPoint);
+            Assert.Equal(new PointF(110, 10), canvas.Items.Find(item => !(item is DrawLine)).ItemRectangle.Location);
         }
     }
 
@@ -176,6 +202,40 @@ public class DrawItemListTests
         canvas.Redo();
         canvas.Redo();
         Assert.Equal(3, canvas.Items.Count);
+    }
+
+    [Fact]
+    public void UndoReturnsToTheOpenedLabelAndTheDrawnSize()
+    {
+        var saved = new Canvas();
+        saved.Items.Add(Box(10, 10, Color.Red));
+        saved.Items.Add(Box(60, 30, Color.Blue));
+        string file = Path.Combine(Path.GetTempPath(), "undo-test.yncx");
+        saved.Save(file);
+        var canvas = new Canvas();
+        canvas.Open(file);
+        using (var workSpace = new WorkSpace())
+        {
+            workSpace.Open(file);
+            File.Delete(file);
+            // The ActiveX control opens a label on its canvas, the designer window in its tab.
+            foreach (Designer opened in new Designer[] { canvas, workSpace.ActiveDesigner })
+            {
+                Assert.False(opened.ChangeFlage);
+                opened.SelectedAll();
+                opened.AlignLeft();
+                opened.Undo();
+                Assert.Equal(new[] { 60f, 10f }, opened.Items.ConvertAll(item => item.ItemRectangle.X));
+            }
+        }
+
+        canvas.SnapScale = false;
+        canvas.OnSelectedDrawToolChanged(null, new EventArgs<DrawToolBoxItemBase>(new ToolRectangle()));
+        canvas.Drag(100, 100, 160, 140);
+        canvas.SelectedAll();
+        canvas.Delete();
+        canvas.Undo();
+        Assert.Equal(new SizeF(60, 40), canvas.Items.Find(item => item.ItemRectangle.X == 100).ItemRectangle.Size);
     }
 
     [Fact]
@@ -262,11 +322,18 @@ public class SystemConfigTests
     public void SavedProgramDictionaryIsReadBackAndAMissingFileGivesAnEmptyOne()
     {
         string file = SystemConfig.AppBaseFolder + @"\DataBaseConfig.xml";
-        DesignerIO.DesignFileIO.WriteReportFile(new Dictionary<string, string> { { "OPERATOR", "Alice" }, { "LINE", "Line3" } });
-        SystemConfig.ProgramDic = null;
-        Assert.Equal("Alice", SystemConfig.ProgramDic["OPERATOR"]);
-        Assert.Equal("Line3", SystemConfig.ProgramDic["LINE"]);
-        File.Delete(file);
+        // A name need not be an XML name, and a value may hold markup characters.
+        try
+        {
+            DesignerIO.DesignFileIO.WriteReportFile(new Dictionary<string, string> { { "OPERATOR", "Alice" }, { "LINE NO", "<3 & 4>" } });
+            SystemConfig.ProgramDic = null;
+            Assert.Equal("Alice", SystemConfig.ProgramDic["OPERATOR"]);
+            Assert.Equal("<3 & 4>", SystemConfig.ProgramDic["LINE NO"]);
+        }
+        finally
+        {
+            File.Delete(file);
+        }
         SystemConfig.ProgramDic = null;
         Assert.Empty(SystemConfig.ProgramDic);
     }

@@ -14,7 +14,7 @@ using Xunit;
 /// </summary>
 public class ProgramTests
 {
-    static void Pump(int milliseconds)
+    internal static void Pump(int milliseconds)
     {
         for (var watch = Stopwatch.StartNew(); watch.ElapsedMilliseconds < milliseconds; Thread.Sleep(20))
             Application.DoEvents();
@@ -56,9 +56,6 @@ public class ProgramTests
     [Fact]
     public void LabelPrintListsTemplatesAndPrintersAndPrintsTheTestValues()
     {
-        string pdfFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
-        Directory.CreateDirectory(pdfFolder);
-        DateTime start = DateTime.Now;
         using (var form = new E_label.LabelPrint())
         {
             form.Show();
@@ -66,21 +63,35 @@ public class ProgramTests
             Assert.Contains("Dome.yncx", Modal.Get<ComboBox>(form, "comboBox_files").Items.Cast<string>());
             ComboBox printers = Modal.Get<ComboBox>(form, "comboBox_printer");
             printers.SelectedItem = "PDF";
-            Modal.Get<Button>(form, "button_Print").PerformClick();
-            string text = null;
-            for (var watch = Stopwatch.StartNew(); text == null && watch.Elapsed.TotalSeconds < 60; Pump(500))
-            {
-                FileInfo pdf = new DirectoryInfo(pdfFolder).GetFiles("*.pdf").Where(f => f.LastWriteTime >= start.AddSeconds(-1)).OrderBy(f => f.LastWriteTime).LastOrDefault();
-                if (pdf != null)
-                    text = PdfText(pdf.FullName);
-            }
-            Assert.NotNull(text);
+            string text = string.Join("\f", PrintedPages(Modal.Get<Button>(form, "button_Print").PerformClick));
             Assert.Contains("11111", text);
             Assert.Contains("22222", text);
             Assert.Contains("33333", text);
             Assert.Contains("Test Mode", text);
             form.Close();
         }
+    }
+
+    // The pages of the PDF that the print writes into the PDF queue's folder, as text.
+    internal static string[] PrintedPages(Action print)
+    {
+        string pdfFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+        Directory.CreateDirectory(pdfFolder);
+        DateTime start = DateTime.Now;
+        print();
+        string text = null;
+        long length = -1;
+        for (var watch = Stopwatch.StartNew(); text == null && watch.Elapsed.TotalSeconds < 60; Pump(500))
+        {
+            FileInfo pdf = new DirectoryInfo(pdfFolder).GetFiles("*.pdf").Where(f => f.LastWriteTime > start).OrderBy(f => f.LastWriteTime).LastOrDefault();
+            // The file is read once it has stopped growing.
+            if (pdf != null && pdf.Length == length)
+                text = PdfText(pdf.FullName);
+            length = pdf == null ? -1 : pdf.Length;
+        }
+        Assert.NotNull(text);
+        // pdftotext ends each page with a form feed.
+        return text.TrimEnd('\f').Split('\f');
     }
 
     static string PdfText(string file)

@@ -249,7 +249,7 @@ namespace DesignerIO
                 StringBuilder sb = new StringBuilder();
                 foreach (var item in dic)
                 {
-                    sb.AppendLine(string.Format(keyValueTemp, item.Key, item.Value));
+                    sb.AppendLine(string.Format(keyValueTemp, XmlConvert.EncodeLocalName(item.Key), SecurityElement.Escape(item.Value)));
                 }
                 string temp = string.Format(dirTemp, sb.ToString());
                 string filePath = SystemConfig.AppBaseFolder + @"\DataBaseConfig.xml";
@@ -279,7 +279,7 @@ namespace DesignerIO
                 XmlDocument doc = new XmlDocument();
                 doc.Load(filePath);
                 foreach (XmlNode node in doc.DocumentElement.ChildNodes)
-                    dic.Add(node.Name, node.InnerText);
+                    dic.Add(XmlConvert.DecodeName(node.Name), node.InnerText);
             }
             return dic;
         }

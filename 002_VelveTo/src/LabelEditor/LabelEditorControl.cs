@@ -349,6 +349,7 @@ namespace LabelEditor
             {
                 // The refit happens even when the user had turned fit mode off.
                 this.FitToWindow(true);
+                this.designer.ResetHistory();
                 VelveTo.SystemConfig.ActiveLabelConfig = this.designer.LabelConfigInstance;
                 this.fileName = fileName;
 

@@ -842,13 +842,14 @@ namespace VelveTo.Controls
                 }
 
                 // With any tool other than the selector, a left press creates a new item at the
-                // snapped point. A snapshot is taken right after adding it, so undo can remove it.
+                // snapped point. The list is marked changed, so the snapshot taken at release
+                // holds the drawn size and undo can remove it.
                 if (_ToolBoxItem != null && CanSelectItem && !_ToolBoxItem.IsToolSelector && e.Button == System.Windows.Forms.MouseButtons.Left)
                 {
                     //添加物件
                     DrawItemBase item = _ToolBoxItem.GetNewObject(new ToolBoxEventArgs(e, autopoint));
                     Items.Add(item);
-                    SaveHistorySnapshot();
+                    Items.ItemIsChanged = true;
                     FireItemChange(this, new EventArgs());
                 }
                 else
@@ -1710,6 +1711,8 @@ namespace VelveTo.Controls
             DrawItemList clipItemList = SystemConfig.CopyOrCutItemList;
             if (clipItemList.Count > 0)
             {
+                // A line's place is its start point (a line sets no ItemRectangle).
+                PointF first = clipItemList[0] is DrawLine ? ((DrawLine)clipItemList[0]).StartPoint : clipItemList[0].ItemRectangle.Location;
                 for (int i = 0; i < clipItemList.Count; i++)
                 {
                     float x = 0, y = 0;
@@ -1774,7 +1777,7 @@ namespace VelveTo.Controls
                             {
                                 // Later items keep their offset from the first clipboard item,
                                 // relative to the menu point.
-                                RectangleF newrectf = new RectangleF(newItem.ItemRectangle.X - clipItemList[0].ItemRectangle.X + _pointDrawMenu.X, newItem.ItemRectangle.Y - clipItemList[0].ItemRectangle.Y + _pointDrawMenu.Y, clipItemList[i].ItemRectangle.Width, clipItemList[i].ItemRectangle.Height);
+                                RectangleF newrectf = new RectangleF(newItem.ItemRectangle.X - first.X + _pointDrawMenu.X, newItem.ItemRectangle.Y - first.Y + _pointDrawMenu.Y, clipItemList[i].ItemRectangle.Width, clipItemList[i].ItemRectangle.Height);
                                 if (newrectf.X > 0) x = newrectf.X;
                                 if (newrectf.Y > 0) y = newrectf.Y;
                                 if (newrectf.X > LabelConfigInstance.LabelSize.PiexlVlaue.Width) x = (float)LabelConfigInstance.LabelSize.PiexlVlaue.Width;
@@ -1787,8 +1790,8 @@ namespace VelveTo.Controls
                                 // A line after the first keeps its offset from the first item and
                                 // its own direction and length.
                                 SizeF size = new SizeF(lineObj.EndPoint.X - lineObj.StartPoint.X, lineObj.EndPoint.Y - lineObj.StartPoint.Y);
-                                PointF valuePoint = new PointF(newItem.ItemRectangle.X - clipItemList[0].ItemRectangle.X + _pointDrawMenu.X,
-                                                                newItem.ItemRectangle.Y - clipItemList[0].ItemRectangle.Y + _pointDrawMenu.Y);
+                                PointF valuePoint = new PointF(lineObj.StartPoint.X - first.X + _pointDrawMenu.X,
+                                                                lineObj.StartPoint.Y - first.Y + _pointDrawMenu.Y);
                                 DrawLine newLineObj = new DrawLine(valuePoint, new PointF(valuePoint.X + size.Width, valuePoint.Y + size.Height));
                                 newLineObj.CopyToPrinter = newItem.CopyToPrinter;
                                 newLineObj.LineWidth = newItem.LineWidth;
@@ -1938,8 +1941,11 @@ namespace VelveTo.Controls
         /// </summary>
         internal void ResetHistory()
         {
+            // The history starts afresh with the items as they are as its first snapshot, so undo
+            // of the next edit returns to them; the label is not marked changed.
             ItemHistoryList = new Dictionary<int, DrawItemList>();
             HistoryIndex = -1;
+            ItemHistoryList.Add(++HistoryIndex, Items.Clone());
         }
         /// <summary>
         /// 物件改变“撤销”操作
@@ -2046,6 +2052,7 @@ namespace VelveTo.Controls
             DesignFileIO.OpenFile(this, fileName);
             SystemConfig.ActiveLabelConfig = this.LabelConfigInstance;
             this.Items.UnSelectAll();
+            ResetHistory();
             this.Refresh();
         }
 
@@ -2512,7 +2519,7 @@ namespace VelveTo.Controls
                     var printdocument = LoadPrintSetting(showPrintDialog);
                     if (ShowPrintInfo)
                     {
-                        PrintProcess.OpenPrintInfo(_UsePrintCount);
+                        PrintProcess.OpenPrintInfo(_UsePrintCount - _StartPrintIntervalRow);
                     }
                     // In async mode the print runs on a BackgroundWorker. OnEndPrint is raised
                     // from its completion, and in sync mode directly after printing.
@@ -2675,20 +2682,17 @@ namespace VelveTo.Controls
                                     if (!formPrint.PrintAll)
                                     {
                                         _StartPrintIntervalRow = (int)formPrint.StartRowIndex;
-                                        // A start row past the last row is rejected. An end row at
-                                        // or beyond the row count keeps the full count.
-                                        if (_StartPrintIntervalRow>_UsePrintCount)
+                                        // A start row past the last row is rejected. An end row
+                                        // beyond the last row is clamped to it.
+                                        if (_StartPrintIntervalRow>=_UsePrintCount)
                                         {
                                             throw new Exception(StringTables.MessageText.StartIndex_OutOfRange);
                                         }
-                                        _EndPrintIntervalRow = (int)formPrint.EndRowIndex;
+                                        _EndPrintIntervalRow = Math.Min((int)formPrint.EndRowIndex, _UsePrintCount - 1);
                                         //区间打印
                                         _PrintedIntervalRowCount = _StartPrintIntervalRow;
                                         _ItemsPrint.RowIndex = _StartPrintIntervalRow;
-                                        if (_EndPrintIntervalRow < _UsePrintCount)
-                                        {
-                                            _UsePrintCount = _EndPrintIntervalRow - _StartPrintIntervalRow + 1;
-                                        }
+                                        _UsePrintCount = _EndPrintIntervalRow - _StartPrintIntervalRow + 1;
                                     }
                                     //仅打印选择的数据
                                     else if (formPrint.CustomRows.Count > 0)

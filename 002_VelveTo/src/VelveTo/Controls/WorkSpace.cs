@@ -1582,7 +1582,8 @@ namespace VelveTo.Controls
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void PrintWithTemplateDataSource(int printCopys, bool showPrintDialog)
         {
-            ActiveDesigner.PrintPage(printCopys, showPrintDialog);
+            ActiveDesigner.ShowPrintWindow = showPrintDialog;
+            ActiveDesigner.PrintPage(printCopys);
         }
 
         /// <summary>

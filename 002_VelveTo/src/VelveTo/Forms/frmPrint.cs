@@ -88,10 +88,11 @@ namespace VelveTo.Forms
                                 // end number; with 10 data rows, "3-5" gives 3, 4 and 5.
                                 int australis = int.Parse(range.Split('-')[0]);
                                 int to = int.Parse(range.Split('-')[1]);
-                                // Numbers above DataSourceCount are clamped to it, so an entry
-                                // past the last row still yields the last row instead of failing.
+                                // Numbers above DataSourceCount are clamped to it (the exclusive
+                                // end to one past it), so an entry past the last row still yields
+                                // the last row instead of failing.
                                 australis = australis > DataSourceCount ? DataSourceCount : australis;
-                                to = to > DataSourceCount ? DataSourceCount : to + 1;
+                                to = to > DataSourceCount ? DataSourceCount + 1 : to + 1;
                                 for (int i = australis; i < to; i++)
                                 {
                                     rows.Add(i);
