@@ -219,23 +219,29 @@ public class DrawItemListTests
             workSpace.Open(file);
             File.Delete(file);
             // The ActiveX control opens a label on its canvas, the designer window in its tab.
+            // Undo stops at the label as opened, with the Undo button off.
             foreach (Designer opened in new Designer[] { canvas, workSpace.ActiveDesigner })
             {
+                opened.Undo();
+                Assert.Equal(2, opened.Items.Count);
                 Assert.False(opened.ChangeFlage);
                 opened.SelectedAll();
                 opened.AlignLeft();
                 opened.Undo();
                 Assert.Equal(new[] { 60f, 10f }, opened.Items.ConvertAll(item => item.ItemRectangle.X));
             }
+            Assert.False(Modal.Get<ToolStripButton>(workSpace, "undoButton").Enabled);
         }
 
-        canvas.SnapScale = false;
-        canvas.OnSelectedDrawToolChanged(null, new EventArgs<DrawToolBoxItemBase>(new ToolRectangle()));
-        canvas.Drag(100, 100, 160, 140);
-        canvas.SelectedAll();
-        canvas.Delete();
-        canvas.Undo();
-        Assert.Equal(new SizeF(60, 40), canvas.Items.Find(item => item.ItemRectangle.X == 100).ItemRectangle.Size);
+        // A new canvas undoes a drawn rectangle to the empty label, and redo returns its drawn size.
+        var drawn = new Canvas { SnapScale = false };
+        drawn.OnSelectedDrawToolChanged(null, new EventArgs<DrawToolBoxItemBase>(new ToolRectangle()));
+        drawn.Drag(100, 100, 160, 140);
+        drawn.Undo();
+        drawn.Undo();
+        Assert.Empty(drawn.Items);
+        drawn.Redo();
+        Assert.Equal(new SizeF(60, 40), drawn.Items[0].ItemRectangle.Size);
     }
 
     [Fact]

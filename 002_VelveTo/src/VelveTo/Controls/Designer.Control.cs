@@ -376,6 +376,7 @@ namespace VelveTo.Controls
             LabelConfigInstance = new LabelConfig();
             LabelConfigInstance.LabelStyle = ShapeStyle.Rectangle;
             _eventKey = this.Name;
+            ResetHistory();
 
             this.Load += new EventHandler(Designer_Load);
             this.Disposed += new EventHandler(Designer_Disposed);
@@ -1952,24 +1953,15 @@ namespace VelveTo.Controls
         /// </summary>
         public void Undo()
         {            
-            if (ItemHistoryList.Count > 0)
+            // Undo stops at the first snapshot, the items as the canvas was made or opened.
+            if (HistoryIndex > 0)
             {
-                // Undoing past the first snapshot (index below 0) leaves an empty canvas and pins
-                // the index at -1.
                 HistoryIndex--;
-                if (HistoryIndex > -1)
+                if (ItemHistoryList.ContainsKey(HistoryIndex))
                 {
-                    if (ItemHistoryList.ContainsKey(HistoryIndex))
-                    {
-                        // A clone is assigned so that later edits on the canvas cannot alter the
-                        // stored snapshot.
-                        this.Items = ItemHistoryList[HistoryIndex].Clone();
-                    }
-                }
-                else
-                {
-                    HistoryIndex = -1;
-                    this.Items = new DrawItemList();
+                    // A clone is assigned so that later edits on the canvas cannot alter the
+                    // stored snapshot.
+                    this.Items = ItemHistoryList[HistoryIndex].Clone();
                 }
                 this.Refresh();
                 FireItemChange();

@@ -982,11 +982,11 @@ namespace VelveTo.Controls
                 pasteButton.Enabled = false;
             }
 
-            // Undo needs a non-empty history and HistoryIndex >= 0.
+            // Undo needs a snapshot before the current one, HistoryIndex > 0.
             if (ActiveDesigner.ItemHistoryList.Count > 0)
             {
                 undoButton.Enabled = true;
-                if (this.ActiveDesigner.HistoryIndex < 0)
+                if (this.ActiveDesigner.HistoryIndex < 1)
                 {
                     undoButton.Enabled = false;
                 }
