@@ -1945,8 +1945,8 @@ namespace VelveTo.Controls
             // The history starts afresh with the items as they are as its first snapshot, so undo
             // of the next edit returns to them; the label is not marked changed.
             ItemHistoryList = new Dictionary<int, DrawItemList>();
-            HistoryIndex = -1;
-            ItemHistoryList.Add(++HistoryIndex, Items.Clone());
+            HistoryIndex = 0;
+            ItemHistoryList.Add(HistoryIndex, Items.Clone());
         }
         /// <summary>
         /// 物件改变“撤销”操作
