@@ -74,7 +74,9 @@ namespace E_label
 
         private void button_Print_Click(object sender, EventArgs e)
         {
-             // Throws if the printer list is empty, since SelectedItem is then null.
+             // Nothing is printed if no printer is selected, since SelectedItem is then null.
+             if (comboBox_printer.SelectedItem == null)
+                 return;
              designer.LabelConfigInstance.PrinterName = comboBox_printer.SelectedItem.ToString(); 
              designer.SetObjectValue("data1", "11111");
             designer.SetObjectValue("data2", "22222");
