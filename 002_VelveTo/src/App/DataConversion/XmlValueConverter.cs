@@ -43,7 +43,8 @@ namespace App.DataConversion
             byte[] byteImgs = Convert.FromBase64String(imgStr);
             using (MemoryStream mStream = new MemoryStream(byteImgs))
             {
-                ret = new Bitmap(mStream);
+                using (Bitmap tmp = new Bitmap(mStream))
+                    ret = new Bitmap(tmp);
             }
             return ret;
         }
@@ -267,7 +268,7 @@ namespace App.DataConversion
         {
             // Reads only the first two comma-separated parts as x and y.
             string[] tStr = str.Split(',');
-            return new PointF(float.Parse(tStr[0]), float.Parse(tStr[1]));
+            return new PointF(float.Parse(tStr[0].Replace("X=", "")), float.Parse(tStr[1].Replace("Y=", "")));
         }
         public static string PointFToString(PointF p)
         {
