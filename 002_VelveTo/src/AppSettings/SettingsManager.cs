@@ -86,9 +86,7 @@ namespace AppSettings
 		{
 			if (!config.HasNode(key))
 			{
-				// A missing key rewrites the whole file from the default, discarding every stored
-				// value; inValue is ignored.
-				CreateDefaultFile();
+				// A missing key is reported as false; the stored values are kept.
 				return false;
 			}
 			return true;
