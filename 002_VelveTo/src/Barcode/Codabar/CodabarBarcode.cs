@@ -40,6 +40,8 @@ namespace Barcode.Codabar
 
         public CodabarBarcode(string startCode, string endCode)
         {
+            StartCode = startCode;
+            EndCode = endCode;
         }
 
         private int getDataValue(char ch)
