@@ -100,7 +100,7 @@ namespace BarcodeDesigner
         private void btnbarColor_Click(object sender, EventArgs e)
         {
             ColorDialog d = new ColorDialog();
-            d.Color = SelectItem.LineColor;
+            d.Color = btnbarColor.BackColor;
             if (d.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 // A transparent pick is stored as black so the code stays visible.

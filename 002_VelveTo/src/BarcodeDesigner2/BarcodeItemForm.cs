@@ -207,12 +207,12 @@ namespace BarcodeDesigner2
 		}
 
 		/// <summary>
-		/// Opens on LineColor, but the chosen colour is saved to BarColor.
+		/// Opens on the button's colour, and the chosen colour is saved to BarColor.
 		/// </summary>
 		private void buttonColor_Click(object e, EventArgs o)
 		{
 			ColorDialog colorDialog = new ColorDialog();
-			colorDialog.Color = SelectItem.LineColor;
+			colorDialog.Color = buttonColor.BackColor;
 			if (colorDialog.ShowDialog() == DialogResult.OK)
 			{
 				// Transparent becomes black, so the bars stay visible.

@@ -222,7 +222,7 @@ namespace BarcodeItemEditor
 		private void colorButton_Click(object sender, EventArgs e)
 		{
 			var dialog = new System.Windows.Forms.ColorDialog();
-			dialog.Color = SelectItem.LineColor;
+			dialog.Color = colorButton.BackColor;
 			if (dialog.ShowDialog() == DialogResult.OK)
 			{
 				// Transparent is replaced with black.
