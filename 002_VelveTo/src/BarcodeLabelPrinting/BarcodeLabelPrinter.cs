@@ -490,6 +490,8 @@ namespace BarcodeLabelPrinting
                     {
                         this.Print(this.cleanupStream.ToArray());
                         this.graphicNames = new List<string>();
+                        this.graphicStream = new MemoryStream();
+                        this.cleanupStream = new MemoryStream();
                     }
                     // A fresh command stream starts each sheet, so commands are never resent.
                     this.commandStream = new MemoryStream();
