@@ -33,7 +33,7 @@ namespace BitStreams
 
 		public int ReadBits(int bitCount) {
 			if (Bits == null) {
-				return 1;
+				return 0;
 			}
 			// When fewer bits remain than requested, the rest is taken and then padded on the
 			// right to bitCount characters.
