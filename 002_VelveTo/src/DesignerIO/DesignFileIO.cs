@@ -65,7 +65,7 @@ namespace DesignerIO
         internal static string BuildDesignXml(Designer dr)
         {
             StringBuilder sb = new StringBuilder();
-            if (dr != null && dr.Items.Count > 0)
+            if (dr != null)
             {
                 sb.AppendLine("<LabelContent>");
                 //创建LabelConfigure项
