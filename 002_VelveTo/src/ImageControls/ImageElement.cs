@@ -265,15 +265,20 @@ namespace ImageControls
 
             Graphics tg = Graphics.FromImage(tembmp);
             tg.Clear(Color.White);
-            Draw(tg);
+            try
+            {
+                Draw(tg);
+            }
+            finally
+            {
+                // The flag and zoom go back to their screen values before the effect is applied, so
+                // later screen draws are unaffected.
+                m_IgnoreOffset = false;
+                tzoom = 1f;
+                this.Effective = temeffective;
+            }
 
             #endregion
-
-            // The flag and zoom go back to their screen values before the effect is applied, so
-            // later screen draws are unaffected.
-            m_IgnoreOffset = false;
-            tzoom = 1f;
-            this.Effective = temeffective;
             // With ImageEffective.None this returns the same bitmap; the other effects return a
             // new image built from a copy.
             tembmp = (Bitmap)ImageEffectGeneratorImage(temeffective, tembmp);
@@ -392,6 +397,7 @@ namespace ImageControls
                             g.DrawString(error.Message, new Font("宋体", 10), Brushes.Red, new Rectangle(ImageRectangle.X + 3, ImageRectangle.Y + 3, ImageRectangle.Width - 6, ImageRectangle.Height - 6));
                             throw error;
                         }
+                        m_isAsk = true;
 
                         break;
                     case ExceptionOperation.Ignore:
@@ -549,7 +555,7 @@ namespace ImageControls
         }
 
         /// <summary>
-        /// Every element except xObjectId must be present. A missing node makes SelectSingleNode
+        /// Every element except xObjectId and Effective must be present. A missing node makes SelectSingleNode
         /// return null, and reading InnerText then throws.
         /// </summary>
         public ImageElement(XmlNode info)
@@ -578,6 +584,8 @@ namespace ImageControls
             this.CopyToPrinter = bool.Parse(info.SelectSingleNode("CopyToPrinter").InnerText);
             this.CanChangeSize = bool.Parse(info.SelectSingleNode("CanChangeSize").InnerText);
             this.DataSourceColumnName = info.SelectSingleNode("DataSourceColumnName").InnerText;
+            if (info.SelectSingleNode("Effective") != null)
+                this.Effective = (ImageEffective)Enum.Parse(typeof(ImageEffective), info.SelectSingleNode("Effective").InnerText);
             // Older XML without xObjectId keeps the ObjectId set by the default constructor path.
             if (info.SelectSingleNode("xObjectId") != null)
                 this.ObjectId = info.SelectSingleNode("xObjectId").InnerText;
