@@ -39,12 +39,12 @@ namespace ImageEditing
 		private Image currentImage;
 
 		/// <summary>
-		/// The skip flags start true. Each one swallows exactly one ValueChanged event, so a change
+		/// The skip flags start false. Each one swallows exactly one ValueChanged event, so a change
 		/// made by code in the partner box is not echoed back.
 		/// </summary>
-		private bool skipNextHeightChange = true;
+		private bool skipNextHeightChange = false;
 
-		private bool skipNextWidthChange = true;
+		private bool skipNextWidthChange = false;
 		
 		private IContainer components;
 
@@ -407,6 +407,8 @@ namespace ImageEditing
 					skipNextHeightChange = true;
                     numericUpDownExWidth.Value = (decimal)UnitConverter.Normalize(image.Width);
                     numericUpDownExHeight.Value = (decimal)UnitConverter.Normalize(image.Height);
+					skipNextWidthChange = false;
+					skipNextHeightChange = false;
 					break;
 				case 1:
 					checkBoxExLockWH.Enabled=true;
@@ -677,7 +679,7 @@ namespace ImageEditing
 			labelCustom13.Name = "labelCustom13";
 			labelCustom13.Size = new System.Drawing.Size(13, 13);
 			labelCustom13.TabIndex = 1;
-			labelCustom13.Text = "X";
+			labelCustom13.Text = "Y";
 			
 			labelCustom20.Anchor = System.Windows.Forms.AnchorStyles.Right;
 			labelCustom20.AutoSize = true;
@@ -686,7 +688,7 @@ namespace ImageEditing
 			labelCustom20.Name = "labelCustom20";
 			labelCustom20.Size = new System.Drawing.Size(13, 13);
 			labelCustom20.TabIndex = 1;
-			labelCustom20.Text = "Y";
+			labelCustom20.Text = "X";
 			
 			labelCustom17.Anchor = System.Windows.Forms.AnchorStyles.Left;
 			labelCustom17.AutoSize = true;
