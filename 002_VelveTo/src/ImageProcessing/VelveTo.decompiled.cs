@@ -105,7 +105,7 @@ namespace ImageProcessing
 							FillPalette(root, ref palette, ref curColor);
 							System.Drawing.Color[] entries = palette.Entries;
 							// Entries after the filled ones are cleared to transparent black.
-							for (int l = curColor + 1; l < entries.Length; l++)
+							for (int l = curColor; l < entries.Length; l++)
 							{
 								entries[l] = System.Drawing.Color.FromArgb(0, 0, 0, 0);
 							}
@@ -478,7 +478,7 @@ namespace ImageProcessing
 					{
 					case System.Drawing.Imaging.PixelFormat.Format1bppIndexed:
 					{
-						byte mask = (byte)(128 >> (j - 1 & 7));
+						byte mask = (byte)(128 >> (j & 7));
 						if (index == 1)
 						{
 							indexedBytes[indexedOffset] |= mask;
@@ -487,7 +487,7 @@ namespace ImageProcessing
 						{
 							indexedBytes[indexedOffset] &= (byte)(mask ^ 0xFF);
 						}
-						if (j % 8 == 0 && j != 0)
+						if (j % 8 == 7)
 						{
 							indexedOffset++;
 						}
@@ -566,7 +566,7 @@ namespace ImageProcessing
 			source.UnlockBits(sourceData);
 			System.Runtime.InteropServices.Marshal.Copy(indexedBytes, 0, indexedData.Scan0, indexedBytes.Length);
 			indexed.UnlockBits(indexedData);
-			System.Drawing.Bitmap result = new System.Drawing.Bitmap(indexed.Width - 1, indexed.Height, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+			System.Drawing.Bitmap result = new System.Drawing.Bitmap(indexed.Width, indexed.Height, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
 			using (System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(result))
 			{
 				graphics.Clear(System.Drawing.Color.White);
