@@ -367,8 +367,10 @@ namespace ItemShapes
 		public override Bitmap GetBitmap(float ImageResolution)
 		{
 			// The item is moved to the origin and its geometry rebuilt before rendering, so the
-			// bitmap can be drawn relative to the body bounds; this changes the item's stored
-			// position.
+			// bitmap can be drawn relative to the body bounds; the stored position is restored
+			// afterwards.
+			RectangleF savedRectangle = rectangle;
+			PointF savedRoatePoint = RoatePoint;
 			rectangle = new RectangleF(0f, 0f, rectangle.Width, rectangle.Height);
 			UpdateGeometry();
 			// Resolution is relative to 100 dpi. Example: 300 dpi scales by 3, so a 50 by 20 body
@@ -398,13 +400,13 @@ namespace ItemShapes
 					graphics.FillPath(brush, bodyPath);
 				}
 			}
-			else
+			using (Pen pen = new Pen(base.LineColor, base.LineWidth))
 			{
-				using (Pen pen = new Pen(base.LineColor, base.LineWidth))
-				{
-					graphics.DrawPath(pen, bodyPath);
-				}
+				graphics.DrawPath(pen, bodyPath);
 			}
+			rectangle = savedRectangle;
+			RoatePoint = savedRoatePoint;
+			UpdateGeometry();
 			return bitmap;
 		}
 
@@ -998,10 +1000,10 @@ namespace ItemShapes
 			stringBuilder.AppendLine(string.Format(text, StringTable.GetString(43056), Radius));
 			stringBuilder.AppendLine(string.Format(text, StringTable.GetString(43072), base.RoateAngle));
 			stringBuilder.AppendLine(string.Format(text, StringTable.GetString(43096), XmlValueConverter.PointFToString(base.RoatePoint)));
-			// The TextAutoSize element is written after the closing element; the XML constructor
+			// The TextAutoSize element is written before the closing element; the XML constructor
 			// treats it as optional and keeps the default of false when it is absent.
-			stringBuilder.AppendLine(string.Format(StringTable.GetString(16508), TypeName));
 			stringBuilder.AppendLine(string.Format(text, StringTable.GetString(43120), TextAutoSize));
+			stringBuilder.AppendLine(string.Format(StringTable.GetString(16508), TypeName));
 			return stringBuilder.ToString();
 		}
 
