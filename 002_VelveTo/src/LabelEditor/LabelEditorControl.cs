@@ -66,13 +66,15 @@ namespace LabelEditor
         }
 
         /// <summary>
-        /// Each visible or hidden change, in either direction, makes this editor's label config the
-        /// global active one, so tools that read SystemConfig.ActiveLabelConfig act on the label
-        /// that was shown last.
+        /// Each time this editor becomes visible, its label config is made the global active one,
+        /// so tools that read SystemConfig.ActiveLabelConfig act on the label that was shown last.
         /// </summary>
         private void LabelEditorControl_VisibleChanged(object sender, EventArgs e)
         {
-            VelveTo.SystemConfig.ActiveLabelConfig = this.designer.LabelConfigInstance;
+            if (this.Visible)
+            {
+                VelveTo.SystemConfig.ActiveLabelConfig = this.designer.LabelConfigInstance;
+            }
         }
 
         /// <summary>
@@ -289,9 +291,11 @@ namespace LabelEditor
             // with ||. With no file name yet, even a plain save goes through the dialog.
             if (string.IsNullOrEmpty(this.fileName) | isSaveAS)
             {
-                // The change flag stays set only when the dialog is cancelled. This method returns
-                // true either way, so callers cannot tell a cancelled save from a completed one.
-                this.designer.ChangeFlage = !this.ShowSaveDialog();
+                // The change flag stays set only when the dialog is cancelled, and this method
+                // then returns false.
+                bool saved = this.ShowSaveDialog();
+                this.designer.ChangeFlage = !saved;
+                return saved;
             }
             else
             {

@@ -760,9 +760,9 @@ namespace VelveTo.Controls
                                     if (t is LabelEditorControl)
                                     {
                                         LabelEditorControl tab = t as LabelEditorControl;
-                                        if (tab != null)
+                                        if (tab != null && !tab.Save())
                                         {
-                                            tab.Save();
+                                            return false;
                                         }
                                     }
                                 }
