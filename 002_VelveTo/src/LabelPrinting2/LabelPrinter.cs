@@ -523,7 +523,7 @@ namespace LabelPrinting2
             else
             {
                 string TsplStr = "rectangle {0},{1},{0}+{2},{1}+{3},{4},{4},0,non,non\r";
-                TsplStr = string.Format(TsplStr, x, y, x + width, y + height, lineWidth);
+                TsplStr = string.Format(TsplStr, x, y, width, height, lineWidth);
 
                 byte[] btBuf = Encoding.ASCII.GetBytes(TsplStr);
                 printStream.Write(btBuf, 0, btBuf.Length);
@@ -626,7 +626,7 @@ namespace LabelPrinting2
             int width = 0;
             int height = 0;
             byte[] imageByte = ConvertToMonochrome(img, ref width, ref height);
-            contentFormat = string.Format(contentFormat, x, y, width, height);
+            contentFormat = string.Format(contentFormat, x + pointX, y + pointY, width, height);
 
             buffer = Encoding.ASCII.GetBytes(contentFormat);
             printStream.Write(buffer, 0, buffer.Length);

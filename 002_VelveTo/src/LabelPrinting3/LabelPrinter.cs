@@ -608,8 +608,8 @@ namespace LabelPrinting3
                 out pictureHeight);
             sCommand = string.Format(
                 sCommand,
-                zoneLeft,
-                zoneTop,
+                zoneLeft + pointX,
+                zoneTop + pointY,
                 pictureWidth,
                 pictureHeight);
             commandBytes = Encoding.ASCII.GetBytes(sCommand);
