@@ -526,8 +526,8 @@ namespace LabelPrinting3
                 }
 
                 // A filled rectangle is sent as one solid block and returns early, so no outline
-                // is drawn for it. Unlike the barcode command, these commands are written without
-                // a trailing CRLF.
+                // is drawn for it. Like the barcode command, these commands end with a trailing
+                // CRLF.
                 if (graphicsLines.FillColor != Color.Transparent)
                 {
                     string sCmd = "LNE,A,{0},{1},0,5,{2},0,{3}";
@@ -538,7 +538,7 @@ namespace LabelPrinting3
                         zoneWidth,
                         zoneHeight);
                     byte[] drawCmd = Encoding.ASCII.GetBytes(
-                        sCmd);
+                        sCmd + "\r\n");
                     commandStream.Write(drawCmd, 0, drawCmd.Length);
                     return;
                 }
@@ -553,7 +553,7 @@ namespace LabelPrinting3
                     lineWidth,
                     zoneLeft + zoneWidth,
                     zoneTop + zoneHeight);
-                byte[] drawCmd1 = Encoding.ASCII.GetBytes(sCmd1);
+                byte[] drawCmd1 = Encoding.ASCII.GetBytes(sCmd1 + "\r\n");
                 commandStream.Write(drawCmd1, 0, drawCmd1.Length);
             }
         }
@@ -589,7 +589,7 @@ namespace LabelPrinting3
                 zoneTop,
                 zoneWidth,
                 zoneHeight);
-            byte[] drawCmd = Encoding.ASCII.GetBytes(sCmd);
+            byte[] drawCmd = Encoding.ASCII.GetBytes(sCmd + "\r\n");
             commandStream.Write(drawCmd, 0, drawCmd.Length);
         }
 
