@@ -238,12 +238,27 @@ namespace LabelPrinting6
             // overwrite the last-error value.
             long xPrinterHandle = RawPrinting.RawPrinterHelper.OpenPrinter(PrinterName, ref printerHandle, 0);
             int ret = Marshal.GetLastWin32Error();
+            if (xPrinterHandle == 0)
+            {
+                throw new System.ComponentModel.Win32Exception(ret);
+            }
             // The document and the page must be started, in this order, before WritePrinter is
             // accepted on the handle.
             long xStartDocPrinter = RawPrinting.RawPrinterHelper.StartDocPrinter(printerHandle, 1, ref docInfo);
             ret = Marshal.GetLastWin32Error();
+            if (xStartDocPrinter == 0)
+            {
+                RawPrinting.RawPrinterHelper.ClosePrinter(printerHandle);
+                throw new System.ComponentModel.Win32Exception(ret);
+            }
             long xStartPagePrinter = RawPrinting.RawPrinterHelper.StartPagePrinter(printerHandle);
             ret = Marshal.GetLastWin32Error();
+            if (xStartPagePrinter == 0)
+            {
+                RawPrinting.RawPrinterHelper.EndDocPrinter(printerHandle);
+                RawPrinting.RawPrinterHelper.ClosePrinter(printerHandle);
+                throw new System.ComponentModel.Win32Exception(ret);
+            }
         }
 
         /// <summary>
@@ -860,7 +875,7 @@ namespace LabelPrinting6
             bmp.Dispose();
 
             
-            DrawTextBitmap(value, barcode.TextFont.ShowFont, barcode.TextRectangle, barcode.IsReversal, barcode.BarRotation, barcode.ValueTextAlign);
+            DrawTextBitmap(value, barcode.TextFont.ShowFont, Rectangle.Round(rec), barcode.IsReversal, barcode.BarRotation, barcode.ValueTextAlign);
         }
 
         /// <summary>
@@ -932,11 +947,11 @@ namespace LabelPrinting6
                     // bitmap.
                     if (rotation == RotationAngle.Rotation90 || rotation == RotationAngle.Rotation270)
                     {
-                        DrawSpacedText(tmpG, new RectangleF(0, 0, height, width), value, font);
+                        DrawSpacedText(tmpG, new RectangleF(0, 0, height, width), value, font, txtBrush);
                     }
                     else
                     {
-                        DrawSpacedText(tmpG, new RectangleF(0, 0, width, height), value, font);
+                        DrawSpacedText(tmpG, new RectangleF(0, 0, width, height), value, font, txtBrush);
                     }
                     break;
                 default:
@@ -958,25 +973,22 @@ namespace LabelPrinting6
         /// <param name="rect"></param>
         /// <param name="tx"></param>
         /// <param name="ft"></param>
-        protected void DrawSpacedText(Graphics graph, RectangleF rect, string tx, Font ft)
+        protected void DrawSpacedText(Graphics graph, RectangleF rect, string tx, Font ft, Brush brush)
         {
-            using (SolidBrush brush = new SolidBrush(System.Drawing.Color.Black))
+            // Each character gets an equal slot of the box width, regardless of its own width.
+            // For example, a 120-unit box with 4 characters gives 30 units per character. An
+            // empty string draws nothing.
+            float eachLength = rect.Width / tx.Length;
+            using (StringFormat sf = new StringFormat())
             {
-                // Each character gets an equal slot of the box width, regardless of its own width.
-                // For example, a 120-unit box with 4 characters gives 30 units per character. An
-                // empty string draws nothing.
-                float eachLength = rect.Width / tx.Length;
-                using (StringFormat sf = new StringFormat())
+                // Centring in both directions keeps each character in the middle of its slot.
+                sf.Alignment = StringAlignment.Center;
+                sf.LineAlignment = StringAlignment.Center;
+                for (int i = 0; i < tx.Length; i++)
                 {
-                    // Centring in both directions keeps each character in the middle of its slot.
-                    sf.Alignment = StringAlignment.Center;
-                    sf.LineAlignment = StringAlignment.Center;
-                    for (int i = 0; i < tx.Length; i++)
-                    {
-                        //每个字符的占用平均长度
-                        RectangleF rectCharacter = new RectangleF(rect.X + i * eachLength, rect.Y, eachLength, rect.Height);
-                        graph.DrawString(tx[i].ToString(), ft, brush, rectCharacter, sf);
-                    }
+                    //每个字符的占用平均长度
+                    RectangleF rectCharacter = new RectangleF(rect.X + i * eachLength, rect.Y, eachLength, rect.Height);
+                    graph.DrawString(tx[i].ToString(), ft, brush, rectCharacter, sf);
                 }
             }
         }
