@@ -233,15 +233,16 @@ namespace PrintTables
             // loaded RowHeight is overwritten here. Example: Height 100, HeaderHeight 20, Rows 2
             // gives RowHeight 40. Rows of zero divides a float by zero and yields infinity rather
             // than throwing.
-            RowHeight = (this.Height - HeaderHeight) / Rows;
+            float headerH = ShowTableHeader ? HeaderHeight : 0;
+            RowHeight = (this.Height - headerH) / Rows;
             using (Pen p = new Pen(Brushes.Black, InnerBorderWidth))
             {
                 //绘制表头线
-                if (Columns.Count > 1)
+                if (Columns.Count > 0)
                 {
                     // The header line is skipped when the header height reaches or passes the
                     // bottom of the table.
-                    if ((this.Y + HeaderHeight) < this.Bottom)
+                    if (ShowTableHeader && (this.Y + HeaderHeight) < this.Bottom)
                     {
                         g.DrawLine(p, this.X, this.Y + HeaderHeight, this.Right, this.Y + HeaderHeight);
                     }
@@ -265,7 +266,8 @@ namespace PrintTables
                                 // configured width, so the columns always fill the table.
                                 cellWidth = Right - currentX;
                             }
-                            g.DrawString(Columns[i].Caption, Columns[i].CaptionFont.ShowFont, Brushes.Black, new RectangleF(currentX + 2, Y, cellWidth - 4, HeaderHeight), sf);
+                            if (ShowTableHeader)
+                                g.DrawString(Columns[i].Caption, Columns[i].CaptionFont.ShowFont, Brushes.Black, new RectangleF(currentX + 2, Y, cellWidth - 4, HeaderHeight), sf);
                             //下一个测试起点
                             currentX += Columns[i].Width;
                             // Stop once the next start lies past the right edge; columns beyond it
@@ -291,10 +293,10 @@ namespace PrintTables
                         sf.LineAlignment = StringAlignment.Center;
                         for (int i = 0; i < this.Rows; i++)
                         {
-                            float tmpBottom = Y + HeaderHeight + (i + 1) * RowHeight;
+                            float tmpBottom = Y + headerH + (i + 1) * RowHeight;
                             //绘制行头的值
                             float currentX = X;
-                            float cellY = Y + HeaderHeight + i * RowHeight;
+                            float cellY = Y + headerH + i * RowHeight;
                             // Cell values are drawn only while the data row index is inside the
                             // bound table; rows beyond it stay as empty ruled rows.
                             if (DataSource != null && DataSource.Rows.Count > 0 && di < DataSource.Rows.Count)
@@ -303,9 +305,8 @@ namespace PrintTables
                                 {
                                     var s = Columns[j];
                                     float width = s.Width;
-                                    // Columns with no DataSource are skipped entirely and currentX
-                                    // does not move on, so later bound columns shift left into
-                                    // their space.
+                                    // Columns with no DataSource draw no value, but currentX still
+                                    // moves past their width.
                                     if (!string.IsNullOrEmpty(s.DataSource))
                                     {
                                         switch (s.CellAlign)
@@ -314,9 +315,9 @@ namespace PrintTables
                                             case TextAlign.Left: sf.Alignment = StringAlignment.Near; break;
                                             case TextAlign.Right: sf.Alignment = StringAlignment.Far; break;
                                         }
-                                        // Indexing by column name throws when the bound table has
-                                        // no column with this DataSource name.
-                                        string replacestr = DataSource.Rows[di][s.DataSource].ToString();
+                                        // A DataSource name missing from the bound table gives an
+                                        // empty value.
+                                        string replacestr = DataSource.Columns.Contains(s.DataSource) ? DataSource.Rows[di][s.DataSource].ToString() : string.Empty;
 
                                         // As in the header, the last column takes the remaining
                                         // width up to the right edge.
@@ -329,9 +330,9 @@ namespace PrintTables
                                             //绘制值
                                             g.DrawString(replacestr, s.CellFont.ShowFont, Brushes.Black, new RectangleF(currentX + 2, cellY, width - 4, RowHeight), sf);
                                         }
-                                        //下一个测试点
-                                        currentX += s.Width;
                                     }
+                                    //下一个测试点
+                                    currentX += s.Width;
                                 }
                             }
                             // The data index advances once per drawn row, whether or not a value
