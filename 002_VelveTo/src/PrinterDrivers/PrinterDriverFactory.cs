@@ -17,8 +17,8 @@ namespace PrinterDrivers
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static LabelPrinterBase ResolvePrinterDriver(string printerName)
 		{
-			// A name mismatch rebuilds the driver; if no manufacturer matches, the previous driver
-			// stays cached and is returned even for the new printer.
+			// A name mismatch rebuilds the driver; if no manufacturer matches, no driver is cached
+			// and null is returned for the new printer.
 			if (cachedDriver == null || cachedDriver.PrinterName != printerName)
 			{
 				try
@@ -55,6 +55,10 @@ namespace PrinterDrivers
 					else if (manufacturer == StringTable.gAxz2GG121(5414))
 					{
 						cachedDriver = new LabelPrinting.LabelPrinter();
+					}
+					else
+					{
+						cachedDriver = null;
 					}
 				}
 				catch (TypeLoadException ex)
