@@ -321,9 +321,9 @@ internal class RibbonTabButton
 	private Rectangle GetCloseButtonRectangle()
 	{
 		// The close glyph is a 14x14 square inset 3 pixels from the right edge and centred
-		// vertically using only Height/2, so Y ignores buttonBound.Y; with a bound of Y=0,
+		// vertically within the bound; with a bound of Y=0,
 		// Height=30, Right=100 it spans X 83..97, Y 8..22.
-		return new Rectangle(buttonBound.Right - 14 - 3, buttonBound.Height / 2 - 7, 14, 14);
+		return new Rectangle(buttonBound.Right - 14 - 3, buttonBound.Y + buttonBound.Height / 2 - 7, 14, 14);
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
@@ -343,7 +343,7 @@ internal class RibbonTabButton
 		}
 		// Checked independently of the main click, so a click on the close glyph raises both the
 		// click and the close events when the tab is enabled and hovered.
-		if (showCloseButton && IsCloseHover && closeClickHandler != null)
+		if (showCloseButton && CloseButtonEnable && IsCloseHover && closeClickHandler != null)
 		{
 			closeClickHandler(this, null);
 		}
