@@ -24,7 +24,7 @@ namespace SubscriptionModel
         public Subscription(System.Reflection.MethodInfo e, object o)
         {
             this.eventNameMethodInfo = e;
-            this.eventObject = o;
+            this.eventObject = new WeakReference(o);
             // Every thread option calls RaiseEvent, so the reflective delegate is created per
             // call, not here.
             this.EventMethod = new M6TVa6i7PN1Ukoi5DkZ.EventCallback(RaiseEvent);
