@@ -173,7 +173,8 @@ namespace TableDesigner
             // 6.
             int maxIndex = columns.Count > 0 ? columns.Max(b => b.ColIndex) : 0;
             TableColEntity entity = new TableColEntity("");
-            entity.CellFont = entity.CaptionFont = new PrintFont();
+            entity.CaptionFont = new PrintFont();
+            entity.CellFont = new PrintFont();
             entity.Caption = Resources2.StringTable.GetString(4987) + (maxIndex + 1).ToString();
             entity.ColIndex = maxIndex + 1;
             entity.DataSource = "";
@@ -858,10 +859,10 @@ namespace TableDesigner
             0,
             0});
             this.numRows.Minimum = new decimal(new int[] {
-            20,
+            1,
             0,
             0,
-            -2147483648});
+            0});
             this.numRows.Name = "numRow";
             this.numRows.Size = new System.Drawing.Size(59, 21);
             this.numRows.TabIndex = 7;
