@@ -548,7 +548,7 @@ namespace ImageControls
             str.AppendLine(string.Format(nodestr, "DataSourceColumnName", System.Security.SecurityElement.Escape(this.DataSourceColumnName)));
             str.AppendLine(string.Format(nodestr, "Effective", this.Effective));
 
-            str.AppendLine(string.Format(nodestr, "xObjectId", this.ObjectId));
+            str.AppendLine(string.Format(nodestr, "xObjectId", System.Security.SecurityElement.Escape(this.ObjectId)));
 
             str.AppendLine(string.Format("</{0}>", this.TypeName));
             return str.ToString();

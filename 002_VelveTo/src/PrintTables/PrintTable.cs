@@ -429,8 +429,8 @@ namespace PrintTables
             s.AppendLine(base.GetXml());
             //自有属性
             s.AppendLine(string.Format(normalformat, "ItemRectangle", App.DataConversion.XmlValueConverter.RectangleFToString(this.ItemRectangle)));
-            s.AppendLine(string.Format(normalformat, "ObjectId", this.ObjectId));
-            s.AppendLine(string.Format(normalformat, "Key", this.Key));
+            s.AppendLine(string.Format(normalformat, "ObjectId", System.Security.SecurityElement.Escape(this.ObjectId)));
+            s.AppendLine(string.Format(normalformat, "Key", System.Security.SecurityElement.Escape(this.Key)));
             s.AppendLine(string.Format(normalformat, "Rows", this.Rows));
             s.AppendLine(string.Format(normalformat, "ShowTableHeader", this.ShowTableHeader));
             s.AppendLine(string.Format(normalformat, "RowHeight", this.RowHeight));

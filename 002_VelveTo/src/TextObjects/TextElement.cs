@@ -547,9 +547,11 @@ namespace TextObjects
 
             // DrawContent runs with isDrawingBitmap and dpiScale still set. They are reset only
             // after it returns.
+            RectangleF savedTextRectangle = this.TextRectangle;
             this.DrawContent(graphics);
 
             this.isDrawingBitmap = false;
+            this.TextRectangle = savedTextRectangle;
             this.CharacterSpace = savedCharacterSpace;
             this.dpiScale = 1;
 
@@ -641,9 +643,9 @@ namespace TextObjects
                                 }
                             }
                         }
-                        // With auto size, the box keeps its width plus the spacing. Otherwise the
+                        // With auto size, the box keeps its width. Otherwise the
                         // box below is sized from the text, scaled by XZOOM.
-                        this.TextRectangle = new RectangleF(this.TextRectangle.X, this.TextRectangle.Y, (this.TextRectangle.Width + characterSpace), height * YZOOM);
+                        this.TextRectangle = new RectangleF(this.TextRectangle.X, this.TextRectangle.Y, this.TextRectangle.Width, height * YZOOM);
                     }
                     else
                     {
@@ -718,12 +720,13 @@ namespace TextObjects
                             reversed.Append(text[i]);
                         }
                         reverseStr = reversed.ToString();
+                        characterSizes.Reverse();
                     }
                     else
                     {
                         reverseStr = text;
                     }
-                    DrawCharacters(e, drawRect, text, false);
+                    DrawCharacters(e, drawRect, reverseStr, false);
                 }
                 else
                 {
@@ -981,9 +984,9 @@ namespace TextObjects
             xmlBuilder.AppendLine(string.Format(nodeFormat, UiText.XmlParameterLocked, Locked));
             xmlBuilder.AppendLine(string.Format(nodeFormat, UiText.XmlParameterIsYEqual, YZOOM));
             xmlBuilder.AppendLine(string.Format(nodeFormat, UiText.XmlParameterIsXEqual, XZOOM));
-            xmlBuilder.AppendLine(string.Format(nodeFormat, UiText.XmlParameterObjectId, ObjectId));
+            xmlBuilder.AppendLine(string.Format(nodeFormat, UiText.XmlParameterObjectId, System.Security.SecurityElement.Escape(ObjectId)));
             xmlBuilder.AppendLine(string.Format(nodeFormat, UiText.XmlParameterIsNumber_Is, IsUserInput));
-            xmlBuilder.AppendLine(string.Format(nodeFormat, UiText.XmlParameterKey, Key));
+            xmlBuilder.AppendLine(string.Format(nodeFormat, UiText.XmlParameterKey, System.Security.SecurityElement.Escape(Key)));
             xmlBuilder.AppendLine(string.Format(nodeFormat, UiText.XmlParameterIndex, ShowIndex));
             xmlBuilder.AppendLine(string.Format(nodeFormat, UiText.XmlParameterRoateAngle, RoateAngle));
             xmlBuilder.AppendLine(string.Format(nodeFormat, UiText.XmlParameterRoatePoint, App.DataConversion.XmlValueConverter.PointFToString(RoatePoint)));

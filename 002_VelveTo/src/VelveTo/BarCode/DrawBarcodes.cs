@@ -1908,8 +1908,8 @@ namespace VelveTo.BarCode {
             sb.AppendLine(string.Format(template, "CopyToPrinter", CopyToPrinter));
             sb.AppendLine(string.Format(template, "CodaStartCode", CodaStartCode));
             sb.AppendLine(string.Format(template, "CodaEndCode", CodaEndCode));
-            sb.AppendLine(string.Format(template, "ObjectId", ObjectId));
-            sb.AppendLine(string.Format(template, "Key", Key));
+            sb.AppendLine(string.Format(template, "ObjectId", System.Security.SecurityElement.Escape(ObjectId)));
+            sb.AppendLine(string.Format(template, "Key", System.Security.SecurityElement.Escape(Key)));
             sb.AppendLine(string.Format(template, "ShowIndex", ShowIndex));
             sb.AppendLine(string.Format(template, "DrawToPrinter", DrawToPrinter));
             sb.AppendLine(string.Format(template, "BearerType", BearerType));

@@ -253,8 +253,8 @@ namespace VelveTo.BarCode
             sb.AppendLine(string.Format(template, "LimitSize", LimitSize));
             sb.AppendLine(string.Format(template, "LimitWidth", LimitWidth));
             sb.AppendLine(string.Format(template, "ItemRectangle", XmlValueConverter.RectangleFToString(ItemRectangle)));
-            sb.AppendLine(string.Format(template, "ObjectId", ObjectId));
-            sb.AppendLine(string.Format(template, "Key", Key));
+            sb.AppendLine(string.Format(template, "ObjectId", System.Security.SecurityElement.Escape(ObjectId)));
+            sb.AppendLine(string.Format(template, "Key", System.Security.SecurityElement.Escape(Key)));
             sb.AppendLine(string.Format(template, "ShowIndex", ShowIndex));
             return sb.ToString();
         }
