@@ -1424,6 +1424,8 @@ namespace VelveTo.BarCode {
                         else {
                             if (showCheckNum)
                                 sValueTemp = sValueText + mCheckNum;
+                            else
+                                sValueTemp = sValueText;
                         }
                         if (TextFormat.FormatType != TextFormatType.None) {
                             sValueTemp = LicenseHelper.FormatTextEntry(sValueTemp, TextFormat);
