@@ -14,7 +14,7 @@ namespace VelveTo
         public BaseForm()
         {
             InitializeComponent();
-            this.ForeColor = SystemConfig.FormBackColor;
+            this.BackColor = SystemConfig.FormBackColor;
             this.AutoScaleMode = AutoScaleMode.Dpi;
         }
         
