@@ -69,8 +69,8 @@ namespace VelveTo.Controls
         {
             base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
             FormatEditingControl ctl = this.DataGridView.EditingControl as FormatEditingControl;
-            // The cast throws when the cell holds a non-string value such as DBNull.
-            ctl.Text = (string)this.Value;
+            // Non-string values such as DBNull are converted to text before display.
+            ctl.Text = Convert.ToString(this.Value);
         }
         public override System.Type EditType
         {
