@@ -15,9 +15,9 @@ namespace VelveTo.Controls
         {
             base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
             DateTimeEditingControl ctl = this.DataGridView.EditingControl as DateTimeEditingControl;
-            // This cast fails when the cell value is null or DBNull, for example on a data-bound
-            // row with no date.
-            ctl.Value = (DateTime)this.Value;
+            // A null or DBNull cell value, for example on a data-bound row with no date, falls
+            // back to the default new-row date.
+            ctl.Value = this.Value is DateTime ? (DateTime)this.Value : (DateTime)this.DefaultNewRowValue;
         }
         public override System.Type EditType
         {
