@@ -61,12 +61,12 @@ namespace VelveTo.Controls
         /// </summary>
         private void DateTimeInsertAdd(object sender, EventArgs e)
         {
-            // With a row selected, the dialog opens prefilled with that row's displayed text, the
-            // formatted time, not the format string behind it.
+            // With a row selected, the dialog opens prefilled with the format string behind that
+            // row, not its displayed text.
             frmDateTimeFormat child = new frmDateTimeFormat();
             if (this.GlassDateTimeList.SelectedIndex > -1)
             {
-                child.FormatText = this.GlassDateTimeList.Text;
+                child.FormatText = this.DateTimeList[this.GlassDateTimeList.SelectedIndex];
             }
             if (child.ShowDialog() == DialogResult.OK)
             {
