@@ -150,7 +150,7 @@ namespace VelveTo.Controls
                 return;
             }
             SelectChanges(txtFontStyle.Text, lstFontStyle);
-            if (lstFontName.SelectedIndex < 0) lstFontName.SetSelected(0, true);
+            if (lstFontStyle.SelectedIndex < 0) lstFontStyle.SetSelected(0, true);
             FontChange(null, null);
         }
 
