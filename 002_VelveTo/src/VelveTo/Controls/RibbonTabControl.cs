@@ -279,9 +279,9 @@ namespace VelveTo.Controls
 
             set
             {
-                // Only the upper bound is checked; an index equal to or above the page count is
-                // ignored and the selection stays as it was.
-                if (Controls.Count > value)
+                // An index below zero or equal to or above the page count is ignored and the
+                // selection stays as it was.
+                if (value >= 0 && Controls.Count > value)
                 {
                     SelectedRibbonTabPage = Controls[value] as RibbonTabPage;
                 }
@@ -471,13 +471,13 @@ namespace VelveTo.Controls
                     }
                     break;
                 case RibbonTabPageDockStyle.Left:
-                    if (pos.X <= tabWidth)
+                    if (pos.X <= ItemWidth)
                     {
                         isTopRect = true;
                     }
                     break;
                 case RibbonTabPageDockStyle.Right:
-                    if (pos.X >= this.Width- tabWidth)
+                    if (pos.X >= this.Width- ItemWidth)
                     {
                         isTopRect = true;
                     }
@@ -518,14 +518,10 @@ namespace VelveTo.Controls
                     return;
                 }
 
-                // Setting SelectedKey already raises OnSelectIndexChanged through the
+                // Setting SelectedKey raises OnSelectIndexChanged through the
                 // SelectedRibbonTabPage setter, so a click that changes the tab raises that event
-                // twice.
+                // once.
                 SelectedKey = selkey;
-                if (OnSelectIndexChanged != null)
-                {
-                    OnSelectIndexChanged.Invoke(this, null);
-                }
             }
         }
 
@@ -769,7 +765,8 @@ namespace VelveTo.Controls
                       
                      
                         //判断是否有标签超出，隐藏左移右移按钮
-                        if (defaultButtonRect.Right > Width - 36 || i == Controls.Count || startIndex > 0)
+                        bool overflow = (TabPageDockStyle == RibbonTabPageDockStyle.Right ? defaultButtonRect.Width : defaultButtonRect.Right) > Width - 36;
+                        if (overflow || i == Controls.Count || startIndex > 0)
                         {
                             if (startIndex > 0)
                             {
@@ -779,7 +776,7 @@ namespace VelveTo.Controls
                             {
                                 moveLeft.Enable = false;
                             }
-                            if (defaultButtonRect.Right > Width - 36)
+                            if (overflow)
                             {
                                 moveRight.Enable = true;
                             }
@@ -788,7 +785,7 @@ namespace VelveTo.Controls
                                 moveRight.Enable = false;
                             }
 
-                            if (defaultButtonRect.Right > Width - 36)
+                            if (overflow)
                             {
                                 break;
                             }
@@ -867,7 +864,7 @@ namespace VelveTo.Controls
             if (tabButton != null)
             {
                 //判断是否可以移除，最后一个按钮移除了改变页码
-                if (showDefaultButton)
+                if (showDefaultButton && TabPageDockStyle == RibbonTabPageDockStyle.Bottom)
                 {
                     // The button count includes the extra button when shown, so these checks
                     // refuse to close the last remaining tab.
