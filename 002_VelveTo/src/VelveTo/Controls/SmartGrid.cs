@@ -211,7 +211,7 @@ namespace VelveTo.Controls
 			set
 			{
 				// Moves to the target row but keeps the current column.
-				if (value >= 0 && value < RowCount && Rows[value].Cells.Count > 0)
+				if (value >= 0 && value < RowCount && Rows[value].Cells.Count > 0 && CurrentCell != null)
 				{
 					CurrentCell = Rows[value].Cells[CurrentCell.ColumnIndex];
 				}
