@@ -697,6 +697,7 @@ namespace VelveTo.Controls
 
 				float d=0f;
                 RectangleF textRectangle = text.TextRectangle;
+                if (string.IsNullOrEmpty(text.Text)) return;
                 SizeF showTextSizeF = text.MeasureCharacterBounds(text.Text.Substring(0, 1), text.TextFont.ShowFont);
 
                 float singleLineHeight = showTextSizeF.Width;
