@@ -618,12 +618,13 @@ namespace VelveTo.Controls
         public void SaveAll()
         {
 
-            // Only tabs flagged as changed are saved; the flag is cleared after their editors'
-            // Save calls.
+            // Only tabs flagged as changed are saved; the flag is cleared only when their editors'
+            // saves succeed.
             foreach (RibbonTabPage tabPage in ribbonTabControl.RibbonTabs)
             {
                 if (tabPage.ShowStart)
                 {
+                    bool saved = true;
                     foreach (object t in tabPage.Controls)
                     {
                         if (t is LabelEditorControl)
@@ -631,12 +632,12 @@ namespace VelveTo.Controls
                             LabelEditorControl tab = t as LabelEditorControl;
                             if (tab != null)
                             {
-                                tab.Save();
+                                saved = tab.Save(false) && saved;
                             }
                         }
                     }
 
-                    tabPage.ShowStart = false;
+                    if (saved) { tabPage.ShowStart = false; }
                 }
             }
         }
