@@ -83,8 +83,16 @@ namespace VelveTo.DataSource
             // Reloads the chosen file each time the selection changes, including when InitDLLFiles
             // refills the list; LoadFile reads the file given by the full path built from the
             // folder and the selected name.
-            Assembly assembly = Assembly.LoadFile(appBasePath + "\\" + cmbPluginFile.Text);
-            Type[] types = assembly.GetTypes();
+            Type[] types;
+            try
+            {
+                Assembly assembly = Assembly.LoadFile(appBasePath + "\\" + cmbPluginFile.Text);
+                types = assembly.GetTypes();
+            }
+            catch (Exception)
+            {
+                types = new Type[0];
+            }
             DataTable dt = new DataTable();
             dt.Columns.Add("Name");
             dt.Columns.Add("Value");
@@ -109,15 +117,20 @@ namespace VelveTo.DataSource
             // they start disabled in the designer.
             if (cmbPluginName.Items.Count > 0)
             {
-                // SelectedItem is set to the saved name, but the items are DataRowView rows, so
-                // this match can fail and fall back to the first type.
-                cmbPluginName.SelectedItem = DataSourceConfigInstance.PlugInName;
+                // The saved name is matched against the displayed names; if it is not found the
+                // first type is selected.
+                cmbPluginName.SelectedIndex = cmbPluginName.FindStringExact(DataSourceConfigInstance.PlugInName);
                 if (cmbPluginName.SelectedIndex < 0)
                 {
                     cmbPluginName.SelectedIndex = 0;
                 }
                 btnRefreshColumns.Enabled = true;
                 btnOK.Enabled = true;
+            }
+            else
+            {
+                btnRefreshColumns.Enabled = false;
+                btnOK.Enabled = false;
             }
 
         }
@@ -139,7 +152,7 @@ namespace VelveTo.DataSource
 
             DataSourceConfigInstance.DataSourceType = DataSourceType.PlugIn;
             DataSourceConfigInstance.File = cmbPluginFile.SelectedItem.ToString();
-            DataSourceConfigInstance.PlugInName = cmbPluginName.SelectedText;
+            DataSourceConfigInstance.PlugInName = cmbPluginName.GetItemText(cmbPluginName.SelectedItem);
             // The columns are read from a fresh instance of the chosen type, not from the preview
             // grid.
             DataSourceConfigInstance.Columns = PlugInLoader.LoadPlugIn(cmbPluginName.SelectedValue.ToString(), appBasePath + "\\" + cmbPluginFile.Text).Columns;
