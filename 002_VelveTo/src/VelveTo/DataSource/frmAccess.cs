@@ -63,13 +63,13 @@ public class frmAccess : DataSourceBaseForm
         }
 
         /// <summary>
-        /// The provider follows frmExcel's choice: ACE on a 64-bit system, Jet otherwise.
+        /// The provider follows frmExcel's choice: ACE in a 64-bit process, Jet otherwise.
         /// </summary>
         private string ConnectionString
         {
             get
             {
-                string provider = Environment.Is64BitOperatingSystem ? "Microsoft.ACE.OLEDB.12.0" : "Microsoft.Jet.OLEDB.4.0";
+                string provider = Environment.Is64BitProcess ? "Microsoft.ACE.OLEDB.12.0" : "Microsoft.Jet.OLEDB.4.0";
                 return string.Format("Provider={0};Data Source={1}", provider, this.txtAddress.Text);
             }
         }

@@ -116,21 +116,21 @@ public class frmExcel : DataSourceBaseForm
         private void pBox_TextChanged()
         {
             string strConn = string.Empty;
-            if (Environment.Is64BitOperatingSystem)
+            if (Environment.Is64BitProcess)
             {
-                this.connectionFormat = "Microsoft.ACE.OLEDB.12.0";
+                this.connectionFormat = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source={0};Extended Properties='Excel 12.0;{1}'";
             }
             else
             {
-                this.connectionFormat = "Microsoft.Jet.OLEDB.4.0";
+                this.connectionFormat = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source={0};Extended Properties='Excel 8.0;{1}'";
             }
             if (chkIsFirstRowIsColumn.Checked)
             {
-                strConn = string.Format(this.connectionFormat, this.txtAddress.Text, "xls;HDR=YES");
+                strConn = string.Format(this.connectionFormat, this.txtAddress.Text, "HDR=YES");
             }
             else
             {
-                strConn = string.Format(this.connectionFormat, this.txtAddress.Text, "xls;HDR=NO");
+                strConn = string.Format(this.connectionFormat, this.txtAddress.Text, "HDR=NO");
             }
             // The map is rebuilt on every reload, so queries edited for the previous file or
             // header setting are discarded.
@@ -181,6 +181,7 @@ public class frmExcel : DataSourceBaseForm
                     // SplitChar holds the chosen sheet name for this source type.
                     this.cboNames.SelectedItem = this.DataSourceConfigInstance.SplitChar;
                     this.list[this.DataSourceConfigInstance.SplitChar] = this.DataSourceConfigInstance.QuerySql;
+                    this.excelConfig.QuerySql = this.DataSourceConfigInstance.QuerySql;
                     this.txt_SQL.Text = this.DataSourceConfigInstance.QuerySql;
                     this.OpenCSV();
                 }
