@@ -42,10 +42,12 @@ namespace VelveTo.DrawItems
 
         public TableColEntity Clone()
         {
-            // MemberwiseClone is shallow, so the copy shares the same CaptionFont and CellFont
-            // objects as the original. Changing a font on one changes it on the other; only the
-            // value fields and string references are copied independently.
-            return this.MemberwiseClone() as TableColEntity;
+            // MemberwiseClone is shallow, so the two PrintFont objects are cloned as well; the
+            // copies share only the ShowFont instance, which cannot be changed in place.
+            TableColEntity copy = this.MemberwiseClone() as TableColEntity;
+            copy._CaptionFont = this._CaptionFont.Clone();
+            copy._CellFont = this._CellFont.Clone();
+            return copy;
         }
 
         public string ColID
