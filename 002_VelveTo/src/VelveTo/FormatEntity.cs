@@ -141,9 +141,8 @@ namespace VelveTo
             sb.AppendLine(string.Format("<{0}>{1}</{0}>", "ShowCommon", ShowCommon));
             sb.AppendLine(string.Format("<{0}>{1}</{0}>", "DecimalLength", DecimalLength));
             sb.AppendLine(string.Format("<{0}>{1}</{0}>", "NumberFormatString", ResourceLoader.CleanText(this.NumberFormatString)));
-            // UnitString is written without CleanText, unlike Prefix, FormatString and
-            // NumberFormatString, so its text goes into the fragment as it stands.
-            sb.AppendLine(string.Format("<{0}>{1}</{0}>", "UnitString", this.UnitString));
+            // UnitString is escaped, so that & and < stay valid XML.
+            sb.AppendLine(string.Format("<{0}>{1}</{0}>", "UnitString", System.Security.SecurityElement.Escape(this.UnitString)));
             return sb.ToString();
         }
 
