@@ -96,8 +96,11 @@ namespace VelveTo.Forms
                 case BarcodeType.Code_DUN14:
                 case BarcodeType.Code_ITF14:
                 case BarcodeType.Code_2_5_interleaved:
+                case BarcodeType.CodeUPC_A:
                 case BarcodeType.CodeUPC_E0:
                 case BarcodeType.CodeUPC_E1:
+                case BarcodeType.CodeEAN8:
+                case BarcodeType.CodeEAN13:
                     // For these types the height box shows the bar height without the text band:
                     // Height minus TextYoffset, rounded to one decimal. Height0 keeps this reduced
                     // figure, so the change test at OK compares like with like.
@@ -482,6 +485,10 @@ namespace VelveTo.Forms
                     this.BarcodeInstance.BearerType = (BearerBarType)this.cbbBarBearerType.SelectedIndex;
                     this.BarcodeInstance.ThickNess = this.cbbLineWidth.SelectedIndex;
                     this.BarcodeInstance.QuietZone = this.cbbQuitLet.SelectedIndex;
+                    if (this.Height0 != this.nudHeight.Value)
+                    {
+                        this.BarcodeInstance.SetItemRectangle(UnitConverter.ConvertToUnits((float)(this.nudHeight.Value + this.nudTextXOffset.Value)), RectangleValueType.Height);
+                    }
                     break;
                 case BarcodeType.CodeCodabar:
                     this.BarcodeInstance.CodaEndCode = this.cbbCodaEndChar.SelectedItem.ToString();
