@@ -80,7 +80,7 @@ namespace VelveTo.Forms {
 			nmLineWidth.DecimalPlaces = SystemConfig.NumericPrecision;
 
 			// Setting Value outside the control's Minimum or Maximum throws, so a stored
-			// coordinate beyond 10000 for the start or 1000 for the end fails here.
+			// coordinate beyond 10000 fails here.
 			nmXValue.Value = (decimal)UnitConverter.Normalize(DrawLineInstance.StartPoint.X);
 			// Each loaded value is kept so OK writes back only the fields the user changed; an
 			// untouched field keeps its exact stored value instead of a rounded round trip through
@@ -233,7 +233,7 @@ namespace VelveTo.Forms {
 			nmY1Value.Anchor = AnchorStyles.Left;
 			nmY1Value.DecimalPlaces = 1;
 			nmY1Value.Location = new Point(222, 42);
-			nmY1Value.Maximum = new decimal(new int[] { 1000, 0, 0, 0 });
+			nmY1Value.Maximum = new decimal(new int[] { 10000, 0, 0, 0 });
 			nmY1Value.Name = StringTable.gAxz2GG121(38960);
 			nmY1Value.Size = new Size(57, 21);
 			nmY1Value.TabIndex = 3;
@@ -243,7 +243,7 @@ namespace VelveTo.Forms {
 			nmX1Value.Anchor = AnchorStyles.Left;
 			nmX1Value.DecimalPlaces = 1;
 			nmX1Value.Location = new Point(222, 12);
-			nmX1Value.Maximum = new decimal(new int[] { 1000, 0, 0, 0 });
+			nmX1Value.Maximum = new decimal(new int[] { 10000, 0, 0, 0 });
 			nmX1Value.Name = StringTable.gAxz2GG121(38974);
 			nmX1Value.Size = new Size(57, 21);
 			nmX1Value.TabIndex = 2;
