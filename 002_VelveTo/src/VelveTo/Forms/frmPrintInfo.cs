@@ -84,6 +84,7 @@ namespace VelveTo.Forms
 
         private void lb_Close_Click(object sender, System.EventArgs e)
         {
+            timer.Stop();
             Close();
         }
 
@@ -107,6 +108,10 @@ namespace VelveTo.Forms
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                timer.Dispose();
             }
             base.Dispose(disposing);
         }
