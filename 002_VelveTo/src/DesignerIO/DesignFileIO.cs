@@ -244,7 +244,7 @@ namespace DesignerIO
                                 {0}
                             </SystemConfig>";
             string keyValueTemp = "<{0}>{1}</{0}>";
-            if (dic != null && dic.Count > 0)
+            if (dic != null)
             {
                 StringBuilder sb = new StringBuilder();
                 foreach (var item in dic)

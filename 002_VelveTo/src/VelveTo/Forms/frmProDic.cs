@@ -91,16 +91,24 @@ namespace VelveTo.Forms
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            // When the grid is empty, the shared configuration and the file are left as they were.
-            if (lvProgDic.Rows.Count > 0)
+            // When the grid is empty and nothing was stored, the shared configuration and the file are left as they were.
+            if (lvProgDic.Rows.Count > 0 || ProgramDic.Count > 0)
             {
-                SystemConfig.ProgramDic = new Dictionary<string, string>();
+                Dictionary<string, string> newDic = new Dictionary<string, string>();
                 foreach (DataGridViewRow item in lvProgDic.Rows)
                 {
-                    // Dictionary.Add throws on a repeated term, so every row's first cell has to
-                    // be unique, and a null cell value would fail at ToString.
-                    SystemConfig.ProgramDic.Add(item.Cells[0].Value.ToString(), item.Cells[1].Value.ToString());
+                    // Every row's first cell has to be unique; a repeated term keeps the dialog
+                    // open, and a null cell value would fail at ToString.
+                    string key = item.Cells[0].Value.ToString();
+                    if (newDic.ContainsKey(key))
+                    {
+                        item.Selected = true;
+                        MessageDialog.ShowInfo("列名已经存在");
+                        return;
+                    }
+                    newDic.Add(key, item.Cells[1].Value.ToString());
                 }
+                SystemConfig.ProgramDic = newDic;
                 DesignFileIO.WriteReportFile(SystemConfig.ProgramDic);
             }
             this.DialogResult = DialogResult.OK;
