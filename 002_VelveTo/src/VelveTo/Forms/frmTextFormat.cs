@@ -137,14 +137,14 @@ namespace VelveTo.Forms
             this.SelectFormat.UnitString = this.txtUnit.Text;
 
             // This builds the same pattern the preview uses, so what is stored matches what was
-            // shown. The decimal count is appended as text, so 2 gives "0.2".
+            // shown. The decimal count becomes that many zero placeholders, so 2 gives "0.00".
             if (this.chkShowCommon.Checked)
             {
-                this.SelectFormat.NumberFormatString = "###0." + ((int)this.nudDecimalLength.Value).ToString();
+                this.SelectFormat.NumberFormatString = "###0." + new string('0', (int)this.nudDecimalLength.Value);
             }
             else
             {
-                this.SelectFormat.NumberFormatString = "0." + ((int)this.nudDecimalLength.Value).ToString();
+                this.SelectFormat.NumberFormatString = "0." + new string('0', (int)this.nudDecimalLength.Value);
             }
 
             // Setting DialogResult closes the modal dialog and reports OK to the caller.
@@ -188,13 +188,13 @@ namespace VelveTo.Forms
 
                 // A fixed sample value of 123456 is formatted between the prefix and the unit, so
                 // only the chosen settings change the preview.
-                this.lblPreview.Text = prefix + 123456.ToString("###0." + this.nudDecimalLength.Value.ToString()) + this.txtUnit.Text;
+                this.lblPreview.Text = prefix + 123456.ToString("###0." + new string('0', (int)this.nudDecimalLength.Value)) + this.txtUnit.Text;
             }
             else
             {
                 prefix = this.txtPrefix.Text;
 
-                this.lblPreview.Text = prefix + 123456.ToString("0." + this.nudDecimalLength.Value.ToString()) + this.txtUnit.Text;
+                this.lblPreview.Text = prefix + 123456.ToString("0." + new string('0', (int)this.nudDecimalLength.Value)) + this.txtUnit.Text;
             }
 
         }
