@@ -693,11 +693,11 @@ namespace VelveTo.Forms
             // Position is written back only when the spinner differs from the loaded value. An
             // item at a negative coordinate (shown as 0) or one whose value was rounded by
             // DecimalPlaces therefore keeps its exact position if it is not edited.
-            if (this.originalX != this.numPositionX.Value)
+            if (Math.Max(this.originalX, 0M) != this.numPositionX.Value)
             {
                 this.DrawTextInstance.SetItemRectangle(UnitConverter.ConvertToUnits((float)this.numPositionX.Value), RectangleValueType.X);
             }
-            if (this.originalY != this.numPositionY.Value)
+            if (Math.Max(this.originalY, 0M) != this.numPositionY.Value)
             {
                 this.DrawTextInstance.SetItemRectangle(UnitConverter.ConvertToUnits((float)this.numPositionY.Value), RectangleValueType.Y);
             }
