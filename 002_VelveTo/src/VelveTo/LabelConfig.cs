@@ -603,7 +603,7 @@ namespace VelveTo
                 // dropped and rebuilt with the new zoom on the next read of MinBarWidthList. Only
                 // the entry for the current PrinterDPI is removed.
                 this._BarcodeZoom = value;
-                if (this._MinBarWidthListTemp.ContainsKey(this.PrinterDPI))
+                if (this._MinBarWidthListTemp != null && this._MinBarWidthListTemp.ContainsKey(this.PrinterDPI))
                 {
                     this._MinBarWidthListTemp.Remove(this.PrinterDPI);
                 }
