@@ -177,6 +177,10 @@ namespace VelveTo.SerialNo
 				txt_end.Text = seria.EndValue.ToString();
 				rb_up.Checked = seria.IsUp;
 				cmb_numeric_type.SelectedIndex = (int)seria.SerialNoType;
+				if (cmb_numeric_type.SelectedIndex == 4)
+				{
+					txt_customer_serial.Text = seria.CustomString;
+				}
 				nud_numeric_length.Value = (decimal)seria.NumericLength;
 				txt_step.Text = seria.StepValue.ToString();
 				txt_padchar.Text = seria.PadChar.ToString();
@@ -209,9 +213,15 @@ namespace VelveTo.SerialNo
 				return;
 			}
 
-			// The duplicate check applies only when adding. Edits reuse ObjValue and may keep
+			if (!isAdd && !SerialNos.ContainsKey(ObjValue))
+			{
+				isAdd = true;
+				btn_confirm.Text = UiText.Add_Text;
+				txt_name.Enabled = true;
+			}
+			// The duplicate check applies when adding or renaming. Edits reuse ObjValue and may keep
 			// their own name.
-			if (isAdd && SerialNos.ContainsKey(txt_name.Text.Trim()))
+			if ((isAdd || txt_name.Text.Trim() != ObjValue) && SerialNos.ContainsKey(txt_name.Text.Trim()))
 			{
 				MessageDialog.ShowInfo(MessageText.SerialNo_Name_Exist);
 				return;
@@ -222,7 +232,7 @@ namespace VelveTo.SerialNo
 				return;
 			}
 
-			if (rb_down.Checked && txt_start.Value >= txt_end.Value)
+			if (rb_down.Checked && txt_start.Value <= txt_end.Value)
 			{
 				MessageDialog.ShowInfo(MessageText.End_Start_Value);
 				return;
@@ -256,7 +266,7 @@ namespace VelveTo.SerialNo
 				txt_step.Value = 1;
 			}
 
-			entity.Name = txt_name.Text;
+			entity.Name = txt_name.Text.Trim();
 			entity.StartValue = (int)txt_start.Value;
 			entity.EndValue = (int)txt_end.Value;
 
@@ -283,7 +293,8 @@ namespace VelveTo.SerialNo
 			{
 				// Returns the form to add mode for the next confirm.
 				isAdd = true;
-				SerialNos[ObjValue] = entity;
+				SerialNos.Remove(ObjValue);
+				SerialNos[entity.Name] = entity;
 			}
 
 			txt_name.Text = string.Empty;
