@@ -326,7 +326,7 @@ namespace VelveTo
     }
 
     /// <summary>
-    /// NULL is 0 and USER jumps to 256, so values between 6 and 255 name no member.
+    /// NULL is 0, GRAYSCALE jumps to 10 and USER to 256, so values 5 to 9 and 11 to 255 name no member.
     /// </summary>
     public enum Printer_Dither : short
     {
@@ -335,7 +335,7 @@ namespace VelveTo
         COARSE,
         FINE,
         LINEART,
-        GRAYSCALE,
+        GRAYSCALE = 10,
         USER = 256
     }
 
