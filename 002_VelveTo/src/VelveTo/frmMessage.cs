@@ -95,9 +95,9 @@ namespace VelveTo
 					return;
 				case MessageType.Error:
 					imgMessageIcon.Image = global::VelveTo.Properties.Resources.message_error;
-					// Errors use the detail layout, which currently matches the compact one: 200
-					// pixels high with the details group hidden.
-					ApplyDetailLayout();
+					// Errors use the compact layout: 200 pixels high with the details group
+					// hidden.
+					ApplyCompactLayout();
 					btnCancel2.Visible = false;
 					base.Text = LabelPrinting5.StringTables.UiText.Error;
 					return;
@@ -128,8 +128,8 @@ namespace VelveTo
 		}
 		private void ApplyDetailLayout()
 		{
-			base.Height = 200;
-			grpDetails.Visible = false;
+			base.ClientSize = new System.Drawing.Size(base.ClientSize.Width, 438);
+			grpDetails.Visible = true;
 		}
 		protected override void Dispose(bool disposing)
 		{
