@@ -8,6 +8,7 @@ using LanguageCatalog;
 using RectangleDialogs;
 using VelveTo;
 using VelveTo.Controls;
+using VelveTo.DrawItems;
 using VelveTo.Forms;
 using Xunit;
 
@@ -106,6 +107,45 @@ public class DialogTests
         });
         settings.SetValue("IsCustomerPaperSize", "true");
         settings.SetValue("DefaultPaperSize", "");
+    }
+
+    [Fact]
+    public void LineDialogOpensForALineEndingFarOnTheLabel()
+    {
+        SystemConfig.SystemUnitType = UnitType.MM;
+        // 5000 design units are 1270 mm.
+        var line = new DrawLine(new PointF(0, 0), new PointF(5000, 10));
+        Modal.Answer<frmLineSettings>(() => line.OnMouseDoubleClick(null, null), form =>
+            Assert.Equal(1270m, Modal.Get<NumericUpDown>(form, "nmX1Value").Value));
+    }
+
+    [Fact]
+    public void NumberFormatGivesTheChosenDecimalPlaces()
+    {
+        var format = new FormatEntity { FormatType = TextFormatType.Numeric };
+        Modal.Answer<frmTextFormat>(() => new frmTextFormat { SelectFormat = format }.ShowDialog(), form =>
+        {
+            Modal.Get<NumericUpDown>(form, "nudDecimalLength").Value = 2;
+            Modal.Get<Button>(form, "btnOK").PerformClick();
+        });
+        Assert.Equal("12.50", Code128Support.LicenseHelper.FormatTextEntry("12.5", format));
+    }
+
+    [Fact]
+    public void SerialDialogTakesACountdownUnderItsTrimmedName()
+    {
+        var serials = new System.Collections.Generic.Dictionary<string, SerialNoEntity>();
+        SystemConfig.ThrowMessage = true;
+        Modal.Answer<VelveTo.SerialNo.frmSerialNo>(() => new VelveTo.SerialNo.frmSerialNo { SerialNos = serials }.ShowDialog(), form =>
+        {
+            Modal.Get<TextBox>(form, "txt_name").Text = " DOWN ";
+            Modal.Get<RadioButton>(form, "rb_down").Checked = true;
+            Modal.Get<TextBox>(form, "txt_start").Text = "100";
+            Modal.Get<TextBox>(form, "txt_end").Text = "1";
+            Modal.Get<Button>(form, "btn_confirm").PerformClick();
+        });
+        Assert.Equal("DOWN", serials["DOWN"].Name);
+        Assert.False(serials["DOWN"].IsUp);
     }
 
     [Fact]

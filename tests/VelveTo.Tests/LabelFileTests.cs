@@ -1,29 +1,33 @@
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using Geometry;
 using VelveTo;
 using VelveTo.DrawItems;
+using VelveTo.Forms;
 using Xunit;
 
 // A label saved by the designer and opened again keeps its sizes and its items in their order,
 // in the binary label file and in the XML text form.
 public class LabelFileTests
 {
-    static DrawItemListTests.Canvas Label()
+    static DrawItemListTests.Canvas Label(bool withItems)
     {
         var canvas = new DrawItemListTests.Canvas();
         canvas.LabelConfigInstance.LabelSize = new UnitTypeEntity<SizeF>(new SizeF(UnitConverter.ConvertToUnits(50), UnitConverter.ConvertToUnits(30)), new SizeF(50, 30));
         canvas.LabelConfigInstance.SetPageSize(100, 150);
+        if (!withItems)
+            return canvas;
         canvas.Items.Add(DrawItemListTests.Line(10, 20, 90, 20, Color.Black));
         canvas.Items.Add(DrawItemListTests.Line(10, 50, 90, 50, Color.Red));
         canvas.Items.Add(DrawItemListTests.Line(10, 80, 90, 80, Color.Blue));
         return canvas;
     }
 
-    static void SavedAndOpenedAgain(string extension)
+    static DrawItemListTests.Canvas SavedAndOpenedAgain(string extension, bool withItems = true)
     {
-        var saved = Label();
+        var saved = Label(withItems);
         string file = Path.Combine(Path.GetTempPath(), "label-test" + extension);
         saved.Save(file);
         var opened = new DrawItemListTests.Canvas();
@@ -43,17 +47,26 @@ public class LabelFileTests
         Assert.Equal(saved.LabelConfigInstance.PageSize.MMVlaue, opened.LabelConfigInstance.PageSize.MMVlaue);
         Assert.Equal(saved.LabelConfigInstance.PageSize.PiexlVlaue.Height, opened.LabelConfigInstance.PageSize.PiexlVlaue.Height, 3);
         Assert.Equal(saved.Items.Cast<DrawLine>().Select(l => l.StartPoint), opened.Items.Cast<DrawLine>().Select(l => l.StartPoint));
+        return opened;
     }
 
     [Fact]
     public void ALabelSavedAsYncxOpensAsItWas()
     {
-        SavedAndOpenedAgain(".yncx");
+        var opened = SavedAndOpenedAgain(".yncx");
+        // The opened label's settings take OK.
+        Modal.Answer<frmLabelSettings>(() => new frmLabelSettings { LabelConfigInstance = opened.LabelConfigInstance }.ShowDialog(), form =>
+        {
+            Modal.Get<Button>(form, "btnOk").PerformClick();
+            Assert.Equal(DialogResult.OK, form.DialogResult);
+        });
     }
 
     [Fact]
     public void ALabelSavedAsXmlOpensAsItWas()
     {
         SavedAndOpenedAgain(".xml");
+        // A label with no items yet keeps its settings too.
+        SavedAndOpenedAgain(".xml", false);
     }
 }

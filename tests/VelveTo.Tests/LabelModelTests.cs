@@ -253,6 +253,12 @@ public class DrawItemListTests
         table.Rows.Add("first");
         table.Rows.Add("second");
         canvas.Items.DataSource = table;
+        // A table whose columns name fields the source lacks still paints.
+        var printTable = new PrintTables.PrintTable(0, 0, 200, 100);
+        canvas.Items.Add(printTable);
+        using (var bitmap = new Bitmap(300, 200))
+        using (var g = Graphics.FromImage(bitmap))
+            printTable.Draw(g);
         TextElement text = LabelItemFactory.Instance.CreateTextLabelWith(Point.Empty, new ValueTextEntity { TextType = ValueTextType.DataSource, DataSourceName = "name" });
         canvas.Items.Add(text);
         canvas.ChangeRowIndex(null, new EventArgs<int>(1));
@@ -335,6 +341,16 @@ public class SystemConfigTests
             SystemConfig.ProgramDic = null;
             Assert.Equal("Alice", SystemConfig.ProgramDic["OPERATOR"]);
             Assert.Equal("<3 & 4>", SystemConfig.ProgramDic["LINE NO"]);
+            // Deleting every entry in the dictionary dialog empties the file as well.
+            Modal.Answer<VelveTo.Forms.frmProDic>(() => new VelveTo.Forms.frmProDic().ShowDialog(), form =>
+            {
+                var grid = Modal.Get<DataGridView>(form, "lvProgDic");
+                while (grid.Rows.Count > 0)
+                    grid.Rows.RemoveAt(0);
+                Modal.Get<Button>(form, "btnOK").PerformClick();
+            });
+            SystemConfig.ProgramDic = null;
+            Assert.Empty(SystemConfig.ProgramDic);
         }
         finally
         {

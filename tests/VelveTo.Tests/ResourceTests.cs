@@ -22,6 +22,9 @@ public class ResourceTests
         saved.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "systemconfig.inii"));
         Assert.Equal("3", saved.SelectSingleNode(Resources2.StringTable.GetString(3474) + "dpi_PrintCountUserKeyIn").InnerText);
         Assert.Equal("3", settings.GetValue("dpi_PrintCountUserKeyIn"));
+        // A key missing from the file leaves the stored values as they are.
+        Assert.False(settings.EnsureKeyExists("NoSuchKey", true));
+        Assert.Equal("3", settings.GetValue("dpi_PrintCountUserKeyIn"));
         settings.SetValue("dpi_PrintCountUserKeyIn", "1");
     }
 }
