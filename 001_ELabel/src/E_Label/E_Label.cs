@@ -38,8 +38,7 @@ namespace E_Label
         }
         private void E_Label_Shown(object sender, EventArgs e)
         {
-            bool flag = string.IsNullOrEmpty(this.OpenFilePath);
-            if (flag)
+            if (string.IsNullOrEmpty(this.OpenFilePath))
             {
                 this.workSpace1.NewLabel();
             }
@@ -47,8 +46,7 @@ namespace E_Label
             {
                 // Only this tool's own label files get the path appended to the title; other
                 // extensions are still opened below.
-                bool flag2 = Path.GetExtension(this.OpenFilePath).ToLower() == ".yncx";
-                if (flag2)
+                if (Path.GetExtension(this.OpenFilePath).ToLower() == ".yncx")
                 {
                     this.Text = this.Text + "-" + this.OpenFilePath;
                 }
@@ -59,8 +57,7 @@ namespace E_Label
         private void E_Label_FormClosing(object sender, FormClosingEventArgs e)
         {
             // If the workspace refuses to exit, the close is cancelled and the form stays open.
-            bool flag = !this.workSpace1.Exit();
-            if (flag)
+            if (!this.workSpace1.Exit())
             {
                 e.Cancel = true;
             }
