@@ -19,7 +19,7 @@ namespace SubscriptionModel
         string topicName;
         string key;
         VelveTo.ThreadOption threadOption;
-        M6TVa6i7PN1Ukoi5DkZ.EventCallback methodDelegate;
+        EventCallback methodDelegate;
 
         public Subscription(System.Reflection.MethodInfo e, object o)
         {
@@ -27,7 +27,7 @@ namespace SubscriptionModel
             this.eventObject = new WeakReference(o);
             // Every thread option calls RaiseEvent, so the reflective delegate is created per
             // call, not here.
-            this.EventMethod = new M6TVa6i7PN1Ukoi5DkZ.EventCallback(RaiseEvent);
+            this.EventMethod = new EventCallback(RaiseEvent);
             this.objReference = new WeakReference(o);
 
             // Looks the method up again by name and exact parameter types on the runtime type of
@@ -76,7 +76,7 @@ namespace SubscriptionModel
             set { threadOption = value; }
         }
 
-        public M6TVa6i7PN1Ukoi5DkZ.EventCallback EventMethod
+        public EventCallback EventMethod
         {
             get { return methodDelegate; }
             set { methodDelegate = value; }

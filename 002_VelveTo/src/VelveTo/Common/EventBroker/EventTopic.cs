@@ -3,7 +3,6 @@ namespace VelveTo.Common.EventBroker
     using System;
     using System.Collections.Generic;
     using System.Threading;
-    using M6TVa6i7PN1Ukoi5DkZ;
     using SubscriptionModel;
 
     using CategoryDictionary = SubscriptionRegistry.SubscriptionDictionary;

@@ -1,4 +1,4 @@
-namespace M6TVa6i7PN1Ukoi5DkZ
+namespace SubscriptionModel
 {
     /// <summary>
     /// The handler the event broker calls for a subscription.
