@@ -12,7 +12,7 @@ namespace LabelPrinting5
             /// text, and it also serves as the lookup key. Editing a literal, even its spelling or
             /// spacing, changes the key, so the existing translations for it stop matching.
             /// </summary>
-            public static string Translate(string e) => opgH07l8KNe38eU5Ptg.LanguageManager.LanguageInstance.GetLabel(e);
+            public static string Translate(string e) => LanguageCatalog.LanguageManager.LanguageInstance.GetLabel(e);
             public static string Template_Name => Translate("Template Name");
             public static string MillimeterText => Translate("MM");
             public static string CentimeterText => Translate("CM");
@@ -173,7 +173,7 @@ namespace LabelPrinting5
             /// Same pattern as Translate, but it reads the message table. Keys here must match that
             /// table, not the label table.
             /// </summary>
-            public static string LookupMessage(string e) => opgH07l8KNe38eU5Ptg.LanguageManager.LanguageInstance.GetMessage(e);
+            public static string LookupMessage(string e) => LanguageCatalog.LanguageManager.LanguageInstance.GetMessage(e);
 
             /// <summary>
             /// {0} receives the expected pattern, for example the value of Number_Regex, when a

@@ -30,8 +30,8 @@ namespace VelveTo
         private void Form_AfterLoad(object sender, EventArgs e)
         {
             // The caption is replaced only when a non-empty translation exists.
-            if (opgH07l8KNe38eU5Ptg.LanguageManager.LanguageInstance.GetTooltip(String.Format("/Controls/{0}", this.Name)).Length > 0)
-                this.Text = opgH07l8KNe38eU5Ptg.LanguageManager.LanguageInstance.GetTooltip(String.Format("/Controls/{0}", this.Name));
+            if (LanguageCatalog.LanguageManager.LanguageInstance.GetTooltip(String.Format("/Controls/{0}", this.Name)).Length > 0)
+                this.Text = LanguageCatalog.LanguageManager.LanguageInstance.GetTooltip(String.Format("/Controls/{0}", this.Name));
             // Only direct child controls are passed, and this.Text is read after any caption
             // change.
             Control[] occs = new Control[this.Controls.Count];

@@ -180,9 +180,9 @@ namespace VelveTo
                             LanguageData.Add(label.Name, label.Text);
                         // Lookup keys have the form "product/controlName", for example
                         // "Editor/lblTitle".
-                        if (!string.IsNullOrEmpty(opgH07l8KNe38eU5Ptg.LanguageManager.LanguageInstance.GetTooltip(string.Format("{0}/{1}", this.PGName, label.Name))))
+                        if (!string.IsNullOrEmpty(LanguageCatalog.LanguageManager.LanguageInstance.GetTooltip(string.Format("{0}/{1}", this.PGName, label.Name))))
                         {
-                            label.Text = opgH07l8KNe38eU5Ptg.LanguageManager.LanguageInstance.GetTooltip(string.Format("{0}/{1}", this.PGName, label.Name));
+                            label.Text = LanguageCatalog.LanguageManager.LanguageInstance.GetTooltip(string.Format("{0}/{1}", this.PGName, label.Name));
                         }
                     }
 
@@ -201,9 +201,9 @@ namespace VelveTo
                     {
                         // An empty lookup result leaves the current text unchanged, so
                         // untranslated controls keep their design-time caption.
-                        if (opgH07l8KNe38eU5Ptg.LanguageManager.LanguageInstance.GetTooltip(string.Format("{0}/{1}", this.PGName, ctrl.Name)).Length > 0)
+                        if (LanguageCatalog.LanguageManager.LanguageInstance.GetTooltip(string.Format("{0}/{1}", this.PGName, ctrl.Name)).Length > 0)
                         {
-                            ctrl.Text = opgH07l8KNe38eU5Ptg.LanguageManager.LanguageInstance.GetTooltip(string.Format("{0}/{1}", this.PGName, ctrl.Name));
+                            ctrl.Text = LanguageCatalog.LanguageManager.LanguageInstance.GetTooltip(string.Format("{0}/{1}", this.PGName, ctrl.Name));
                         }
                     }
 
@@ -233,9 +233,9 @@ namespace VelveTo
                         {
                             _ctrlsTabPage[i] = tabControl.Controls[i] as RibbonTabPage;
                         }
-                        if (opgH07l8KNe38eU5Ptg.LanguageManager.LanguageInstance.GetTooltip(string.Format("{0}/{1}", this.PGName, ctrl.Name)).Length > 0)
+                        if (LanguageCatalog.LanguageManager.LanguageInstance.GetTooltip(string.Format("{0}/{1}", this.PGName, ctrl.Name)).Length > 0)
                         {
-                            tabControl.DefaultButtonText = opgH07l8KNe38eU5Ptg.LanguageManager.LanguageInstance.GetTooltip(string.Format("{0}/{1}", this.PGName, ctrl.Name));
+                            tabControl.DefaultButtonText = LanguageCatalog.LanguageManager.LanguageInstance.GetTooltip(string.Format("{0}/{1}", this.PGName, ctrl.Name));
                         }
                         Control[] _ctrlsTabPageinControl = _ctrlsTabPage;
                         UpdateControlsLanuage(_ctrlsTabPageinControl);
@@ -339,7 +339,7 @@ namespace VelveTo
             {
                 if (!LanguageData.ContainsKey(i.Name) && languageDataFlag)
                     LanguageData.Add(i.Name, i.Text);
-                string data = opgH07l8KNe38eU5Ptg.LanguageManager.LanguageInstance.GetTooltip(string.Format("{0}/{1}", this.PGName, i.Name));
+                string data = LanguageCatalog.LanguageManager.LanguageInstance.GetTooltip(string.Format("{0}/{1}", this.PGName, i.Name));
                 if (data.Length > 0)
                 {
                     // A translated item gets the same text as its caption and as its tooltip.
@@ -354,7 +354,7 @@ namespace VelveTo
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void UpdateToolStripMenuItemLanuage(Control ctrl)
         {
-            string data = opgH07l8KNe38eU5Ptg.LanguageManager.LanguageInstance.GetTooltip(string.Format("{0}/{1}", this.PGName, ctrl.Name));
+            string data = LanguageCatalog.LanguageManager.LanguageInstance.GetTooltip(string.Format("{0}/{1}", this.PGName, ctrl.Name));
             if (data.Length > 0)
             {
                 ctrl.Text = data;

@@ -27,7 +27,7 @@ using GraphicsUtilities;
 using LabelEditor;
 using LabelPrinting5;
 using Licensing;
-using opgH07l8KNe38eU5Ptg;
+using LanguageCatalog;
 using OwnerDrawList;
 using ResourceHelpers;
 using TextObjects;

@@ -48,7 +48,7 @@ namespace VelveTo.Forms
                 // Save first, then load the language, then fire the refresh, so refreshed controls
                 // read the new language.
                 SettingsManager.SettingsInstance.Language = this.cmbLanguage.SelectedValue.ToString();
-                opgH07l8KNe38eU5Ptg.LanguageManager.LanguageInstance.LoadLanguage(this.cmbLanguage.SelectedValue.ToString());
+                LanguageCatalog.LanguageManager.LanguageInstance.LoadLanguage(this.cmbLanguage.SelectedValue.ToString());
                 //通知刷新的事件
                 VelveTo.Common.EventBroker.EventTopic.EventTopicInstance.Fire("OnLanguageChanged");
             }

@@ -2,11 +2,10 @@ using System;
 using System.Collections.Generic;
 using AppSettings;
 using System.Xml;
-using LanguageCatalog;
 using Resources2;
 using System.Runtime.CompilerServices;
 
-namespace opgH07l8KNe38eU5Ptg
+namespace LanguageCatalog
 {
     /// <summary>
     /// Process-wide holder of the current language's labels, messages and tooltips, keyed by
