@@ -11,7 +11,7 @@ namespace Interop.DialogParams
     /// changes every later offset.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Auto)]
-    internal struct DialogParams2
+    internal struct OpenFileName
     {
         public uint Size;
         public IntPtr OwnerHandle;
@@ -31,7 +31,7 @@ namespace Interop.DialogParams
         public ushort FileExtension;
         public string DefExt;
         public IntPtr CustomData;
-        public nttYE4el1Ckn6Sq36y.C9QV2ATf79OvG33KrJ Hook;
+        public OpenFileNameHookProc Hook;
         public string TemplateName;
         public IntPtr Reserved2;
         public uint FlagsEx;
