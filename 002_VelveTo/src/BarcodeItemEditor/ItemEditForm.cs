@@ -650,7 +650,7 @@ namespace BarcodeItemEditor
 			lockedCheckBox.Anchor = System.Windows.Forms.AnchorStyles.Left;
 			lockedCheckBox.AutoSize = true;
 			lockedCheckBox.Location = new System.Drawing.Point(360, 6);
-			lockedCheckBox.Name = "OWmlWuGUN1";
+			lockedCheckBox.Name = "lockedCheckBox";
 			lockedCheckBox.Size = new System.Drawing.Size(74, 17);
 			lockedCheckBox.TabIndex = 4;
 			lockedCheckBox.Text = "锁定条码";
@@ -688,7 +688,7 @@ namespace BarcodeItemEditor
 			buttonPanel.Size = new System.Drawing.Size(144, 43);
 			buttonPanel.TabIndex = 4;
 			okButton.BackColor = System.Drawing.Color.Transparent;
-			okButton.BackImage = ((System.Drawing.Image)resources.GetObject("rBply2ZdRm.BackImage"));
+			okButton.BackImage = ((System.Drawing.Image)resources.GetObject("okButton.BackImage"));
 			okButton.ButtonMenu = null;
 			okButton.CornerRadius = 0;
 			okButton.Location = new System.Drawing.Point(3, 3);
@@ -699,7 +699,7 @@ namespace BarcodeItemEditor
 			okButton.UseVisualStyleBackColor = true;
 			okButton.Click += okButton_Click;
 			cancelButton.BackColor = System.Drawing.Color.Transparent;
-			cancelButton.BackImage = ((System.Drawing.Image)resources.GetObject("f8hl60532D.BackImage"));
+			cancelButton.BackImage = ((System.Drawing.Image)resources.GetObject("cancelButton.BackImage"));
 			cancelButton.ButtonMenu = null;
 			cancelButton.CornerRadius = 0;
 			cancelButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;

@@ -932,7 +932,7 @@ namespace TableDesigner
             // 
             this.moveDownButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.moveDownButton.BackColor = System.Drawing.Color.Transparent;
-            this.moveDownButton.BackImage = ((System.Drawing.Image)(resources.GetObject("NtXoaGbO54.BackImage")));
+            this.moveDownButton.BackImage = ((System.Drawing.Image)(resources.GetObject("moveDownButton.BackImage")));
             this.moveDownButton.ButtonMenu = null;
             this.moveDownButton.CornerRadius = 0;
             this.moveDownButton.Enabled = false;
@@ -949,7 +949,7 @@ namespace TableDesigner
             // 
             this.moveUpButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.moveUpButton.BackColor = System.Drawing.Color.Transparent;
-            this.moveUpButton.BackImage = ((System.Drawing.Image)(resources.GetObject("NQeo3CXxSh.BackImage")));
+            this.moveUpButton.BackImage = ((System.Drawing.Image)(resources.GetObject("moveUpButton.BackImage")));
             this.moveUpButton.ButtonMenu = null;
             this.moveUpButton.CornerRadius = 0;
             this.moveUpButton.Enabled = false;
@@ -966,7 +966,7 @@ namespace TableDesigner
             // 
             this.addButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.addButton.BackColor = System.Drawing.Color.Transparent;
-            this.addButton.BackImage = ((System.Drawing.Image)(resources.GetObject("nyrozMr3jQ.BackImage")));
+            this.addButton.BackImage = ((System.Drawing.Image)(resources.GetObject("addButton.BackImage")));
             this.addButton.ButtonMenu = null;
             this.addButton.CornerRadius = 0;
             this.addButton.Image = global::VelveTo.Properties.Resources.add_16_blue;
@@ -982,7 +982,7 @@ namespace TableDesigner
             // 
             this.deleteButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.deleteButton.BackColor = System.Drawing.Color.Transparent;
-            this.deleteButton.BackImage = ((System.Drawing.Image)(resources.GetObject("HeZoeWlsZg.BackImage")));
+            this.deleteButton.BackImage = ((System.Drawing.Image)(resources.GetObject("deleteButton.BackImage")));
             this.deleteButton.ButtonMenu = null;
             this.deleteButton.CornerRadius = 0;
             this.deleteButton.Enabled = false;
@@ -1011,7 +1011,7 @@ namespace TableDesigner
             // 
             this.updateButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.updateButton.BackColor = System.Drawing.Color.Transparent;
-            this.updateButton.BackImage = ((System.Drawing.Image)(resources.GetObject("OMJoWdDfrB.BackImage")));
+            this.updateButton.BackImage = ((System.Drawing.Image)(resources.GetObject("updateButton.BackImage")));
             this.updateButton.ButtonMenu = null;
             this.updateButton.CornerRadius = 0;
             this.updateButton.Enabled = false;
@@ -1079,7 +1079,7 @@ namespace TableDesigner
             // 
             this.applyButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.applyButton.BackColor = System.Drawing.Color.Transparent;
-            this.applyButton.BackImage = ((System.Drawing.Image)(resources.GetObject("RxdoEm7lZf.BackImage")));
+            this.applyButton.BackImage = ((System.Drawing.Image)(resources.GetObject("applyButton.BackImage")));
             this.applyButton.ButtonMenu = null;
             this.EditPanel.SetColumnSpan(this.applyButton, 2);
             this.applyButton.CornerRadius = 0;
@@ -1211,7 +1211,7 @@ namespace TableDesigner
             // 
             this.captionFontButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.captionFontButton.BackColor = System.Drawing.Color.Transparent;
-            this.captionFontButton.BackImage = ((System.Drawing.Image)(resources.GetObject("O43ohTpblv.BackImage")));
+            this.captionFontButton.BackImage = ((System.Drawing.Image)(resources.GetObject("captionFontButton.BackImage")));
             this.captionFontButton.ButtonMenu = null;
             this.captionFontButton.CornerRadius = 0;
             this.captionFontButton.ImageSize = new System.Drawing.Size(16, 16);
@@ -1227,7 +1227,7 @@ namespace TableDesigner
             // 
             this.cellFontButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.cellFontButton.BackColor = System.Drawing.Color.Transparent;
-            this.cellFontButton.BackImage = ((System.Drawing.Image)(resources.GetObject("B6po8PGfL4.BackImage")));
+            this.cellFontButton.BackImage = ((System.Drawing.Image)(resources.GetObject("cellFontButton.BackImage")));
             this.cellFontButton.ButtonMenu = null;
             this.cellFontButton.CornerRadius = 0;
             this.cellFontButton.ImageSize = new System.Drawing.Size(16, 16);
@@ -1335,7 +1335,7 @@ namespace TableDesigner
             this.cancelButton.CornerRadius = 0;
             this.cancelButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.cancelButton.Location = new System.Drawing.Point(457, 487);
-            this.cancelButton.Name = "qkRngLEiMf";
+            this.cancelButton.Name = "cancelButton";
             this.cancelButton.Size = new System.Drawing.Size(66, 37);
             this.cancelButton.TabIndex = 4;
             this.cancelButton.Text = "{BtnCancel}";
@@ -1348,7 +1348,7 @@ namespace TableDesigner
             this.okButton.ButtonMenu = null;
             this.okButton.CornerRadius = 0;
             this.okButton.Location = new System.Drawing.Point(380, 487);
-            this.okButton.Name = "YjKRSDNuo7";
+            this.okButton.Name = "okButton";
             this.okButton.Size = new System.Drawing.Size(66, 37);
             this.okButton.TabIndex = 3;
             this.okButton.Text = "{BtnOK}";

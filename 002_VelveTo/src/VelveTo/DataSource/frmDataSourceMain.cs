@@ -149,7 +149,7 @@ namespace VelveTo.DataSource
 			this.grpData.Controls.Add(this.btnRefresh);
 			this.grpData.Controls.Add(this.lstColumns);
 			this.grpData.Location = new System.Drawing.Point(6, 6);
-			this.grpData.Name = "PjSuZUxIwg";
+			this.grpData.Name = "grpData";
 			this.grpData.Size = new System.Drawing.Size(208, 354);
 			this.grpData.StartPosition = (int)VelveTo.Controls.GroupBox.StartPositions.BlueTop;
 			this.grpData.TabIndex = 0;
@@ -158,11 +158,11 @@ namespace VelveTo.DataSource
 			//btnReset
 			//
 			this.btnReset.BackColor = System.Drawing.Color.Transparent;
-			this.btnReset.BackImage = ((System.Drawing.Image)resources.GetObject("E9Zu0Q4Q29.BackImage"));
+			this.btnReset.BackImage = ((System.Drawing.Image)resources.GetObject("btnReset.BackImage"));
 			this.btnReset.ButtonMenu = null;
 			this.btnReset.CornerRadius = 0;
 			this.btnReset.Location = new System.Drawing.Point(30, 313);
-			this.btnReset.Name = "E9Zu0Q4Q29";
+			this.btnReset.Name = "btnReset";
 			this.btnReset.Size = new System.Drawing.Size(83, 35);
 			this.btnReset.TabIndex = 2;
 			this.btnReset.Text = "重置数据";
@@ -172,11 +172,11 @@ namespace VelveTo.DataSource
 			//btnRefresh
 			//
 			this.btnRefresh.BackColor = System.Drawing.Color.Transparent;
-			this.btnRefresh.BackImage = ((System.Drawing.Image)resources.GetObject("XVUuN1esVW.BackImage"));
+			this.btnRefresh.BackImage = ((System.Drawing.Image)resources.GetObject("btnRefresh.BackImage"));
 			this.btnRefresh.ButtonMenu = null;
 			this.btnRefresh.CornerRadius = 0;
 			this.btnRefresh.Location = new System.Drawing.Point(119, 313);
-			this.btnRefresh.Name = "XVUuN1esVW";
+			this.btnRefresh.Name = "btnRefresh";
 			this.btnRefresh.Size = new System.Drawing.Size(83, 35);
 			this.btnRefresh.TabIndex = 2;
 			this.btnRefresh.Text = "立即刷新";
@@ -189,7 +189,7 @@ namespace VelveTo.DataSource
 			this.lstColumns.FormattingEnabled = true;
 			this.lstColumns.ItemHeight = 20;
 			this.lstColumns.Location = new System.Drawing.Point(6, 30);
-			this.lstColumns.Name = "dlAumGsTUS";
+			this.lstColumns.Name = "lstColumns";
 			this.lstColumns.Size = new System.Drawing.Size(196, 277);
 			this.lstColumns.TabIndex = 0;
 			//
@@ -198,7 +198,7 @@ namespace VelveTo.DataSource
 			this.grpConfig.BackColor = System.Drawing.Color.Transparent;
 			this.grpConfig.Controls.Add(this.tableLayoutConfig);
 			this.grpConfig.Location = new System.Drawing.Point(221, 6);
-			this.grpConfig.Name = "U7muVZI5jr";
+			this.grpConfig.Name = "grpConfig";
 			this.grpConfig.Size = new System.Drawing.Size(460, 177);
 			this.grpConfig.StartPosition = (int)VelveTo.Controls.GroupBox.StartPositions.BlueTop;
 			this.grpConfig.TabIndex = 1;
@@ -218,7 +218,7 @@ namespace VelveTo.DataSource
 			this.tableLayoutConfig.Controls.Add(this.lblSourceType, 1, 0);
 			this.tableLayoutConfig.Controls.Add(this.txtFile, 1, 1);
 			this.tableLayoutConfig.Location = new System.Drawing.Point(3, 29);
-			this.tableLayoutConfig.Name = "P1iukpgFj4";
+			this.tableLayoutConfig.Name = "tableLayoutConfig";
 			this.tableLayoutConfig.RowCount = 4;
 			this.tableLayoutConfig.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 24F));
 			this.tableLayoutConfig.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 24F));
@@ -232,7 +232,7 @@ namespace VelveTo.DataSource
 			this.lblSourceCaption.Anchor = System.Windows.Forms.AnchorStyles.Right;
 			this.lblSourceCaption.AutoSize = true;
 			this.lblSourceCaption.Location = new System.Drawing.Point(34, 5);
-			this.lblSourceCaption.Name = "FI2ubCn5Za";
+			this.lblSourceCaption.Name = "lblSourceCaption";
 			this.lblSourceCaption.Size = new System.Drawing.Size(67, 13);
 			this.lblSourceCaption.TabIndex = 0;
 			this.lblSourceCaption.Text = "数据来源：";
@@ -242,7 +242,7 @@ namespace VelveTo.DataSource
 			this.lblFileCaption.Anchor = System.Windows.Forms.AnchorStyles.Right;
 			this.lblFileCaption.AutoSize = true;
 			this.lblFileCaption.Location = new System.Drawing.Point(46, 29);
-			this.lblFileCaption.Name = "yQsuuU2hCw";
+			this.lblFileCaption.Name = "lblFileCaption";
 			this.lblFileCaption.Size = new System.Drawing.Size(55, 13);
 			this.lblFileCaption.TabIndex = 0;
 			this.lblFileCaption.Text = "文件部分";
@@ -252,7 +252,7 @@ namespace VelveTo.DataSource
 			this.lblSeparatorCaption.Anchor = System.Windows.Forms.AnchorStyles.Right;
 			this.lblSeparatorCaption.AutoSize = true;
 			this.lblSeparatorCaption.Location = new System.Drawing.Point(58, 53);
-			this.lblSeparatorCaption.Name = "d6wuXq8duM";
+			this.lblSeparatorCaption.Name = "lblSeparatorCaption";
 			this.lblSeparatorCaption.Size = new System.Drawing.Size(43, 13);
 			this.lblSeparatorCaption.TabIndex = 0;
 			this.lblSeparatorCaption.Text = "分隔符:";
@@ -263,7 +263,7 @@ namespace VelveTo.DataSource
 			this.lblConnectionCaption.AutoSize = true;
 			this.lblConnectionCaption.Location = new System.Drawing.Point(34, 75);
 			this.lblConnectionCaption.Margin = new System.Windows.Forms.Padding(3);
-			this.lblConnectionCaption.Name = "TFTu5IwYno";
+			this.lblConnectionCaption.Name = "lblConnectionCaption";
 			this.lblConnectionCaption.Size = new System.Drawing.Size(67, 13);
 			this.lblConnectionCaption.TabIndex = 0;
 			this.lblConnectionCaption.Text = "连接字符串";
@@ -273,7 +273,7 @@ namespace VelveTo.DataSource
 			this.txtConnectionString.BackColor = System.Drawing.Color.WhiteSmoke;
 			this.txtConnectionString.Location = new System.Drawing.Point(107, 75);
 			this.txtConnectionString.Multiline = true;
-			this.txtConnectionString.Name = "T1FucdTA0Z";
+			this.txtConnectionString.Name = "txtConnectionString";
 			this.txtConnectionString.ReadOnly = true;
 			this.txtConnectionString.Size = new System.Drawing.Size(344, 67);
 			this.txtConnectionString.TabIndex = 1;
@@ -283,7 +283,7 @@ namespace VelveTo.DataSource
 			this.lblSeparator.Anchor = System.Windows.Forms.AnchorStyles.Left;
 			this.lblSeparator.AutoSize = true;
 			this.lblSeparator.Location = new System.Drawing.Point(107, 53);
-			this.lblSeparator.Name = "RX3uSj98kk";
+			this.lblSeparator.Name = "lblSeparator";
 			this.lblSeparator.Size = new System.Drawing.Size(19, 13);
 			this.lblSeparator.TabIndex = 0;
 			this.lblSeparator.Text = "无";
@@ -293,7 +293,7 @@ namespace VelveTo.DataSource
 			this.lblSourceType.Anchor = System.Windows.Forms.AnchorStyles.Left;
 			this.lblSourceType.AutoSize = true;
 			this.lblSourceType.Location = new System.Drawing.Point(107, 5);
-			this.lblSourceType.Name = "tphuJkF3Pf";
+			this.lblSourceType.Name = "lblSourceType";
 			this.lblSourceType.Size = new System.Drawing.Size(55, 13);
 			this.lblSourceType.TabIndex = 0;
 			this.lblSourceType.Text = "文件部分";
@@ -302,7 +302,7 @@ namespace VelveTo.DataSource
 			//
 			this.txtFile.BackColor = System.Drawing.Color.WhiteSmoke;
 			this.txtFile.Location = new System.Drawing.Point(107, 27);
-			this.txtFile.Name = "v5guBtuGi4";
+			this.txtFile.Name = "txtFile";
 			this.txtFile.ReadOnly = true;
 			this.txtFile.Size = new System.Drawing.Size(344, 21);
 			this.txtFile.TabIndex = 1;
@@ -312,7 +312,7 @@ namespace VelveTo.DataSource
 			this.grpQueryPreview.BackColor = System.Drawing.Color.Transparent;
 			this.grpQueryPreview.Controls.Add(this.txtQuerySql);
 			this.grpQueryPreview.Location = new System.Drawing.Point(221, 189);
-			this.grpQueryPreview.Name = "CZHu949XDB";
+			this.grpQueryPreview.Name = "grpQueryPreview";
 			this.grpQueryPreview.Size = new System.Drawing.Size(460, 171);
 			this.grpQueryPreview.StartPosition = (int)VelveTo.Controls.GroupBox.StartPositions.BlueTop;
 			this.grpQueryPreview.TabIndex = 1;
@@ -323,7 +323,7 @@ namespace VelveTo.DataSource
 			this.txtQuerySql.BackColor = System.Drawing.Color.WhiteSmoke;
 			this.txtQuerySql.Location = new System.Drawing.Point(7, 31);
 			this.txtQuerySql.Multiline = true;
-			this.txtQuerySql.Name = "IynuvJodbm";
+			this.txtQuerySql.Name = "txtQuerySql";
 			this.txtQuerySql.ReadOnly = true;
 			this.txtQuerySql.Size = new System.Drawing.Size(447, 134);
 			this.txtQuerySql.TabIndex = 1;
@@ -331,12 +331,12 @@ namespace VelveTo.DataSource
 			//btnCancel
 			//
 			this.btnCancel.BackColor = System.Drawing.Color.Transparent;
-			this.btnCancel.BackImage = ((System.Drawing.Image)resources.GetObject("Pg9uhmLmiL.BackImage"));
+			this.btnCancel.BackImage = ((System.Drawing.Image)resources.GetObject("btnCancel.BackImage"));
 			this.btnCancel.ButtonMenu = null;
 			this.btnCancel.CornerRadius = 0;
 			this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
 			this.btnCancel.Location = new System.Drawing.Point(600, 366);
-			this.btnCancel.Name = "Pg9uhmLmiL";
+			this.btnCancel.Name = "btnCancel";
 			this.btnCancel.Size = new System.Drawing.Size(81, 35);
 			this.btnCancel.TabIndex = 2;
 			this.btnCancel.Text = "取消";
@@ -345,11 +345,11 @@ namespace VelveTo.DataSource
 			//btnOK
 			//
 			this.btnOK.BackColor = System.Drawing.Color.Transparent;
-			this.btnOK.BackImage = ((System.Drawing.Image)resources.GetObject("r7Ku8I4br6.BackImage"));
+			this.btnOK.BackImage = ((System.Drawing.Image)resources.GetObject("btnOK.BackImage"));
 			this.btnOK.ButtonMenu = null;
 			this.btnOK.CornerRadius = 0;
 			this.btnOK.Location = new System.Drawing.Point(511, 366);
-			this.btnOK.Name = "r7Ku8I4br6";
+			this.btnOK.Name = "btnOK";
 			this.btnOK.Size = new System.Drawing.Size(81, 35);
 			this.btnOK.TabIndex = 2;
 			this.btnOK.Text = "确定";
