@@ -31,8 +31,7 @@ namespace ResourceHelpers
             // it.
             using (Stream manifestResourceStream = asm.GetManifestResourceStream(name))
             {
-                Cursor result = new Cursor(manifestResourceStream);
-                return result;
+                return new Cursor(manifestResourceStream);
             }
         }
 

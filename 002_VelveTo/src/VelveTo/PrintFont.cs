@@ -246,8 +246,7 @@ namespace VelveTo
                 style |= System.Drawing.FontStyle.Strikeout;
             }
             // The new Font is returned to the caller and is not disposed here.
-            System.Drawing.Font font = new System.Drawing.Font(parts[0], float.Parse(parts[1]), style);
-            return font;
+            return new System.Drawing.Font(parts[0], float.Parse(parts[1]), style);
         }
 
         public string GetXml()

@@ -632,7 +632,7 @@ namespace VelveTo.Controls
             if (!IsDrawSelectRectangle)
                 return;
             // Alpha 50 of 255 gives a faint fill under the dashed outline.
-            using (var bb = new SolidBrush(Color.FromArgb((int)255 * 50 / 255, Color.SkyBlue)))
+            using (var bb = new SolidBrush(Color.FromArgb(255 * 50 / 255, Color.SkyBlue)))
                 graphics.FillRectangle(bb, SelectionRectangle);
             // The Graphics is already scaled by Zoom, so a width and dash length of 1 / Zoom stays
             // about one screen pixel at any zoom.
@@ -1222,7 +1222,7 @@ namespace VelveTo.Controls
         /// </summary>
         /// <param name="DPI"></param>
         /// <returns></returns>
-        public Image GetPreviewImage(int Dpi = (int)1)
+        public Image GetPreviewImage(int Dpi = 1)
         {
             Items.UnSelectAll();
             Size size = Size.Round(new SizeF(LabelConfigInstance.LabelSize.PiexlVlaue.Width, LabelConfigInstance.LabelSize.PiexlVlaue.Height));
@@ -1256,7 +1256,7 @@ namespace VelveTo.Controls
         /// </summary>
         /// <param name="Dpi"></param>
         /// <returns></returns>
-        public string GetPreviewImageBase64(int Dpi = (int)1)
+        public string GetPreviewImageBase64(int Dpi = 1)
         {
             return XmlValueConverter.ImageToBase64(GetPreviewImage(Dpi));
         }

@@ -179,8 +179,7 @@ namespace VelveTo.Controls {
 			}
 
 
-			Color color = Color.FromArgb(midA, midR, midG, midB);
-			return color;
+			return Color.FromArgb(midA, midR, midG, midB);
 		}
 
 		private void DrawHighlights(Graphics g) {

@@ -33,8 +33,7 @@ namespace VelveTo.DrawItems
         {
             get
             {
-                string result = groupNo;
-                return result;
+                return groupNo;
             }
             set
             {
@@ -50,8 +49,7 @@ namespace VelveTo.DrawItems
         {
             get
             {
-                bool result = isBackgroundItem;
-                return result;
+                return isBackgroundItem;
             }
             set
             {
@@ -67,8 +65,7 @@ namespace VelveTo.DrawItems
         {
             get
             {
-                int result = roateAngle;
-                return result;
+                return roateAngle;
             }
             set
             {
@@ -84,8 +81,7 @@ namespace VelveTo.DrawItems
         {
             get
             {
-                PointF result = roatePoint;
-                return result;
+                return roatePoint;
             }
             set
             {
@@ -104,8 +100,7 @@ namespace VelveTo.DrawItems
         {
             get
             {
-                int result = showIndex;
-                return result;
+                return showIndex;
             }
             set
             {
@@ -125,8 +120,7 @@ namespace VelveTo.DrawItems
         {
             get
             {
-                bool result = canDrawPositionLine;
-                return result;
+                return canDrawPositionLine;
             }
             set
             {
@@ -139,8 +133,7 @@ namespace VelveTo.DrawItems
         {
             get
             {
-                string result = key;
-                return result;
+                return key;
             }
             set
             {
@@ -153,8 +146,7 @@ namespace VelveTo.DrawItems
         {
             get
             {
-                PrintFont result = textFont;
-                return result;
+                return textFont;
             }
             set
             {
@@ -166,8 +158,7 @@ namespace VelveTo.DrawItems
         {
             get
             {
-                bool result = drawToPrinter;
-                return result;
+                return drawToPrinter;
             }
             set
             {
@@ -184,8 +175,7 @@ namespace VelveTo.DrawItems
         {
             get
             {
-                bool result = isUserInput;
-                return result;
+                return isUserInput;
             }
             set
             {
@@ -199,8 +189,7 @@ namespace VelveTo.DrawItems
         {
             get
             {
-                bool result = isShowObjectID;
-                return result;
+                return isShowObjectID;
             }
             set
             {
@@ -213,8 +202,7 @@ namespace VelveTo.DrawItems
         {
             get
             {
-                bool result = outOfRange;
-                return result;
+                return outOfRange;
             }
             set
             {
@@ -229,8 +217,7 @@ namespace VelveTo.DrawItems
         {
             get
             {
-                bool result = canChangeSize;
-                return result;
+                return canChangeSize;
             }
             set
             {
@@ -248,8 +235,7 @@ namespace VelveTo.DrawItems
         {
             get
             {
-                bool result = isReversal;
-                return result;
+                return isReversal;
             }
             set
             {
@@ -266,8 +252,7 @@ namespace VelveTo.DrawItems
         {
             get
             {
-                string result = objectId;
-                return result;
+                return objectId;
             }
             set
             {
@@ -281,8 +266,7 @@ namespace VelveTo.DrawItems
         {
             get
             {
-                ObjectType result = typeName;
-                return result;
+                return typeName;
             }
             set
             {
@@ -348,8 +332,7 @@ namespace VelveTo.DrawItems
         {
             get
             {
-                RectangleF result = rectangle;
-                return result;
+                return rectangle;
             }
             set
             {
@@ -383,8 +366,7 @@ namespace VelveTo.DrawItems
         {
             get
             {
-                float result = rectangle.X;
-                return result;
+                return rectangle.X;
             }
             set
             {
@@ -400,8 +382,7 @@ namespace VelveTo.DrawItems
         {
             get
             {
-                float result = rectangle.Y;
-                return result;
+                return rectangle.Y;
             }
             set
             {
@@ -422,8 +403,7 @@ namespace VelveTo.DrawItems
             }
             get
             {
-                float result = rectangle.Width;
-                return result;
+                return rectangle.Width;
             }
         }
         /// <summary>
@@ -438,8 +418,7 @@ namespace VelveTo.DrawItems
             }
             get
             {
-                float result = rectangle.Height;
-                return result;
+                return rectangle.Height;
             }
         }
 
@@ -447,8 +426,7 @@ namespace VelveTo.DrawItems
         {
             get
             {
-                float result = rectangle.Right;
-                return result;
+                return rectangle.Right;
             }
         }
 
@@ -456,8 +434,7 @@ namespace VelveTo.DrawItems
         {
             get
             {
-                float result = rectangle.Bottom;
-                return result;
+                return rectangle.Bottom;
             }
         }
         /// <summary>
@@ -467,8 +444,7 @@ namespace VelveTo.DrawItems
         {
             get
             {
-                List<ValueTextEntity> result = textValue;
-                return result;
+                return textValue;
             }
             set
             {
@@ -500,8 +476,7 @@ namespace VelveTo.DrawItems
         {
             get
             {
-                bool result = lockWH;
-                return result;
+                return lockWH;
             }
             set
             {
@@ -518,8 +493,7 @@ namespace VelveTo.DrawItems
         {
             get
             {
-                bool result = copyToPrinter;
-                return result;
+                return copyToPrinter;
             }
             set
             {
@@ -540,8 +514,7 @@ namespace VelveTo.DrawItems
         {
             get
             {
-                bool result = ResourceHelpers.ResourceLoader.HasRows(dataSource);
-                return result;
+                return ResourceHelpers.ResourceLoader.HasRows(dataSource);
             }
         }
         /// <summary>
@@ -561,8 +534,7 @@ namespace VelveTo.DrawItems
         {
             get
             {
-                int result = rowIndex;
-                return result;
+                return rowIndex;
             }
             set
             {
@@ -578,8 +550,7 @@ namespace VelveTo.DrawItems
         {
             get
             {
-                bool result = selected;
-                return result;
+                return selected;
             }
             set
             {
@@ -603,8 +574,7 @@ namespace VelveTo.DrawItems
         {
             get
             {
-                float result = lineWidth;
-                return result;
+                return lineWidth;
             }
             set
             {
@@ -622,8 +592,7 @@ namespace VelveTo.DrawItems
         {
             get
             {
-                Color result = lineColor;
-                return result;
+                return lineColor;
             }
             set
             {
@@ -641,8 +610,7 @@ namespace VelveTo.DrawItems
         {
             get
             {
-                Color result = fillColor;
-                return result;
+                return fillColor;
             }
             set
             {
@@ -667,8 +635,7 @@ namespace VelveTo.DrawItems
         {
             get
             {
-                SmoothingMode result = drawSmoothingMode;
-                return result;
+                return drawSmoothingMode;
             }
             set
             {
@@ -689,8 +656,7 @@ namespace VelveTo.DrawItems
         {
             get
             {
-                Point result = mouseSelectedPoint;
-                return result;
+                return mouseSelectedPoint;
             }
             set
             {
@@ -965,8 +931,7 @@ namespace VelveTo.DrawItems
             {
                 // This uses the BarcodeType enum with a TypeName of type ObjectType. It returns
                 // null when no BarcodeType member has the same numeric value.
-                string result = System.Enum.GetName(typeof(BarcodeType), this.TypeName);
-                return result;
+                return System.Enum.GetName(typeof(BarcodeType), this.TypeName);
             }
         }
         /// <summary>
@@ -1060,8 +1025,7 @@ namespace VelveTo.DrawItems
             builder.AppendLine(string.Format(nodeFormat, Resources2.StringTable.GetString(43786), this.IsBackgroundItem));
             builder.AppendLine(Resources2.StringTable.GetString(43822));
 
-            string xml = builder.ToString();
-            return xml;
+            return builder.ToString();
         }
         /// <summary>
         /// 使用特定的配置表配置！~
