@@ -177,7 +177,7 @@ namespace VelveTo.SerialNo
 				txt_end.Text = seria.EndValue.ToString();
 				rb_up.Checked = seria.IsUp;
 				cmb_numeric_type.SelectedIndex = (int)seria.SerialNoType;
-				if (cmb_numeric_type.SelectedIndex == 4)
+				if (seria.SerialNoType == NumericType.Customer)
 				{
 					txt_customer_serial.Text = seria.CustomString;
 				}
