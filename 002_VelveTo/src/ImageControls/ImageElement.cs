@@ -555,8 +555,8 @@ namespace ImageControls
         }
 
         /// <summary>
-        /// Every element except xObjectId and Effective must be present. A missing node makes SelectSingleNode
-        /// return null, and reading InnerText then throws.
+        /// Every element except xObjectId and Effective must be present. A missing node makes
+        /// SelectSingleNode return null, and reading InnerText then throws.
         /// </summary>
         public ImageElement(XmlNode info)
             : this()

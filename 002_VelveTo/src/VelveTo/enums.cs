@@ -326,7 +326,8 @@ namespace VelveTo
     }
 
     /// <summary>
-    /// NULL is 0, GRAYSCALE jumps to 10 and USER to 256, so values 5 to 9 and 11 to 255 name no member.
+    /// NULL is 0, GRAYSCALE jumps to 10 and USER to 256, so values 5 to 9 and 11 to 255 name no
+    /// member.
     /// </summary>
     public enum Printer_Dither : short
     {

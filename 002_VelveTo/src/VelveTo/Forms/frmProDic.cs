@@ -91,7 +91,8 @@ namespace VelveTo.Forms
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            // When the grid is empty and nothing was stored, the shared configuration and the file are left as they were.
+            // When the grid is empty and nothing was stored, the shared configuration and the file
+            // are left as they were.
             if (lvProgDic.Rows.Count > 0 || ProgramDic.Count > 0)
             {
                 Dictionary<string, string> newDic = new Dictionary<string, string>();
