@@ -135,15 +135,23 @@ public class DialogTests
     public void SerialDialogTakesACountdownUnderItsTrimmedName()
     {
         var serials = new System.Collections.Generic.Dictionary<string, SerialNoEntity>();
+        // A refused entry throws its message instead of showing it.
         SystemConfig.ThrowMessage = true;
-        Modal.Answer<VelveTo.SerialNo.frmSerialNo>(() => new VelveTo.SerialNo.frmSerialNo { SerialNos = serials }.ShowDialog(), form =>
+        try
         {
-            Modal.Get<TextBox>(form, "txt_name").Text = " DOWN ";
-            Modal.Get<RadioButton>(form, "rb_down").Checked = true;
-            Modal.Get<TextBox>(form, "txt_start").Text = "100";
-            Modal.Get<TextBox>(form, "txt_end").Text = "1";
-            Modal.Get<Button>(form, "btn_confirm").PerformClick();
-        });
+            Modal.Answer<VelveTo.SerialNo.frmSerialNo>(() => new VelveTo.SerialNo.frmSerialNo { SerialNos = serials }.ShowDialog(), form =>
+            {
+                Modal.Get<TextBox>(form, "txt_name").Text = " DOWN ";
+                Modal.Get<RadioButton>(form, "rb_down").Checked = true;
+                Modal.Get<TextBox>(form, "txt_start").Text = "100";
+                Modal.Get<TextBox>(form, "txt_end").Text = "1";
+                Modal.Get<Button>(form, "btn_confirm").PerformClick();
+            });
+        }
+        finally
+        {
+            SystemConfig.ThrowMessage = false;
+        }
         Assert.Equal("DOWN", serials["DOWN"].Name);
         Assert.False(serials["DOWN"].IsUp);
     }
