@@ -77,11 +77,15 @@ public class PrinterTests
             Modal.Get<NumericUpDown>(form, "numEnd").Value = end;
             Modal.Get<Button>(form, "btnPrinter").PerformClick();
         }));
-        Assert.Equal(11, range(2, 12).Length);
         // The progress window closes once the last label is printed.
-        for (int wait = 0; wait < 10 && Application.OpenForms.OfType<frmPrintInfo>().Any(form => form.Visible); wait++)
-            ProgramTests.Pump(500);
-        Assert.DoesNotContain(Application.OpenForms.OfType<frmPrintInfo>(), form => form.Visible);
+        Action progressCloses = () =>
+        {
+            for (int wait = 0; wait < 10 && Application.OpenForms.OfType<frmPrintInfo>().Any(form => form.Visible); wait++)
+                ProgramTests.Pump(500);
+            Assert.DoesNotContain(Application.OpenForms.OfType<frmPrintInfo>(), form => form.Visible);
+        };
+        Assert.Equal(11, range(2, 12).Length);
+        progressCloses();
 
         string[] pages = range(11, 15);
         Assert.Equal(2, pages.Length);
@@ -102,5 +106,11 @@ public class PrinterTests
         Assert.Equal(new[] { 11, 12 }, dialog.CustomRows);
         Modal.Get<TextBox>(dialog, "tbCustomRows").Text = "13-20";
         Assert.Equal(new[] { 12 }, dialog.CustomRows);
+
+        // A label with a 3-row table takes three rows, so 30 rows print on 10 labels.
+        var tableLabel = RowLabel(30);
+        tableLabel.Items.Add(new PrintTables.PrintTable(10, 40, 200, 60) { Rows = 3 });
+        Assert.Equal(10, ProgramTests.PrintedPages(() => Modal.Answer<frmPrint>(tableLabel.PrintPage, form => Modal.Get<Button>(form, "btnPrinter").PerformClick())).Length);
+        progressCloses();
     }
 }

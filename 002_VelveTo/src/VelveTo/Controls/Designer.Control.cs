@@ -2511,7 +2511,8 @@ namespace VelveTo.Controls
                     var printdocument = LoadPrintSetting(showPrintDialog);
                     if (ShowPrintInfo)
                     {
-                        PrintProcess.OpenPrintInfo(_UsePrintCount - _StartPrintIntervalRow);
+                        // The progress counts labels, and a label with a table takes its rows.
+                        PrintProcess.OpenPrintInfo((_UsePrintCount - _StartPrintIntervalRow + Items.TableRows() - 1) / Items.TableRows());
                     }
                     // In async mode the print runs on a BackgroundWorker. OnEndPrint is raised
                     // from its completion, and in sync mode directly after printing.
