@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Geometry;
 using VelveTo;
+using VelveTo.Controls;
 using VelveTo.DrawItems;
 using VelveTo.Forms;
 using Xunit;
@@ -68,5 +69,27 @@ public class LabelFileTests
         SavedAndOpenedAgain(".xml");
         // A label with no items yet keeps its settings too.
         SavedAndOpenedAgain(".xml", false);
+    }
+
+    [Fact]
+    public void ExitSavesTheChangedLabelsUntilASaveIsCancelled()
+    {
+        string file = Path.Combine(Path.GetTempPath(), "exit-test.yncx");
+        Label(true).Save(file);
+        using (var workSpace = new WorkSpace())
+        {
+            workSpace.Open(file);
+            workSpace.ActiveDesigner.ChangeFlage = true;
+            Modal.Answer<frmNewOpen>(() => Modal.Answer<frmLabelSettings>(workSpace.NewLabel, form => Modal.Get<Button>(form, "btnOk").PerformClick()), form => form.DialogResult = DialogResult.Yes);
+            workSpace.ActiveDesigner.ChangeFlage = true;
+            // OK saves the opened label, then the new label's Save As is cancelled: the window
+            // stays, and only the new label is still marked as changed. Mono shows the Save As dialog
+            // as a form of its own.
+            bool exited = true;
+            Modal.Answer<frmMessage>(() => Modal.Answer<Form>(() => exited = workSpace.Exit(), saveAs => saveAs.Close(), form => form.Modal && !(form is frmMessage)), form => Modal.Get<Button>(form, "btnYes").PerformClick());
+            Assert.False(exited);
+            Assert.Equal(new[] { false, true }, Modal.Get<RibbonTabControl>(workSpace, "ribbonTabControl").RibbonTabs.Select(tab => tab.ShowStart));
+        }
+        File.Delete(file);
     }
 }

@@ -767,6 +767,7 @@ namespace VelveTo.Controls
                                         }
                                     }
                                 }
+                                tabPage.ShowStart = false;
                             }
                         }
                         result = true;
