@@ -154,6 +154,30 @@ public class DialogTests
         }
         Assert.Equal("DOWN", serials["DOWN"].Name);
         Assert.False(serials["DOWN"].IsUp);
+
+        // Modify shows it as a countdown, and saving it unchanged keeps it one.
+        Modal.Answer<VelveTo.SerialNo.frmSerialNo>(() => new VelveTo.SerialNo.frmSerialNo { SerialNos = serials }.ShowDialog(), form =>
+        {
+            Modal.Get<ToolStripMenuItem>(form, "tsmModi").PerformClick();
+            Assert.True(Modal.Get<RadioButton>(form, "rb_down").Checked);
+            Modal.Get<Button>(form, "btn_confirm").PerformClick();
+        });
+        Assert.False(serials["DOWN"].IsUp);
+        Assert.Equal(100, serials["DOWN"].StartValue);
+        Assert.Equal(1, serials["DOWN"].EndValue);
+    }
+
+    [Fact]
+    public void DateFormatDialogOpensWithTheSelectedRowsFormat()
+    {
+        var settings = new DateTimeSettings();
+        settings.CreateControl();
+        Modal.Get<ListBox>(settings, "GlassDateTimeList").SelectedIndex = 4;
+        Modal.Answer<frmDateTimeFormat>(Modal.Get<Button>(settings, "GlassInsert").PerformClick, form =>
+        {
+            Assert.Equal("yyyy-MM-dd", Modal.Get<TextBox>(form, "dateTimeString").Text);
+            Assert.Equal(System.DateTime.Now.ToString("yyyy-MM-dd"), Modal.Get<Label>(form, "DateTimeLabel").Text);
+        });
     }
 
     [Fact]

@@ -65,6 +65,14 @@ namespace VelveTo.Controls
         public string FormatText = string.Empty;
 
         /// <summary>
+        /// Shows the format handed in, and its preview, when the dialog opens.
+        /// </summary>
+        private void LoadEvent(object sender, EventArgs e)
+        {
+            this.dateTimeString.Text = FormatText;
+        }
+
+        /// <summary>
         /// 추가
         /// </summary>
         private void EventAdd(object sender, EventArgs e)
@@ -172,6 +180,7 @@ namespace VelveTo.Controls
             this.Controls.Add(this.GroupFormat);
             this.Name = "frmDateTimeFormat";
             this.Text = "날자 포멧";
+            this.Load += new EventHandler(this.LoadEvent);
             this.GroupFormat.ResumeLayout(false);
             this.GroupFormat.PerformLayout();
             this.ResumeLayout(false);

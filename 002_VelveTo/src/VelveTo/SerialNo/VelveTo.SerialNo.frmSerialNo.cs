@@ -176,6 +176,7 @@ namespace VelveTo.SerialNo
 				txt_start.Text = seria.StartValue.ToString();
 				txt_end.Text = seria.EndValue.ToString();
 				rb_up.Checked = seria.IsUp;
+				rb_down.Checked = !seria.IsUp;
 				cmb_numeric_type.SelectedIndex = (int)seria.SerialNoType;
 				if (seria.SerialNoType == NumericType.Customer)
 				{
