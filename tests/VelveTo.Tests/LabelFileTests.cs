@@ -51,6 +51,15 @@ public class LabelFileTests
         return opened;
     }
 
+    [System.Serializable]
+    class NotALabel
+    {
+        public static bool Made;
+
+        [System.Runtime.Serialization.OnDeserialized]
+        void Read(System.Runtime.Serialization.StreamingContext context) => Made = true;
+    }
+
     [Fact]
     public void ALabelSavedAsYncxOpensAsItWas()
     {
@@ -61,6 +70,24 @@ public class LabelFileTests
             Modal.Get<Button>(form, "btnOk").PerformClick();
             Assert.Equal(DialogResult.OK, form.DialogResult);
         });
+
+        // A file that holds another type is refused before that type is made; the label stays.
+        string file = Path.Combine(Path.GetTempPath(), "not-a-label.yncx");
+        using (var stream = File.Create(file))
+            new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(stream, new NotALabel());
+        LabelConfig config = opened.LabelConfigInstance;
+        SystemConfig.ThrowMessage = true;
+        try
+        {
+            Assert.Throws<System.Runtime.Serialization.SerializationException>(() => opened.Open(file));
+        }
+        finally
+        {
+            SystemConfig.ThrowMessage = false;
+            File.Delete(file);
+        }
+        Assert.False(NotALabel.Made);
+        Assert.Same(config, opened.LabelConfigInstance);
     }
 
     [Fact]

@@ -93,6 +93,7 @@ namespace DesignerIO
             Image img = null;
             System.Runtime.Serialization.Formatters.Binary.BinaryFormatter formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
             formatter.AssemblyFormat = System.Runtime.Serialization.Formatters.FormatterAssemblyStyle.Simple;
+            formatter.Binder = new LabelFileBinder();
             using (FileStream fs = System.IO.File.OpenRead(openFilePath))
             {
                 try
@@ -138,6 +139,7 @@ namespace DesignerIO
             bool success = false;
             System.Runtime.Serialization.Formatters.Binary.BinaryFormatter formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
             formatter.AssemblyFormat = System.Runtime.Serialization.Formatters.FormatterAssemblyStyle.Simple;
+            formatter.Binder = new LabelFileBinder();
             LabelConfig configure;
             using (FileStream fs = System.IO.File.OpenRead(openFilePath))
             {
@@ -282,6 +284,39 @@ namespace DesignerIO
                     dic.Add(XmlConvert.DecodeName(node.Name), node.InnerText);
             }
             return dic;
+        }
+
+        /// <summary>
+        /// A label file comes from anyone, so reading it creates only the types a label holds: the
+        /// library's own, enums, primitives, the framework types below, and arrays and generics
+        /// made of these. Any other type stops the read before it is created.
+        /// </summary>
+        private sealed class LabelFileBinder : System.Runtime.Serialization.SerializationBinder
+        {
+            private static readonly string[] FrameworkTypes = { "System.String", "System.Decimal", "System.Version",
+                "System.Collections.Generic.List`1", "System.Collections.Generic.Dictionary`2",
+                "System.Collections.Generic.KeyValuePair`2", "System.Collections.Generic.GenericEqualityComparer`1",
+                "System.Drawing.Bitmap", "System.Drawing.Color", "System.Drawing.Font", "System.Drawing.Point",
+                "System.Drawing.PointF", "System.Drawing.Rectangle", "System.Drawing.RectangleF",
+                "System.Drawing.SizeF", "System.Data.DataTable" };
+
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = Type.GetType(typeName + ", " + assemblyName);
+                if (type == null || !IsLabelType(type))
+                    throw new System.Runtime.Serialization.SerializationException(typeName);
+                return type;
+            }
+
+            private static bool IsLabelType(Type type)
+            {
+                if (type.IsArray)
+                    return IsLabelType(type.GetElementType());
+                if (type.IsGenericType && !type.IsGenericTypeDefinition)
+                    return IsLabelType(type.GetGenericTypeDefinition()) && Array.TrueForAll(type.GetGenericArguments(), IsLabelType);
+                return type.Assembly == typeof(LabelConfig).Assembly || type.IsPrimitive || type.IsEnum
+                    || Array.IndexOf(FrameworkTypes, type.FullName) >= 0;
+            }
         }
     }
 }
