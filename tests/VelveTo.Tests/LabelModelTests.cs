@@ -42,6 +42,12 @@ public class DrawItemListTests
             OnMouseUp(e);
         }
 
+        public void Key(Keys key)
+        {
+            OnKeyDown(new KeyEventArgs(key));
+            OnKeyUp(new KeyEventArgs(key));
+        }
+
         public void Drag(int x1, int y1, int x2, int y2)
         {
             OnMouseDown(new MouseEventArgs(MouseButtons.Left, 1, x1, y1, 0));
@@ -105,6 +111,22 @@ public class DrawItemListTests
 
         canvas.Delete();
         Assert.Equal(new DrawItemBase[] { a }, canvas.Items);
+    }
+
+    [Fact]
+    public void AnArrowKeyMovesTheSelectionOnceAfterTheHostsDesignerLoaded()
+    {
+        // Disposed at the end, so its subscriptions go with it.
+        using (var canvas = new Canvas())
+        {
+            canvas.CreateControl();
+            canvas.DesignerLoaded();
+            RotatedRoundRectangle box = Box(30, 30, Color.Red);
+            canvas.Items.Add(box);
+            canvas.Press(40, 40);
+            canvas.Key(Keys.Left);
+            Assert.Equal(28, box.ItemRectangle.X);
+        }
     }
 
     [Fact]

@@ -458,7 +458,11 @@ namespace VelveTo.Controls
         private void Designer_Load(object sender, EventArgs e)
         {
             // Key handlers and topic subscription are attached on load, not in the constructor.
-            // DesignerLoaded invokes this path explicitly.
+            // DesignerLoaded raises Load again and invokes this path explicitly, so what an
+            // earlier pass attached is taken off first, as Designer_Disposed does.
+            EventTopic.EventTopicInstance.Remove(_eventKey);
+            this.KeyUp -= new KeyEventHandler(Designer_KeyUp);
+            this.KeyDown -= new KeyEventHandler(Designer_KeyDown);
             this.KeyUp += new KeyEventHandler(Designer_KeyUp);
             this.KeyDown += new KeyEventHandler(Designer_KeyDown);
             EventTopic.EventTopicInstance.EventSubscription<Designer>(_eventKey, this);
