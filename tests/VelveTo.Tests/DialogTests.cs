@@ -143,6 +143,8 @@ public class DialogTests
             {
                 Modal.Get<TextBox>(form, "txt_name").Text = " DOWN ";
                 Modal.Get<RadioButton>(form, "rb_down").Checked = true;
+                // No prefix: the cleared box stays empty when the start value is typed.
+                Modal.Get<TextBox>(form, "txt_prefixstr").Text = "";
                 Modal.Get<TextBox>(form, "txt_start").Text = "100";
                 Modal.Get<TextBox>(form, "txt_end").Text = "1";
                 Modal.Get<Button>(form, "btn_confirm").PerformClick();
@@ -154,6 +156,7 @@ public class DialogTests
         }
         Assert.Equal("DOWN", serials["DOWN"].Name);
         Assert.False(serials["DOWN"].IsUp);
+        Assert.Equal("", serials["DOWN"].StartText);
 
         // Modify shows it as a countdown, and saving it unchanged keeps it one.
         Modal.Answer<VelveTo.SerialNo.frmSerialNo>(() => new VelveTo.SerialNo.frmSerialNo { SerialNos = serials }.ShowDialog(), form =>
@@ -177,7 +180,37 @@ public class DialogTests
         {
             Assert.Equal("yyyy-MM-dd", Modal.Get<TextBox>(form, "dateTimeString").Text);
             Assert.Equal(System.DateTime.Now.ToString("yyyy-MM-dd"), Modal.Get<Label>(form, "DateTimeLabel").Text);
+            // Typed key by key, "hh:mm" passes through "h", which alone is no format.
+            var box = Modal.Get<TextBox>(form, "dateTimeString");
+            box.Text = "";
+            foreach (char key in "hh:mm")
+                box.Text += key;
+            Assert.Equal("hh:mm", box.Text);
+            Assert.Equal("hh:mm", form.FormatText);
         });
+    }
+
+    [Fact]
+    public void FontSizeListOffersSizesAndAPickedOneSetsTheFont()
+    {
+        var settings = new FontSettings();
+        settings.CreateControl();
+        Modal.Get<ListBox>(settings, "lstFontSize").SelectedItem = "12";
+        Assert.Equal(12f, settings.TextFont.ShowFont.Size);
+    }
+
+    [Fact]
+    public void ADialogWhoseMenuHoldsASeparatorOpens()
+    {
+        using (var form = new BaseChildForm())
+        {
+            var menu = new MenuStrip();
+            menu.Items.Add(new ToolStripMenuItem("File"));
+            menu.Items.Add(new ToolStripSeparator());
+            form.Controls.Add(menu);
+            form.Show();
+            Assert.True(form.Visible);
+        }
     }
 
     [Fact]

@@ -100,14 +100,15 @@ namespace VelveTo
             if (LanguageData.Count > 0)
             {
                 StringBuilder builder = new StringBuilder();
-                builder.AppendLine(string.Format("<?xml version=\"1.0\" encoding=\"utf-8\"?> {0} <Language version=\"{1}\">", PGver, PGName));
+                builder.AppendLine(string.Format("<?xml version=\"1.0\" encoding=\"utf-8\"?> <Language version=\"{0}\">", SetXMLString(PGver)));
                 foreach (KeyValuePair<string, string> lang in LanguageData)
                 {
                     // Entries with an empty key are skipped because an empty id cannot be looked
                     // up again.
                     if (!string.IsNullOrEmpty(lang.Key))
-                        builder.AppendLine(string.Format("	<Control id=\"{0}\" txt=\"{1}\" version=\"{2}\" />", lang.Key, SetXMLString(lang.Value), PGName));
+                        builder.AppendLine(string.Format("	<Control id=\"{0}\" txt=\"{1}\" version=\"{2}\" />", lang.Key, SetXMLString(lang.Value), SetXMLString(PGver)));
                 }
+                builder.AppendLine("</Language>");
                 if (!Directory.Exists(Application.StartupPath + "\\Language\\")) Directory.CreateDirectory(Application.StartupPath + "\\Language\\");
                 // FileMode.Create overwrites an existing file of the same product name, so each
                 // save replaces the whole list.
@@ -203,6 +204,10 @@ namespace VelveTo
                         // untranslated controls keep their design-time caption.
                         if (LanguageCatalog.LanguageManager.LanguageInstance.GetTooltip(string.Format("{0}/{1}", this.PGName, ctrl.Name)).Length > 0)
                         {
+                            // The design-time caption is collected before it is replaced, as the
+                            // CustomLabel and tool strip paths do.
+                            if (!string.IsNullOrEmpty(ctrl.Text) && !LanguageData.ContainsKey(ctrl.Name) && languageDataFlag)
+                                LanguageData.Add(ctrl.Name, ctrl.Text);
                             ctrl.Text = LanguageCatalog.LanguageManager.LanguageInstance.GetTooltip(string.Format("{0}/{1}", this.PGName, ctrl.Name));
                         }
                     }
@@ -242,11 +247,16 @@ namespace VelveTo
                     }
                     else if (ctrl is MenuStrip || ctrl is ContextMenuStrip)
                     {
+                        // Only menu items are taken; separators, text boxes and combo boxes are left
+                        // out, as the Designer's context menus are walked above.
                         MenuStrip menuStrip = ctrl as MenuStrip;
-                        ToolStripMenuItem[] _ctrlsMenuStrip = new ToolStripMenuItem[menuStrip.Items.Count];
-                        ToolStripItem[] toolStripsCollection = _ctrlsMenuStrip;
-                        menuStrip.Items.CopyTo(toolStripsCollection, 0);
-                        UpdateToolStripMenuItemLanuage(_ctrlsMenuStrip);
+                        List<ToolStripMenuItem> _ctrlsMenuStrip = new List<ToolStripMenuItem>();
+                        foreach (ToolStripItem item in menuStrip.Items)
+                        {
+                            if (item is ToolStripMenuItem)
+                                _ctrlsMenuStrip.Add(item as ToolStripMenuItem);
+                        }
+                        UpdateToolStripMenuItemLanuage(_ctrlsMenuStrip.ToArray());
                     }
                     else if (ctrl is StatusStrip)
                     { }

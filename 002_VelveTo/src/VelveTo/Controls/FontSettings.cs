@@ -89,7 +89,7 @@ namespace VelveTo.Controls
         {
             foreach (FontFamily f in FontFamily.Families) lstFontName.Items.Add(f.GetName(0));
             lstFontStyle.Items.AddRange(LabelPrinting5.StringTables.UiText.Font_Style.Split('|'));
-            lstFontSize.Items.AddRange("FontSizes".Split('|'));
+            lstFontSize.Items.AddRange("8|9|10|11|12|14|16|18|20|22|24|26|28|36|48|72".Split('|'));
             lstFontName.SelectedItem = TextFont.ShowFont.Name;
             lstFontStyle.SelectedIndex = GetFontStyleIndex(TextFont.ShowFont.Style);
             // The preview draws this field, not TextFont.ShowFont. FontChange keeps the two in

@@ -52,11 +52,9 @@ namespace VelveTo.Controls
             }
             catch
             {
-                // The preview shows the error message built around the rejected string.
+                // The preview shows the error message built around the rejected string. The box
+                // keeps it, so a format that is valid only once complete can be typed on.
                 this.DateTimeLabel.Text = string.Format(StringTables.MessageText.Format_Error, string.Format(@"String.Format(""{0}"", DateTime.Now);", this.dateTimeString.Text));
-                // Clearing the box raises TextChanged again, and the empty text then skips
-                // formatting.
-                this.dateTimeString.Text = "";
             }
         }
         /// <summary>

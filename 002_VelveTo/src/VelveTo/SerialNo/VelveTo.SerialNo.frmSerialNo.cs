@@ -671,7 +671,7 @@ namespace VelveTo.SerialNo
 			this.txt_start.NumericLength = 8;
 			this.txt_start.Size = new Size(98, 21);
 			this.txt_start.TabIndex = 4;
-			this.txt_start.TextChanged += new EventHandler(this.txt_prefixstr_TextChanged);
+			this.txt_start.TextChanged += new EventHandler(this.txt_prefix_TextChanged);
 			this.txt_start.KeyPress += new KeyPressEventHandler(this.txt_numchk);
 			// 
 			// txt_end
