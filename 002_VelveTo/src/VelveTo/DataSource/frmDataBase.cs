@@ -45,9 +45,9 @@ namespace VelveTo.DataSource
         /// {0} server, {1} user, {2} password, {3} database.
         /// </summary>
         private string SqlserverConnectionString =
-            "server={0};user={1};password={2};initial Catalog={3}";
+            "Provider=SQLOLEDB;Data Source={0};User ID={1};Password={2};Initial Catalog={3}";
 
-        private string OracleConnectionString = "Data Source={0};User Id={1};Password={2}";
+        private string OracleConnectionString = "Provider=OraOLEDB.Oracle;Data Source={0};User Id={1};Password={2}";
 
         /// <summary>
         /// {0} server, {1} user, {2} password, {3} database, {4} port, {5} encoding.
