@@ -103,7 +103,16 @@ namespace BarcodeGeneration
     {
       if (needsEncoding)
       {
-        if (!Encode())
+        // Sized from the same processed data that DrawSymbol encodes, with the length restored
+        // as it does.
+        int len = dataLength;
+        if (handleTilde)
+        {
+          ProcessTilde();
+        }
+        bool encoded = Encode();
+        dataLength = len;
+        if (!encoded)
         {
           throw new System.Exception("Unable to encode :  either input data was over MAXIMUM LENGTH or has illegal characters!");
         }
@@ -322,16 +331,16 @@ namespace BarcodeGeneration
       // State is saved before any rotation so the restore below undoes it even when drawing
       // throws.
       GraphicsState state = graphics.Save();
-      GetValueText();
-      CalculateSize();
-      if (Orientation != enumOrientation.OrRotation0)
-      {
-        GraphicsUtilities.GraphicsHelper.RotateGraphics(graphics, ItemRectangle, (RotationAngle)((int)Orientation * 90));
-      }
-      originX = Convert.ToInt32(ItemRectangle.X);
-      originY = Convert.ToInt32(ItemRectangle.Y);
       try
       {
+        GetValueText();
+        CalculateSize();
+        if (Orientation != enumOrientation.OrRotation0)
+        {
+          GraphicsUtilities.GraphicsHelper.RotateGraphics(graphics, ItemRectangle, (RotationAngle)((int)Orientation * 90));
+        }
+        originX = Convert.ToInt32(ItemRectangle.X);
+        originY = Convert.ToInt32(ItemRectangle.Y);
         DrawSymbol();
       }
       catch (Exception ex)
@@ -433,7 +442,7 @@ namespace BarcodeGeneration
           // stream for the following word.
           bitVal = bitVal * 2 + 1;
         }
-        else if (bitVal == (PowerOfTwo(bitsPerCodeWord - 1)))
+        else if (bitVal == (PowerOfTwo(bitsPerCodeWord - 1) - 1))
         {
           // An all-ones prefix gets a forced 0 as the low bit, again without consuming a stream
           // bit.
@@ -660,9 +669,11 @@ namespace BarcodeGeneration
           {
             case 4:
 							dataBits.WriteBits(31, 5);
+              intChainMode = 1;
               break;
             case 5:
 							dataBits.WriteBits(14, 4);
+              intChainMode = 1;
               break;
           }
 
@@ -1009,15 +1020,14 @@ namespace BarcodeGeneration
           int i1 = matrix.GetModule(i, j);
           if (i1 == 1 || i1 == 3)
           {
-            intZaehler ++;
-            // The counter is incremented before the write, so entries start at index 1 and the
-            // buffer needs one slot beyond the reported length.
+            // Entries start at index 0, so a buffer of the reported length holds them all.
             tabData[intZaehler] = '1';
+            intZaehler ++;
           }
           else
           {
-            intZaehler ++;
             tabData[intZaehler] = '0';
+            intZaehler ++;
           }
         }
       }
